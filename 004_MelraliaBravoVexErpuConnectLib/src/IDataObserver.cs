@@ -1,0 +1,9 @@
+namespace Melralia.BravoVex.Erpu.ConnectLib
+{
+    public interface IDataObserver
+    {
+        void ConnectionStart();
+
+        void ConnectionEnd();       
+    }
+}

@@ -1,0 +1,4 @@
+namespace RaltaVex
+{
+    public delegate void FreeBindingEventHandler(object sender, FreeBindingArgs e);
+}

@@ -1,0 +1,1 @@
+[assembly: AssemblyInfo("Uweb", "Uweb", ModuleType="Library")]

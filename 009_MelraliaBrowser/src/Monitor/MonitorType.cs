@@ -1,0 +1,9 @@
+namespace Melralia.Browser.Monitor
+{
+    public enum MonitorType
+    {
+        DefaultMonitor,
+        ApplicationMonitor,
+        LastInputMonitor
+    }
+}
