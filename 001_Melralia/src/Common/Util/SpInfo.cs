@@ -38,6 +38,7 @@ namespace Melralia.Common.Util
 
 		public SpInfo()
 		{
+			SpNameSelect = SpNameNonQuery = SpNameInsert = SpNameUpdate = SpNameDelete = string.Empty;
 			SpParamsValues = new SingleValueCollection();
 		}
 	}
