@@ -13,7 +13,7 @@ namespace Melralia.BravoVex.Erpu.ConnectLib.Remoting
     using System.Security.Policy;
     using System.Text.RegularExpressions;
     using System.Data.OracleClient;
-    using Melralia.Common.Forms.Global;
+    using static Melralia.Common.Forms.Global;
     using Melralia.Common.Util;
     #endregion
 

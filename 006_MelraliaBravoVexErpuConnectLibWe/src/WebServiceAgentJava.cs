@@ -502,6 +502,19 @@ namespace Melralia.BravoVex.Erpu.ConnectLib.WebService
         #endregion
 
         #region File Method
+        public object Invoke(string[] sQuerys) { throw new NotSupportedException(); }
+        public object Invoke(string[] sProcedureNames, object[] oParams) { throw new NotSupportedException(); }
+        public bool UploadFile(string fulllPathLocalFileName) { throw new NotSupportedException(); }
+        public bool UploadFile(string fulllPathLocalFileName, string remoteSaveFileName) { throw new NotSupportedException(); }
+        public bool DownloadFile(string sSaveDir, string remoteFileName) { throw new NotSupportedException(); }
+        public bool DownloadFile(string sSaveDir, string remoteFileName, string localSaveFileName) { throw new NotSupportedException(); }
+        public void RenameFile(string remoteFileName, string renameFileName) { throw new NotSupportedException(); }
+        public void DeleteFile(string remoteFileName) { throw new NotSupportedException(); }
+        public void CopyFile(string sourceFileName, string destFileName, bool overWrite) { throw new NotSupportedException(); }
+        public void StopFile() { throw new NotSupportedException(); }
+        public string[] GetFileList(string searchPath) { throw new NotSupportedException(); }
+        public long GetFileSize(string fileName) { throw new NotSupportedException(); }
+        public bool IsExistFile(string fileName) { throw new NotSupportedException(); }
         public event ProgressChangedEventHandler FileDataProgressChanged;
         public event RunWorkerCompletedEventHandler FileDataProgressCompleted;
         #endregion
