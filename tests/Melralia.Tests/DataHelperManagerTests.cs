@@ -27,7 +27,7 @@ namespace Melralia.Tests
 			}, this);
 		}
 
-		[Theory, InlineData("Remoting", null), InlineData("WebService", "1")]
+		[Theory, InlineData("Remoting", null), InlineData("WebService", "0"), InlineData("WebService", "1")]
 		public void GetDataTable_ReadsSeedRowsBySqlAndByProcedure(string callType, string webServiceType)
 		{
 			Use(callType, webServiceType);
@@ -40,7 +40,7 @@ namespace Melralia.Tests
 			Assert.Empty(menu.Select("C = 'P_MA_USER'"));
 		}
 
-		[Theory, InlineData("Remoting", null), InlineData("WebService", "1")]
+		[Theory, InlineData("Remoting", null), InlineData("WebService", "0"), InlineData("WebService", "1")]
 		public void GetDataSet_ReadsOneProcedureAndTheLoginsSix(string callType, string webServiceType)
 		{
 			Use(callType, webServiceType);
@@ -58,7 +58,7 @@ namespace Melralia.Tests
 			Assert.Equal(14, login.Tables[4].Rows[0]["TI"].ToString().Length);
 		}
 
-		[Theory, InlineData("Remoting", null), InlineData("WebService", "1")]
+		[Theory, InlineData("Remoting", null), InlineData("WebService", "0"), InlineData("WebService", "1")]
 		public void ExecuteScalar_AnswersTheLoginsQueriesAndAProcedure(string callType, string webServiceType)
 		{
 			Use(callType, webServiceType);
@@ -68,7 +68,7 @@ namespace Melralia.Tests
 			Assert.Equal("N", DataHelperManager.ExecuteScalar(new SpInfo { SpNameSelect = "UP_MA_EXC_PROJECTHELP_SELECT", SpParamsSelect = new object[] { "1000" } }));
 		}
 
-		[Theory, InlineData("Remoting", null), InlineData("WebService", "1")]
+		[Theory, InlineData("Remoting", null), InlineData("WebService", "0"), InlineData("WebService", "1")]
 		public void ExecuteNonQuery_ReturnsTheOutParameter(string callType, string webServiceType)
 		{
 			Use(callType, webServiceType);
@@ -77,7 +77,7 @@ namespace Melralia.Tests
 			Assert.Matches("^SO202612[0-9]{4}$", outs[0].ToString());
 		}
 
-		[Theory, InlineData("Remoting", null), InlineData("WebService", "1")]
+		[Theory, InlineData("Remoting", null), InlineData("WebService", "0"), InlineData("WebService", "1")]
 		public void UnknownProcedure_ReachesTheCallerAsTheServersError(string callType, string webServiceType)
 		{
 			Use(callType, webServiceType);
