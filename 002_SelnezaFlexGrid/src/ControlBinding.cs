@@ -340,13 +340,13 @@ namespace Selneza.FlexGrid
                             ((DatePicker)de.Value).Text = row[((Control)de.Value).Tag.ToString()].ToString();
                             break;
                         case "CurrencyTextBox":
-                            ((CurrencyTextBox)de.Value).DecimalValue = this._flex.CDecimal(row[((Control)de.Value).Tag.ToString()]);
+                            ((CurrencyTextBox)de.Value).DecimalValue = FlexGrid.CDecimal(row[((Control)de.Value).Tag.ToString()]);
                             break;
                         case "NumericUpDownExt":
                             if (row[((Control)de.Value).Tag.ToString()] == null)
                                 ((NumericUpDownExt)de.Value).Value = 0;
                             else
-                                ((NumericUpDownExt)de.Value).Value = this._flex.CDecimal(row[((Control)de.Value).Tag.ToString()]);
+                                ((NumericUpDownExt)de.Value).Value = FlexGrid.CDecimal(row[((Control)de.Value).Tag.ToString()]);
                             break;
                         case "DropDownComboBox":
                             if (row[((Control)de.Value).Tag.ToString()].ToString() == "")

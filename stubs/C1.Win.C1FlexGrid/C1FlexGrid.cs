@@ -281,6 +281,7 @@ namespace C1.Win.C1FlexGrid
 		{
 			object v = GetData(row, col);
 			if (v == null || v is DBNull) return "";
+			if (_cols[col].DataMap != null && row >= _rows.Fixed && _cols[col].DataMap.Contains(v)) v = _cols[col].DataMap[v];
 			string fmt = _cols[col].Format;
 			var f = v as IFormattable;
 			if (f != null && row >= _rows.Fixed && fmt.Length > 0 && !IsCheckFormat(fmt))

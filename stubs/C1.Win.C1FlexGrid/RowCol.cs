@@ -79,6 +79,9 @@ namespace C1.Win.C1FlexGrid
 		}
 		public int WidthDisplay { get { return Visible ? Width : 0; } }
 		public SortFlags Sort { get; internal set; }
+		// Shows the mapped value of a cell's key.
+		public IDictionary DataMap { get { return _dataMap; } set { _dataMap = value; _grid.Invalidate(); } }
+		IDictionary _dataMap;
 		public override int Index { get { return _grid.Cols.IndexOf(this); } }
 		public override void Move(int index) { _grid.Cols.Move(Index, index); }
 	}

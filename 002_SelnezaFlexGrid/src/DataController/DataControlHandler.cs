@@ -131,7 +131,7 @@ namespace Selneza.FlexGrid.DataController
 		{
 			// Sets the default folder. ShowUserDefineDlg replaces it with the dialog's path, and
 			// that path stays in effect for every later export from this instance.
-			ExportDir = @"C:\ERPUExport";
+			ExportDir = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "ERPUExport");
 		}
 
 		#endregion
@@ -144,7 +144,7 @@ namespace Selneza.FlexGrid.DataController
 		{
 			// Builds the name straight from ExportDir and the timestamp without going through
 			// MakeFileName, so FileName is left unchanged.
-			string fileName = ExportDir + @"\" + CommonFnc.CurrentDateTimeTo14();
+			string fileName = Path.Combine(ExportDir, CommonFnc.CurrentDateTimeTo14());
 
 			XLBookManager xl = new XLBookManager(flex, true, false);
 			xl.SaveOnlyHeaderFile(fileName + ".xls");
@@ -481,7 +481,7 @@ namespace Selneza.FlexGrid.DataController
 				Directory.CreateDirectory(ExportDir);
 
 			// 날짜, 시간으로 파일이름 짓기
-			FileName = ExportDir + @"\" + CommonFnc.CurrentDateTimeTo14();
+			FileName = Path.Combine(ExportDir, CommonFnc.CurrentDateTimeTo14());
 		}
 		/// <summary>
 		/// Joins ExportDir with the bare name from the dialog, so it must run after FileName has
@@ -493,7 +493,7 @@ namespace Selneza.FlexGrid.DataController
 			if (!Directory.Exists(ExportDir))
 				Directory.CreateDirectory(ExportDir);
 
-			FileName = ExportDir + @"\" + FileName;
+			FileName = Path.Combine(ExportDir, FileName);
 		}
 		#endregion
 	}

@@ -9,7 +9,7 @@ namespace Selneza.FlexGrid.Forms
 	using Melralia.Common.Forms;
 	using C1.Win.C1FlexGrid;
 
-	public class frmSubTotal : CommonDialog
+	public class frmSubTotal : Melralia.Common.Forms.CommonDialog
 	{
 		private System.Windows.Forms.Button btn취소;
 		private System.Windows.Forms.Button btn추가;

@@ -1,7 +1,7 @@
 /*
  * Holds one grid filter's settings: column name, search keyword and two boolean check flags.
  */
-namespace Selneza.FlexGrid.Process
+namespace Selneza.FlexGrid
 {
     class FilterProcessHandler
     {

@@ -38,7 +38,7 @@ namespace Selneza.FlexGrid.UserInfo
 
                 strList.Add(!dtSource.Columns.Contains("ID_INSERT") ? string.Empty : drSource["ID_INSERT"].ToString());
                 strList.Add(!dtSource.Columns.Contains("DTS_INSERT") ? string.Empty : drSource["DTS_INSERT"].ToString());
-                strList.Add(!dtSource.Columns.Contains("INSERT_UPDATE") ? string.Empty : drSource["INSERT_UPDATE"].ToString());
+                strList.Add(!dtSource.Columns.Contains("ID_UPDATE") ? string.Empty : drSource["ID_UPDATE"].ToString());
                 strList.Add(!dtSource.Columns.Contains("DTS_UPDATE") ? string.Empty : drSource["DTS_UPDATE"].ToString());
 
                 strList[0] = GetUserData(strList[0]);

@@ -45,14 +45,14 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
 
 		private void InitImages()
 		{
-			this._ImageTopPattern = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_tletoppattern.gif");
-			this._ImageBottomPattern = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_tlebottompattern.gif");
-			this._ImageLeftTop = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_tletopleft.gif");
-			this._ImageLeftPattern = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_tleleftpattern.gif");
-			this._ImageLeftBottom = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_tlebottomleft.gif");
-			this._ImageRightTop = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_tletopright.gif");
-			this._ImageRightPattern = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_tlerightpattern.gif");
-			this._ImageRightBottom = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_tlebottomright.gif");
+			this._ImageTopPattern = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_tletoppattern.gif");
+			this._ImageBottomPattern = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_tlebottompattern.gif");
+			this._ImageLeftTop = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_tletopleft.gif");
+			this._ImageLeftPattern = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_tleleftpattern.gif");
+			this._ImageLeftBottom = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_tlebottomleft.gif");
+			this._ImageRightTop = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_tletopright.gif");
+			this._ImageRightPattern = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_tlerightpattern.gif");
+			this._ImageRightBottom = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_tlebottomright.gif");
 		}
 
 		private void InitializeButtons()
@@ -69,10 +69,10 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
 			// _BtnFile
 			// 
 			this._BtnFile.Location = new System.Drawing.Point(260, 135);
-			this._BtnFile.ImageNormalOn = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_file_over.gif");
-			this._BtnFile.ImageNormalOff = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_file_normal.gif");
-			this._BtnFile.ImageClickedOn = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_file_over.gif");
-			this._BtnFile.ImageClickedOff = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_file_normal.gif");
+			this._BtnFile.ImageNormalOn = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_file_over.gif");
+			this._BtnFile.ImageNormalOff = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_file_normal.gif");
+			this._BtnFile.ImageClickedOn = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_file_over.gif");
+			this._BtnFile.ImageClickedOff = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_file_normal.gif");
 			this._BtnFile.Cursor = System.Windows.Forms.Cursors.Hand;
 			this._BtnFile.Size = new System.Drawing.Size(37, 18);
 			this._BtnFile.Click += new System.EventHandler(this.OnBtnFile_Click);
@@ -80,10 +80,10 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
 			// _BtnSave
 			// 
 			this._BtnSave.Location = new System.Drawing.Point(193, 315);
-			this._BtnSave.ImageNormalOn = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_save_over.gif");
-			this._BtnSave.ImageNormalOff = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_save_normal.gif");
-			this._BtnSave.ImageClickedOn = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_save_over.gif");
-			this._BtnSave.ImageClickedOff = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_save_normal.gif");
+			this._BtnSave.ImageNormalOn = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_save_over.gif");
+			this._BtnSave.ImageNormalOff = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_save_normal.gif");
+			this._BtnSave.ImageClickedOn = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_save_over.gif");
+			this._BtnSave.ImageClickedOff = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_save_normal.gif");
 			this._BtnSave.Cursor = System.Windows.Forms.Cursors.Hand;
 			this._BtnSave.Size = new System.Drawing.Size(50, 23);
 			
@@ -93,10 +93,10 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
 			// _BtnClose
 			// 
 			this._BtnClose.Location = new System.Drawing.Point(248, 315);
-			this._BtnClose.ImageNormalOn = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_close_over.gif");
-			this._BtnClose.ImageNormalOff = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_close_normal.gif");
-			this._BtnClose.ImageClickedOn = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_close_over.gif");
-			this._BtnClose.ImageClickedOff = global::Selneza.FlexGrid.Note.HistoryMemo.ResxImage.GetBitmap("2008_memo_bt_close_normal.gif");
+			this._BtnClose.ImageNormalOn = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_close_over.gif");
+			this._BtnClose.ImageNormalOff = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_close_normal.gif");
+			this._BtnClose.ImageClickedOn = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_close_over.gif");
+			this._BtnClose.ImageClickedOff = global::Selneza.FlexGrid.Note.ResxImage.GetBitmap("2008_memo_bt_close_normal.gif");
 			this._BtnClose.Cursor = System.Windows.Forms.Cursors.Hand;
 			this._BtnClose.Size = new System.Drawing.Size(50, 23);
 			
