@@ -9,7 +9,6 @@ namespace Melralia.Common.BpControls
     using System.Text.RegularExpressions;
     using Melralia.Common.Forms.Help;
     using Melralia.Common.Forms.Help.Grant;
-    using Melralia.Common.Forms.Global;
     using Melralia.Common.Forms;
     #endregion
 

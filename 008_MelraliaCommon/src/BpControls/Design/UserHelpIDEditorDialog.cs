@@ -7,7 +7,7 @@ using System.IO;
 
 namespace Melralia.Common.BpControls.Design
 {
-    internal class UserHelpIDEditorDialog : CommonDialog
+    internal class UserHelpIDEditorDialog : Melralia.Common.Forms.CommonDialog
     {
         #region child
 

@@ -35,7 +35,8 @@ namespace Melralia.Common.Forms.Help
         BpControlShowHelp = 0,
         BpControlCodeSearch,
         ShowHelp,
-        CodeSearch
+        CodeSearch,
+        SearchPopup = ShowHelp
     }
 
     /// 

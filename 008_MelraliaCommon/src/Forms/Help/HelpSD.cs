@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Melralia.Common.Forms.Help
 {
-    public class HelpSD : HelpBase
+    public class HelpSD : Forms.HelpBase
     {
         private System.ComponentModel.IContainer components = null;
 

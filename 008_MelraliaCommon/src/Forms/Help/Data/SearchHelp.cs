@@ -7,7 +7,7 @@ using Melralia.Common.BpControls.Util;
 using Melralia.Common.Forms.Help;
 using Melralia.Common.Util;
 using Melralia.Common.Controls;
-using HelpGenerator;
+using static Melralia.Common.Forms.Help.HelpGenerator;
 
 #region 담당
 namespace Melralia.Common.Forms.Help.Data

@@ -505,7 +505,7 @@ namespace Melralia.Common.Forms.Help.Forms
 						this._flex.SetStringFormatCol("NO_RES");
 						this._flex.Cols[5].DataType = typeof(System.String);
 						this._flex.Cols[5].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
-						this._flex.Cols[5].EditMask = Global.MainFrame.GetFormatDescription(Melralia.BravoVex.Erpu.Security.DataDictionaryTypes.MA, Melralia.BravoVex.Erpu.Security.FormatTpType.DAY, Melralia.BravoVex.Erpu.Security.FormatFgType.YEAR_MONTH_DAY);
+						this._flex.Cols[5].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.MA, FormatTpType.DAY, FormatFgType.YEAR_MONTH_DAY);
 						this._flex.Cols[5].Format = this._flex.Cols[5].EditMask;
 						this._flex.SetStringFormatCol("DT_STANDARD");
 						this._flex.SetNoMaskSaveCol("DT_STANDARD");
@@ -514,7 +514,7 @@ namespace Melralia.Common.Forms.Help.Forms
 					case HelpID.P_FI_BILLDEBT_SUB1:	// 지급어음관리 배서
 						this._flex.Cols["ST_BILLDEBT"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
 						this._flex.Cols["DT_ISSUE"].TextAlign = this._flex.Cols["DT_DUE"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
-						this._flex.Cols["DT_ISSUE"].EditMask = this._flex.Cols["DT_DUE"].EditMask = Global.MainFrame.GetFormatDescription(Melralia.BravoVex.Erpu.Security.DataDictionaryTypes.MA, Melralia.BravoVex.Erpu.Security.FormatTpType.DAY, Melralia.BravoVex.Erpu.Security.FormatFgType.YEAR_MONTH_DAY);
+						this._flex.Cols["DT_ISSUE"].EditMask = this._flex.Cols["DT_DUE"].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.MA, FormatTpType.DAY, FormatFgType.YEAR_MONTH_DAY);
 						this._flex.Cols["DT_ISSUE"].Format = this._flex.Cols["DT_DUE"].Format = this._flex.Cols["DT_ISSUE"].EditMask;
 						this._flex.SetStringFormatCol("DT_ISSUE", "DT_DUE");
 						this._flex.SetNoMaskSaveCol("DT_ISSUE");
@@ -523,13 +523,13 @@ namespace Melralia.Common.Forms.Help.Forms
 					case HelpID.P_FI_BILLREC_SUB:	// 받을어음조회
 					case HelpID.P_FI_BILLREC_SUB1:	// 받을어음조회 - 배서
 						this._flex.Cols["DT_ISSUE"].TextAlign =this._flex.Cols["DT_DUE"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
-						this._flex.Cols["DT_ISSUE"].EditMask = this._flex.Cols["DT_DUE"].EditMask = Global.MainFrame.GetFormatDescription(Melralia.BravoVex.Erpu.Security.DataDictionaryTypes.MA, Melralia.BravoVex.Erpu.Security.FormatTpType.DAY, Melralia.BravoVex.Erpu.Security.FormatFgType.YEAR_MONTH_DAY);
+						this._flex.Cols["DT_ISSUE"].EditMask = this._flex.Cols["DT_DUE"].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.MA, FormatTpType.DAY, FormatFgType.YEAR_MONTH_DAY);
 						this._flex.Cols["DT_ISSUE"].Format = this._flex.Cols["DT_DUE"].Format = this._flex.Cols["DT_ISSUE"].EditMask;
 						this._flex.SetStringFormatCol("DT_ISSUE", "DT_DUE");
 						this._flex.SetNoMaskSaveCol("DT_ISSUE");
 						this._flex.SetNoMaskSaveCol("DT_DUE");
 						this._flex.Cols["AM_BILLREC"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.RightCenter;
-						this._flex.Cols["AM_BILLREC"].EditMask = Global.MainFrame.GetFormatDescription(Melralia.BravoVex.Erpu.Security.DataDictionaryTypes.MA, Melralia.BravoVex.Erpu.Security.FormatTpType.AMT, Melralia.BravoVex.Erpu.Security.FormatFgType.DEFAULT);
+						this._flex.Cols["AM_BILLREC"].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.MA, FormatTpType.AMT, FormatFgType.DEFAULT);
 						this._flex.Cols["AM_BILLREC"].Format = this._flex.Cols["AM_BILLREC"].EditMask;
 						this._flex.SetStringFormatCol("AM_BILLREC");
 						this._flex.SetNoMaskSaveCol("AM_BILLREC");
@@ -563,9 +563,9 @@ namespace Melralia.Common.Forms.Help.Forms
 						bpControl.CodeTextBox.ResultMode = ResultMode.FastMode;
 					}
 
-						LabelRadioButton rdo = (LabelRadioButton)GetControl("계정레벨");
+						LabelRadioButton rdoLevel = (LabelRadioButton)GetControl("계정레벨");
 
-						rdo.CodeValue  = (_HelpParam.P08_ID_USER == null || _HelpParam.P08_ID_USER == "") ? "4" : _HelpParam.P08_ID_USER;
+						rdoLevel.CodeValue  = (_HelpParam.P08_ID_USER == null || _HelpParam.P08_ID_USER == "") ? "4" : _HelpParam.P08_ID_USER;
 
 						break;
 				case HelpID.P_FI_BANK_FUND_SUB:	// 계정코드(은행)

@@ -15,7 +15,7 @@ namespace Melralia.Common.Forms.Help.Forms
     using C1.Win.C1FlexGrid;
 
     #endregion
-    class HelpHuman : Melralia.Common.Forms.Help.HelpBase
+    class HelpHuman : HelpBase
     {
         private System.ComponentModel.IContainer components = null;
 

@@ -90,16 +90,16 @@ namespace Melralia.Common.Forms.Help.Forms {
             switch (_HelpParam.HelpID) {
                 case Melralia.Common.Forms.Help.HelpID.P_PU_EJTP_SUB: // 검색창(흐름타입)_건별검색 방식
                 case Melralia.Common.Forms.Help.HelpID.P_PU_EJTP_SUB1: // 검색창(흐름타입)_건별검색 방식
-                    AddControl(Melralia.Common.Forms.Help.HelpCommon.ControlBoxType.LabelRadioButton, "사용여부", "YN_USE");
-                    AddControl(Melralia.Common.Forms.Help.HelpCommon.ControlBoxType.LabelTextBox, "검색", "Search");
+                    AddControl(ControlBoxType.LabelRadioButton, "사용여부", "YN_USE");
+                    AddControl(ControlBoxType.LabelTextBox, "검색", "Search");
                     break;
                 case Melralia.Common.Forms.Help.HelpID.P_PU_PRNO_SUB: // 검색창(단건검색방식_)구매요청
-                    AddControl(HelpCommon.ControlBoxType.LabelTextBox, "검색", "Search");
+                    AddControl(ControlBoxType.LabelTextBox, "검색", "Search");
                     break;
                 case Melralia.Common.Forms.Help.HelpID.P_PU_TPPO_SUB: // 검색창(발주형태)_건별검색방식
                 case Melralia.Common.Forms.Help.HelpID.P_PU_TPPO_SUB1:
-                    AddControl(HelpCommon.ControlBoxType.LabelComboBox, "거래구분", "S;P_PU_TPPO_SUB"); // 여러개 선택적용
-                    AddControl(Melralia.Common.Forms.Help.HelpCommon.ControlBoxType.LabelTextBox, "검색", "Search");
+                    AddControl(ControlBoxType.LabelComboBox, "거래구분", "S;P_PU_TPPO_SUB"); // 여러개 선택적용
+                    AddControl(ControlBoxType.LabelTextBox, "검색", "Search");
                     break;
             }
             SetButtonDictionary();

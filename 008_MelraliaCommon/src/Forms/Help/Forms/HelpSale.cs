@@ -106,7 +106,7 @@ namespace Melralia.Common.Forms.Help.Forms
             try
             {
                 // 현재 폼을 메인프레임에 부착
-                this.Global.MainFrame.SetUserControl(this);
+                Global.MainFrame.SetUserControl(this);
                 this.Show();// (폼 로딩 속도 개선1)
                 Application.DoEvents();
             }
@@ -370,17 +370,17 @@ namespace Melralia.Common.Forms.Help.Forms
                     #region ◆ P_SA_PROJECT_SUB ◆
                 case HelpID.P_SA_PROJECT_SUB:			// 프로젝트
                 case HelpID.P_SA_PROJECT_SUB1:
-                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("영업그룹")).CodeTextBox.HelpID = Melralia.Common.BpControls.HelpID.P_MA_SALEGRP_SUB;
-                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("영업그룹")).CodeTextBox.ResultMode = Melralia.Common.BpControls.ResultMode.FastMode;
+                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("영업그룹")).CodeTextBox.HelpID = HelpID.P_MA_SALEGRP_SUB;
+                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("영업그룹")).CodeTextBox.ResultMode = ResultMode.FastMode;
 
-                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("담당자")).CodeTextBox.HelpID = Melralia.Common.BpControls.HelpID.P_MA_EMP_SUB;
-                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("담당자")).CodeTextBox.ResultMode = Melralia.Common.BpControls.ResultMode.FastMode;
+                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("담당자")).CodeTextBox.HelpID = HelpID.P_MA_EMP_SUB;
+                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("담당자")).CodeTextBox.ResultMode = ResultMode.FastMode;
 
 					((Melralia.Common.Forms.Help.Controls.LabelDateBox)this.GetControl("기준일")).DateStartStr = string.Empty;
 					((Melralia.Common.Forms.Help.Controls.LabelDateBox)this.GetControl("기준일")).DateEndStr = string.Empty;
 						
-                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.HelpID = Melralia.Common.BpControls.HelpID.P_MA_PARTNER_SUB;
-                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.ResultMode = Melralia.Common.BpControls.ResultMode.FastMode;
+                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.HelpID = HelpID.P_MA_PARTNER_SUB;
+                    ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.ResultMode = ResultMode.FastMode;
 
                     ((Melralia.Common.Forms.Help.Controls.LabelComboBox)this.GetControl("사용여부")).SelectedValue = "Y";
 
@@ -389,11 +389,11 @@ namespace Melralia.Common.Forms.Help.Forms
 
                     #region ◆ P_SA_PJT_SUB ◆
 				case HelpID.P_SA_PJT_SUB:			//프로젝트
-					((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.HelpID = Melralia.Common.BpControls.HelpID.P_MA_PARTNER_SUB;
-					((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.ResultMode = Melralia.Common.BpControls.ResultMode.FastMode;
+					((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.HelpID = HelpID.P_MA_PARTNER_SUB;
+					((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.ResultMode = ResultMode.FastMode;
 
-					((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("영업그룹")).CodeTextBox.HelpID = Melralia.Common.BpControls.HelpID.P_MA_SALEGRP_SUB;
-					((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("영업그룹")).CodeTextBox.ResultMode = Melralia.Common.BpControls.ResultMode.FastMode;
+					((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("영업그룹")).CodeTextBox.HelpID = HelpID.P_MA_SALEGRP_SUB;
+					((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("영업그룹")).CodeTextBox.ResultMode = ResultMode.FastMode;
 
 					break;
                     #endregion
@@ -418,8 +418,8 @@ namespace Melralia.Common.Forms.Help.Forms
                                 if (dtTmp != null && dtTmp.Rows.Count > 0)
                                     ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeName = dtTmp.Rows[0]["LN_PARTNER"].ToString();
                             }
-                            ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.HelpID = Melralia.Common.BpControls.HelpID.P_MA_PARTNER_SUB;
-                            ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.ResultMode = Melralia.Common.BpControls.ResultMode.FastMode;
+                            ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.HelpID = HelpID.P_MA_PARTNER_SUB;
+                            ((Melralia.Common.Forms.Help.Controls.LabelBpCodeTextBox)this.GetControl("거래처")).CodeTextBox.ResultMode = ResultMode.FastMode;
                             break;
                     }
                     break;

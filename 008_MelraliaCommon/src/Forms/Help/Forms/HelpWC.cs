@@ -20,11 +20,10 @@ using Ntx.Erpu.CT.Common;
 using Ntx.Erpu.CT.DataSet;
 using Ntx.Erpu.CT.NeoMenu;
 
-using MsgControl;
 
 namespace Melralia.Common.Forms.Help.Forms
 {
-    internal class HelpWC : Melralia.ERPU.MF.Forms.HelpBase
+    internal class HelpWC : HelpBase
     {
         private System.ComponentModel.IContainer components = null;
 

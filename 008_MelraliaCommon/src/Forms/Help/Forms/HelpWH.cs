@@ -154,7 +154,7 @@ namespace Melralia.Common.Forms.Help.Forms
                 case HelpID.P_WH_B_SUBSPT_NO_SUB:
                 case HelpID.P_WH_A_ACCOUNT_SUB:
                 case HelpID.P_WH_S_ACCEPT_SUB:
-                    this.AddControl(Neodove.Framework.ControlBoxType.LabelTextBox, "검색", "Search");
+                    this.AddControl(ControlBoxType.LabelTextBox, "검색", "Search");
                     this.ButtonType = Help_ButtonType.OK | Help_ButtonType.CANCEL;
                     break;
             }
