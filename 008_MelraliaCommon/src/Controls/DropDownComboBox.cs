@@ -14,5 +14,16 @@ namespace Melralia.Common.Controls
 		public bool UseKeyEnter { get; set; }
 
 		public bool UseKeyF3 { get; set; }
+
+		/// <summary>
+		/// 사용자가 선택을 바꾸었는지
+		/// </summary>
+		public bool Modified { get; set; }
+
+		protected override void OnSelectionChangeCommitted(System.EventArgs e)
+		{
+			Modified = true;
+			base.OnSelectionChangeCommitted(e);
+		}
 	}
 }

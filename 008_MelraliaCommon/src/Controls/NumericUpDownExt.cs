@@ -7,5 +7,15 @@ namespace Melralia.Common.Controls
 	/// </summary>
 	public class NumericUpDownExt : NumericUpDown
 	{
+		/// <summary>
+		/// 값이 바뀌었는지
+		/// </summary>
+		public bool Modified { get; set; }
+
+		protected override void OnValueChanged(System.EventArgs e)
+		{
+			Modified = true;
+			base.OnValueChanged(e);
+		}
 	}
 }
