@@ -38,6 +38,7 @@ namespace Selneza.FlexGrid
         private GridStyleEnum _gridStyle = GridStyleEnum.Green;
         private SumPositionEnum _sumPosition = SumPositionEnum.None;
         private bool _isBindingEnd = true;
+        private readonly List<string> _setCols = new List<string>();
         private readonly DataBindingControllerBase _controller;
         private readonly ConfigChecker _configChecker = new ConfigChecker();
         private readonly DataChecker _dataChecker = new DataChecker();
@@ -114,6 +115,7 @@ namespace Selneza.FlexGrid
             Cols.Fixed = fixedCols;
             _gridAllowEditing = allowEditing;
             AllowEditing = allowEditing;
+            _setCols.Clear();
         }
 
         public void SetCol(string colName, string caption, int width)
@@ -130,6 +132,7 @@ namespace Selneza.FlexGrid
         {
             Cols.Count++;
             Column col = Cols[Cols.Count - 1];
+            _setCols.Add(colName);
             col.Name = colName;
             col.Caption = caption;
             col.Width = width;
@@ -207,7 +210,7 @@ namespace Selneza.FlexGrid
 
         #region 데이터
         /// <summary>
-        /// DataTable 이나 DataView 를 바인딩한다 (SetCol 로 정의한 컬럼에 이름으로 붙는다).
+        /// DataTable 이나 DataView 를 바인딩한다 (SetCol 로 정의한 컬럼에 이름으로 붙고, 정의하지 않은 컬럼은 숨긴다).
         /// </summary>
         public object Binding
         {
@@ -219,6 +222,8 @@ namespace Selneza.FlexGrid
                     _dv = value as DataView ?? (value is DataTable ? ((DataTable)value).DefaultView : null);
                     _dt = _dv == null ? null : _dv.Table;
                     DataSource = _dv;
+                    for (int c = Cols.Fixed; c < Cols.Count && _setCols.Count > 0; c++)
+                        if (!_setCols.Contains(Cols[c].Name)) Cols[c].Visible = false;
                     if (_dt != null) SetCheckPenColumn();
                 }
                 finally

@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using Melralia.Common.Controls;
+using Melralia.Common.Forms;
+using Selneza.FlexGrid;
+using Xunit;
+
+namespace Melralia.Tests
+{
+    public class FlexGridTests
+    {
+        // A main frame for the grid's dialogs: DD gives its key back, other members their type's default.
+        class FakeFrame : RealProxy
+        {
+            public FakeFrame(Type t) : base(t) { }
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Type rt = ((MethodInfo)call.MethodBase).ReturnType;
+                object ret = call.MethodName == "DD" ? call.Args[0]
+                    : rt.IsInterface ? new FakeFrame(rt).GetTransparentProxy()
+                    : rt.IsValueType && rt != typeof(void) ? Activator.CreateInstance(rt) : null;
+                return new ReturnMessage(ret, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        static FlexGridTests()
+        {
+            Global.MainFrame = (IMainFrame)new FakeFrame(typeof(IMainFrame)).GetTransparentProxy();
+        }
+
+        static FlexGrid Grid(DataTable dt, SumPositionEnum sum = SumPositionEnum.None)
+        {
+            var flex = new FlexGrid { Size = new System.Drawing.Size(600, 200) };
+            flex.BeginSetting(1, 1, true);
+            flex.SetCol("CD", "코드", 60, true);
+            flex.SetCol("NM", "이름", 100, true);
+            flex.SetCol("AM", "금액", 80, true, typeof(decimal), FormatTpType.MONEY);
+            flex.SetCol("DT", "일자", 80, true, typeof(string), FormatTpType.YEAR_MONTH_DAY);
+            flex.EndSetting(GridStyleEnum.Green, AllowSortingEnum.SingleColumn, sum);
+            flex.Binding = dt;
+            return flex;
+        }
+
+        static DataTable Table()
+        {
+            var dt = new DataTable("T");
+            dt.Columns.Add("CD");
+            dt.Columns.Add("NM");
+            dt.Columns.Add("AM", typeof(decimal));
+            dt.Columns.Add("DT");
+            dt.Columns.Add("ID_UPDATE");
+            dt.Rows.Add("A1", "apple", 1234m, "20261201");
+            dt.Rows.Add("B2", "banana", 20m, "20261202");
+            dt.Rows.Add("C3", "cherry, \"red\"", 3m, "20261203");
+            dt.AcceptChanges();
+            return dt;
+        }
+
+        static object Call(object target, string name, params object[] args)
+        {
+            Type t = target as Type ?? target.GetType();
+            for (; t != null; t = t.BaseType)
+                foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (m.Name == name && m.GetParameters().Length == args.Length)
+                        return m.Invoke(target is Type ? null : target, args);
+            throw new MissingMethodException(name);
+        }
+
+        static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        [Fact]
+        public void BoundGrid_TracksAddedChangedDeletedRowsForSave()
+        {
+            DataTable dt = Table();
+            FlexGrid flex = Grid(dt);
+            Assert.Equal(4, flex.Rows.Count);
+
+            flex[1, "NM"] = "apricot";
+            flex.SetUpdateDate(dt, "U1", "20261218");
+            flex.Rows.Remove(2);
+            Row added = flex.Rows.Add();
+            added["CD"] = "D4";
+
+            Assert.True(flex.IsModifiedRow(1));
+            Assert.True(flex.IsAddedRow(added.Index, false));
+            Assert.Equal(3, flex.GetChanges().Rows.Count);
+            DataSet save = flex.GetDataSetForSave();
+            Assert.Equal("D4", save.Tables["INSERT"].Rows[0]["CD"]);
+            Assert.Equal("apricot", save.Tables["UPDATE"].Rows[0]["NM"]);
+            Assert.Equal("U1", save.Tables["UPDATE"].Rows[0]["ID_UPDATE"]);
+            Assert.Equal("B2", save.Tables["DELETE"].Rows[0]["CD"]);
+
+            flex.AcceptChanges();
+            Assert.Null(flex.GetChanges());
+            Assert.False(flex.IsDataChanged);
+            Assert.Equal(0, flex.GetDataSetForSave().Tables["DELETE"].Rows.Count);
+        }
+
+        [Fact]
+        public void CheckVerify_RequiredAndDuplicateKeysOnChangedRowsOnly()
+        {
+            DataTable dt = Table();
+            dt.Rows[1]["NM"] = "";  // unchanged rows are not checked
+            dt.AcceptChanges();
+            FlexGrid flex = Grid(dt);
+            flex.VerifyNotNull = new[] { "NM" };
+            flex.VerifyPrimaryKey = new[] { "CD" };
+            int row;
+            string[] cols;
+            Assert.Equal(1, flex.Check_Verify(out row, out cols));
+
+            Row added = flex.Rows.Add();
+            added["CD"] = "A1";
+            Assert.Equal(-1, flex.Check_Verify(out row, out cols));
+            Assert.Equal(added.Index, row);
+            Assert.Equal("NM", cols[0]);
+
+            added["NM"] = "again";
+            flex[1, "NM"] = "apple2";
+            Assert.Equal(-2, flex.Check_Verify(out row, out cols));
+            added["CD"] = "E5";
+            Assert.Equal(1, flex.Check_Verify(out row, out cols));
+        }
+
+        [Fact]
+        public void DataChecker_MaxLengthOnEditorAndDateFormat()
+        {
+            FlexGrid flex = Grid(Table());
+            flex.DataChecker.AddMaxLength("NM", 5, 0);
+            flex.DataChecker.AddMaxLength("AM", 10, 2);
+            var setup = new List<int>();
+            flex.SetupEditor += (s, e) => setup.Add(e.Col);
+
+            Call(flex, "StartEditing", 1, flex.Cols["NM"].Index, '\0');
+            Assert.Equal(5, ((TextBox)flex.Editor).MaxLength);
+            Call(flex, "FinishEditing", false);
+            Call(flex, "StartEditing", 1, flex.Cols["AM"].Index, '\0');
+            Assert.Equal(13, ((TextBox)flex.Editor).MaxLength);
+            Call(flex, "FinishEditing", false);
+            Call(flex, "StartEditing", 1, flex.Cols["CD"].Index, '\0');
+            Assert.Equal(0, ((TextBox)flex.Editor).MaxLength);
+            Assert.Equal(3, setup.Count);
+
+            FormatTpType type = FormatTpType.MONEY;
+            Assert.True(flex.GetColumnFormatTpType("DT", ref type));
+            Assert.Equal(FormatTpType.YEAR_MONTH_DAY, type);
+            Assert.True(flex.DataChecker.CheckDateTime("DT", "2026/12/31"));
+            Assert.False(flex.DataChecker.CheckDateTime("DT", "20261332"));
+            Assert.False(flex.DataChecker.CheckDateTime("DT", "202612"));
+        }
+
+        [Fact]
+        public void FilterDialog_FiltersBoundRowsAndFindMovesToHit()
+        {
+            FlexGrid flex = Grid(Table());
+            var filter = Activator.CreateInstance(typeof(FlexGrid).Assembly.GetType("Selneza.FlexGrid.Forms.frmFiltering"), flex);
+            Field<ComboBox>(filter, "cboColumn").SelectedValue = "NM";
+            Field<TextBox>(filter, "_txtSearch").Text = "an";
+            Call(filter, "btnSearch_Click", null, EventArgs.Empty);
+            Assert.Equal("NM LIKE '%an%'", flex.RowFilter);
+            Assert.Equal(2, flex.Rows.Count);
+            Assert.Equal("banana", flex[1, "NM"]);
+
+            flex.RowFilter = "";
+            var find = Activator.CreateInstance(typeof(FlexGrid).Assembly.GetType("Selneza.FlexGrid.Forms.frmFind"), flex);
+            Field<ComboBox>(find, "cboColumn").SelectedValue = "NM";
+            Field<TextBox>(find, "_txtSearch").Text = "cherry";
+            Call(find, "btnSearch_Click", null, EventArgs.Empty);
+            Assert.Equal(3, flex.Row);
+            Assert.Equal(flex.Cols["NM"].Index, flex.Col);
+        }
+
+        [Fact]
+        public void SumRow_TotalsVisibleRowsAndFollowsEdits()
+        {
+            FlexGrid flex = Grid(Table(), SumPositionEnum.Top);
+            Assert.Equal(2, flex.Rows.Fixed);
+            Assert.Equal(1257m, flex[1, "AM"]);
+            flex[2, "AM"] = 1000m;
+            Assert.Equal(1023m, flex[1, "AM"]);
+            flex.RowFilter = "CD <> 'A1'";
+            Assert.Equal(23m, flex[1, "AM"]);
+        }
+
+        [Fact]
+        public void Export_CsvAndTextHoldDisplayedCellsOfVisibleColumns()
+        {
+            FlexGrid flex = Grid(Table());
+            flex.Cols["DT"].Visible = false;
+            Type exporter = typeof(FlexGrid).Assembly.GetType("Selneza.FlexGrid.DataController.Engines.SplitExporter");
+            string csv = Path.GetTempFileName(), txt = Path.GetTempFileName();
+            Call(exporter, "SaveFromSplitter", csv, flex.GetTableFromGridDisplay(), ",");
+            Call(exporter, "SaveFromSplitter", txt, flex.GetTableFromGridDisplay(), null);
+
+            Assert.Equal(new[] { "코드,이름,금액", "A1,apple,\"1,234\"", "B2,banana,20", "C3,\"cherry, \"\"red\"\"\",3" }, File.ReadAllLines(csv));
+            Assert.Equal("코드\t이름\t금액", File.ReadAllLines(txt)[0]);
+            Assert.Equal("C3\t\"cherry, \"\"red\"\"\"\t3", File.ReadAllLines(txt)[3]);
+            File.Delete(csv);
+            File.Delete(txt);
+        }
+
+        [Fact]
+        public void ControlBinding_ShowsCurrentRowAndWritesControlsBack()
+        {
+            FlexGrid flex = Grid(Table());
+            var panel = new PanelExt();
+            var name = new TextBoxExt { Name = "txtName", Tag = "NM" };
+            var amount = new CurrencyTextBox { Name = "curAmount", Tag = "AM" };
+            panel.Controls.Add(name);
+            panel.Controls.Add(amount);
+            new ControlBinding(flex, panel, null);
+
+            flex.Row = 2;
+            Assert.Equal("banana", name.Text);
+            Assert.Equal(20m, amount.DecimalValue);
+
+            name.Text = "blueberry";
+            amount.DecimalValue = 77m;
+            Assert.Equal("blueberry", flex[2, "NM"]);
+            Assert.Equal(77m, flex[2, "AM"]);
+            Assert.True(flex.IsModifiedRow(2));
+
+            flex.Row = 1;
+            Assert.Equal("apple", name.Text);
+        }
+    }
+}
