@@ -55,6 +55,7 @@ namespace Selneza.FlexGrid
         public FlexGrid()
         {
             _controller = DataBindingControllerFactory.CreateInstance(this);
+            DrawMode = DrawModeEnum.OwnerDraw;
             base.SetupEditor += delegate(object sender, RowColEventArgs e) { _controller.OnSetupEditor(e); };
             base.AfterRowColChange += OnBaseAfterRowColChange;
             base.OwnerDrawCell += delegate(object sender, OwnerDrawCellEventArgs e) { _checkPenHandler.OnOwnerDrawCell(this, e); };
@@ -225,6 +226,8 @@ namespace Selneza.FlexGrid
                     for (int c = Cols.Fixed; c < Cols.Count && _setCols.Count > 0; c++)
                         if (!_setCols.Contains(Cols[c].Name)) Cols[c].Visible = false;
                     if (_dt != null) SetCheckPenColumn();
+                    if (_dt != null && _cellNoteInfo.EnabledCellNote && Melralia.Common.Forms.Global.MainFrame != null)
+                        _noteProcess.LoadNote(_cellNoteInfo.CategoryID, Melralia.Common.Forms.Global.MainFrame.LoginInfo.CompanyCode);
                 }
                 finally
                 {

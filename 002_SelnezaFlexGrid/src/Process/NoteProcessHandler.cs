@@ -29,6 +29,15 @@ namespace Selneza.FlexGrid
         }
 
         /// <summary>
+        /// 분류의 메모를 모두 읽는다 (UP_COMMON_SYS_SMEMO_S_CATEGORY).
+        /// </summary>
+        internal void LoadNote(string category, string company)
+        {
+            DataTable dt = new BizProcessMemo().SelectMemoListForCategory(new object[] { category, company });
+            if (dt != null) _noteDT = dt;
+        }
+
+        /// <summary>
         /// 추가/수정/삭제된 메모를 UP_COMMON_SYS_SMEMO_I/_U/_D 로 저장한다.
         /// </summary>
         internal void SaveNote()
