@@ -17,6 +17,7 @@ namespace Melralia.Common.BpControls
         private TextBox _CodeBox = null;
         private TextBox _NameBox = null;
         private Melralia.Common.BpControls.Component.BpRollOverButton _Button = null;
+        private string _CodeValue = string.Empty;
 
         #endregion
 
@@ -172,7 +173,7 @@ namespace Melralia.Common.BpControls
         {
             try
             {
-                if (_CodeBox.Text == (string)_CodeBox.Tag)
+                if (_CodeBox.Text == _CodeValue)
                     return;
 
                 if (_CodeBox.Text == string.Empty)
@@ -199,12 +200,12 @@ namespace Melralia.Common.BpControls
         [System.ComponentModel.Browsable(false)]
         public string CodeValue
         {
-            get { return (string)_CodeBox.Tag ?? string.Empty; }
+            get { return _CodeValue; }
             set
             {
                 string code = value ?? string.Empty;
-                bool changed = code != CodeValue;
-                _CodeBox.Tag = code;
+                bool changed = code != _CodeValue;
+                _CodeValue = code;
                 _CodeBox.Text = code;
                 if (changed && CodeChanged != null)
                     CodeChanged(this, EventArgs.Empty);
