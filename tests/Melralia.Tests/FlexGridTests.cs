@@ -31,7 +31,7 @@ namespace Melralia.Tests
             }
         }
 
-        static FlexGridTests()
+        public FlexGridTests()
         {
             Global.MainFrame = (IMainFrame)new FakeFrame(typeof(IMainFrame)).GetTransparentProxy();
         }
