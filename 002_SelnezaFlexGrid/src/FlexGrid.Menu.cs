@@ -124,12 +124,13 @@ namespace Selneza.FlexGrid
         private void ShowCellNote()
         {
             CellNoteFormParameter param = CreateNoteParameter(NoteEditMode.Edit);
-            param.Value = this[Row, Col] == null ? "" : this[Row, Col].ToString();
+            int row = Row, col = Col;
+            param.Value = this[row, col] == null ? "" : this[row, col].ToString();
             CellNote note = new CellNote();
             note.SetFlexGrid(this);
             note.NoteInvisibled += delegate(object sender, Note.Events.CellNoteFormEventArgs e)
             {
-                if (e.Modified) this[Row, Col] = e.Parameter.Value;
+                if (e.Modified) this[row, col] = e.Parameter.Value;
             };
             note.Show(param);
         }
