@@ -1,74 +1,36 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
-using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 
 namespace Selneza.FlexGridLight
 {
     /// <summary>
-    /// 도움창용 그리드 (데이터 바인딩, 컬럼 모양 저장, 문자열 컬럼의 마스크 표시)
+    /// 도움창용 그리드: Selneza.FlexGrid 의 그리드에 도움창이 쓰는 것(색 구성 설정, 요청할 때만 붙는
+    /// 메뉴, 문자열 컬럼의 마스크 표시, 컬럼 모양 저장)을 더한다.
     /// </summary>
-    public class FlexGrid : C1FlexGrid
+    public class FlexGrid : global::Selneza.FlexGrid.FlexGrid
     {
         #region 멤버 변수
 
         private GridStyleEnum _GridStyle = GridStyleEnum.Green;
         private List<string> _StringFormatCols = new List<string>();
-        private List<string> _NoMaskSaveCols = new List<string>();
 
         #endregion
 
         #region 생성자
 
         public FlexGrid(IContainer container)
+            : base(container)
         {
-            container.Add(this);
+            // 메뉴는 CreateContextMenu 를 부른 뒤에만 보인다
+            HasMyMenu = true;
             this.OwnerDrawCell += new OwnerDrawCellEventHandler(OnStringFormatOwnerDrawCell);
         }
 
         #endregion
 
         #region 데이터
-
-        /// <summary>
-        /// 고정 행 말고 데이터 행이 있는지
-        /// </summary>
-        public bool HasNormalRow
-        {
-            get { return Rows.Count > Rows.Fixed; }
-        }
-
-        /// <summary>
-        /// 바인딩할 DataTable 또는 DataView
-        /// </summary>
-        public object Binding
-        {
-            set { DataSource = value; }
-        }
-
-        public DataView DataView
-        {
-            get
-            {
-                if (DataSource is DataTable)
-                    return ((DataTable)DataSource).DefaultView;
-                return DataSource as DataView;
-            }
-        }
-
-        public DataTable DataTable
-        {
-            get { return DataView == null ? null : DataView.Table; }
-        }
-
-        /// <summary>
-        /// 그리드 행이 보여 주는 DataView 행의 위치
-        /// </summary>
-        public int DataIndex(int row)
-        {
-            return Rows[row].DataIndex;
-        }
 
         /// <summary>
         /// 현재 행이 보여 주는 DataView 행의 위치
@@ -82,20 +44,26 @@ namespace Selneza.FlexGridLight
 
         #region 모양
 
-        public GridStyleEnum GridStyle
+        /// <summary>
+        /// 색 구성 (바탕 그리드의 같은 이름 구성을 쓴다)
+        /// </summary>
+        public new GridStyleEnum GridStyle
         {
             get { return _GridStyle; }
-            set { _GridStyle = value; }
+            set
+            {
+                _GridStyle = value;
+                EndSetting((global::Selneza.FlexGrid.GridStyleEnum)Enum.Parse(typeof(global::Selneza.FlexGrid.GridStyleEnum), value.ToString()),
+                    AllowSorting, global::Selneza.FlexGrid.SumPositionEnum.None);
+            }
         }
 
         /// <summary>
-        /// 복사 메뉴
+        /// 바탕 그리드의 오른쪽 단추 메뉴를 붙인다
         /// </summary>
         public void CreateContextMenu()
         {
-            ContextMenuStrip menu = new ContextMenuStrip();
-            menu.Items.Add("복사", null, delegate { if (!string.IsNullOrEmpty(Clip)) Clipboard.SetText(Clip); });
-            this.ContextMenuStrip = menu;
+            HasMyMenu = false;
         }
 
         /// <summary>
@@ -111,7 +79,7 @@ namespace Selneza.FlexGridLight
         /// </summary>
         public void SetNoMaskSaveCol(string col)
         {
-            _NoMaskSaveCols.Add(col);
+            DataChecker.AddNoMaskSaveCol(col);
         }
 
         private void OnStringFormatOwnerDrawCell(object sender, OwnerDrawCellEventArgs e)
