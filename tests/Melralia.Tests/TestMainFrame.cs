@@ -108,6 +108,7 @@ namespace Melralia.Tests
         public decimal GetFormatSize(DataDictionaryTypes type, FormatTpType tpType, FormatFgType fgType) { throw new NotSupportedException(); }
         public string SetFormat(object gridColumn, DataDictionaryTypes type, FormatTpType tpType, FormatFgType fgType) { throw new NotSupportedException(); }
         public object ShowHelp(object helpParam) { ((HelpParam)helpParam).HelpParamMode = HelpParamMode.SearchPopup; return HelpGenerator.ShowHelp((HelpParam)helpParam); }
+        public void ShowHelp() { throw new NotSupportedException(); }
         public object CodeSearch(object helpParam) { ((HelpParam)helpParam).HelpParamMode = HelpParamMode.CodeSearch; return HelpGenerator.CodeSearch((HelpParam)helpParam); }
         public DataSet GetComboData(params string[] code) { return HelpGenerator.GetComboData(code, this); }
         public DataTable GetComboDataCombine(params string[] code) { return HelpGenerator.GetComboDataCombine(code, this); }
