@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using System.Diagnostics;
-using U = Melralia.Browser.Common.Utility;
-using MI = Melralia.Browser.Common.MenuInfo;
 
 using System.IO;
 using Melralia.Browser.Forms;

@@ -58,9 +58,9 @@ namespace Melralia.Browser.Connect
 
             // PasswordEncrypter2 is used when the security setting is on, except for the DEM
             // server key, which always takes the branch below.
-            if (BizOn.Erpu.Security.SecurityConfiguration.ApplyPasswordEncrypt && !WServer.KeyCommon.Equals("DEM")) //보안강화버전 ENCRYPT
+            if (Melralia.BravoVex.Erpu.Security.SecurityConfiguration.ApplyPasswordEncrypt && !WServer.KeyCommon.Equals("DEM")) //보안강화버전 ENCRYPT
             {
-                BizOn.Erpu.Security.PasswordEncrypter2 pEnc = new BizOn.Erpu.Security.PasswordEncrypter2();
+                Melralia.BravoVex.Erpu.Security.PasswordEncrypter2 pEnc = new Melralia.BravoVex.Erpu.Security.PasswordEncrypter2();
                 pwd = pEnc.Encrypting(prePass, companyCode, userID);
                 newpwd = pEnc.Encrypting(newPass, companyCode, userID);
                 isEncrypt = "1";

@@ -37,7 +37,7 @@ using Melralia.BravoVex.Erpu.Resource;
 
 namespace Melralia.Browser.Forms
 {
-	using BizOn.Erpu.License;
+	using Melralia.BravoVex.Erpu.License;
 	using Melralia.BravoVex.Erpu;
 
 	internal class LoginForm : System.Windows.Forms.Form, IApplyLang, IDataObserver
@@ -1323,7 +1323,7 @@ namespace Melralia.Browser.Forms
 				#region App 정보 입력
 				SSOConnectionType connectionType = userInfo.ConeectionType;
 
-				App.DatabaseCallType = connectionType;
+				App.DatabaseCallType = DatabaseCallType.WebService;
 
 				if (userInfo.DBType == SSODBType.MSSQL)
 				{
@@ -1334,7 +1334,7 @@ namespace Melralia.Browser.Forms
 					App.ConnectionString = string.Format(@"SERVER={0};UID=NEOE;PWD={1};Unicode=true", userInfo.DBServer, userInfo.DBPassword);
 				}
 
-				App.DatabaseType = userInfo.DBType;
+				App.DatabaseType = userInfo.DBType == SSODBType.MSSQL ? DatabaseType.MsSql : DatabaseType.Oracle;
 				#endregion
 
 				if (connectionType == SSOConnectionType.WebServerWithWS)

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Melralia.Browser.Controls;
 using Melralia.Browser.Controls.Head;
-using AppBasicInfo = Melralia.Browser.Helpers.ApplicationBasicInfo;
 
 namespace Melralia.Browser.Forms
 {

@@ -28,7 +28,6 @@ using Melralia.Browser.Controls;
 using Melralia.Browser.Forms.MainBase;
 using Melralia.Browser.Interop;
 using Melralia.Browser.Monitor;
-using Melralia.Browser.Panel.OutlookBar;
 using Melralia.Browser.Reflection;
 using Melralia.Browser.Remoting;
 using Melralia.Browser.Resources;
@@ -37,10 +36,7 @@ using Melralia.Browser.Connect;
 using Melralia.Browser.Updating;
 using Melralia.Browser.WebService;
 
-using U = Melralia.Browser.Helpers.Utils;
-using WServer = Melralia.Browser.Helpers.WebServerManager;
 using Melralia.Browser.Helpers;
-using AppBasicInfo = Melralia.Browser.Helpers.ApplicationBasicInfo;
 using Melralia.Browser.Remoting.Connection;
 
 

@@ -38,7 +38,6 @@ using Melralia.Browser.Parser;
 using Melralia.Browser.WebService;
 using Melralia.Browser.Config;
 using Melralia.Browser.Resources;
-using Melralia.Browser.Global;
 using Melralia.Browser.Encrypt;
 using Melralia.Browser.Connect;
 using Melralia.Browser.Info;

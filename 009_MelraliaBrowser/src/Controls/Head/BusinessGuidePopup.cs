@@ -16,7 +16,6 @@ using Melralia.Common.Forms;
 using Melralia.Browser.Helpers;
 using Melralia.Browser.Resources;
 using Melralia.Browser.Updating;
-using U = Melralia.Browser.Helpers.FileHelper;
 
 namespace Melralia.Browser.Controls.Head
 {
@@ -547,7 +546,7 @@ namespace Melralia.Browser.Controls.Head
 
                 for (int i = 0; i < typs.Length; i++)
                 {
-                    Type[] AinterfaceObjs = typs[i].FindInterfaces(typeFilter, "Melralia.BizOn.Erpu.WorkHelp.IWorkHelp");
+                    Type[] AinterfaceObjs = typs[i].FindInterfaces(typeFilter, typeof(IWorkHelp).FullName);
                     if (AinterfaceObjs.Length > 0)
                     {
                         object intObj = Activator.CreateInstance(typs[i], true);

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using Melralia.BravoVex.Erpu.Resource;
-using URollOverButton = Melralia.BravoVex.Erpu.Resource.PrgDevUserControls.URollOverButton;
 
 namespace Melralia.Browser.Controls.Head
 {

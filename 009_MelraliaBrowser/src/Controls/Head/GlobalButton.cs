@@ -7,7 +7,6 @@ using DevExpress.Utils;
 using Melralia.Common.Forms;
 using Melralia.BravoVex.Erpu.Resource;
 using Melralia.Browser.Helpers;
-using URollOverButton = Melralia.BravoVex.Erpu.Resource.PrgDevUserControls.URollOverButton;
 
 namespace Melralia.Browser.Controls.Head
 {

@@ -6,7 +6,7 @@ using System.Data;
 
 namespace Melralia.Browser.Controls.Head
 {
-    class ListBoxUrl : Melralia.Common.BpControls.ListBoxBase, IDisposable
+    class ListBoxUrl : ListBoxBase, IDisposable
     {
         public ListBoxUrl()
         {

@@ -56,8 +56,8 @@ namespace Melralia.Browser.Controls.Head
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.BtnLogin = new Melralia.Browser.Controls.Head.URollOverButton();
-            this.BtnLogout = new Melralia.Browser.Controls.Head.URollOverButton();
+            this.BtnLogin = new Melralia.Browser.Controls.URollOverButton();
+            this.BtnLogout = new Melralia.Browser.Controls.URollOverButton();
             this.SuspendLayout();
             // 
             // BtnLogin

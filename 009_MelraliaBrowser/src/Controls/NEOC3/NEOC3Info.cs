@@ -22,7 +22,7 @@ namespace Melralia.Browser.Controls.NEOC3
         private string _menuName;
         private string _url;
         private string _acs_rgt_grp;
-        private Browser.Controls.MenuTypes _menuType;
+        private MenuTypes _menuType;
         private List<NEOC3Info> _menus;
         private static Dictionary<string, NEOC3Info> _menuList;
 
@@ -35,7 +35,7 @@ namespace Melralia.Browser.Controls.NEOC3
             this._menuName = string.Empty;
             this._url = string.Empty;
             this._acs_rgt_grp = string.Empty;
-            this._menuType = Browser.Controls.MenuTypes.Web;
+            this._menuType = MenuTypes.Web;
             this._menus = new List<NEOC3Info>();
         }
         /// <summary>
@@ -101,7 +101,7 @@ namespace Melralia.Browser.Controls.NEOC3
         /// <summary>
         /// 화면의 종류
         /// </summary>
-        public Browser.Controls.MenuTypes MenuType
+        public MenuTypes MenuType
         {
             get { return this._menuType; }
             set { this._menuType = value; }

@@ -1,0 +1,21 @@
+namespace Melralia.BravoVex.Erpu.License
+{
+	/// <summary>
+	/// 사용권 확인 결과
+	/// </summary>
+	public enum LicenseErrorCode
+	{
+		NONE = 0,
+		LICENSE_OK,
+		LICENSE_INVALID_SESSION,
+		LICENSE_ALREADY_USED,
+		LICENSE_ETC,
+		LICENSE_INTERNAL_ERROR,
+		LICENSE_INVALID_MASTER,
+		LICENSE_KEYLOCK,
+		LICENSE_INVALID_PRODUCT,
+		LICENSE_OUT_OF_RANGE,
+		LICENSE_UNKNOWN_EMPCD,
+		MANAGER_TM_IN_USE
+	}
+}

@@ -1,0 +1,8 @@
+namespace Melralia.BravoVex.Erpu.License
+{
+	public enum TimerMode
+	{
+		OneShot,
+		Event
+	}
+}

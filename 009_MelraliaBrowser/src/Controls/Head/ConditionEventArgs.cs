@@ -1,0 +1,8 @@
+using System;
+
+namespace Melralia.Browser.Controls.Head
+{
+    public class ConditionEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace NeoWeb.com.zenvevel.exbe01 {
+    using System;
+    using System.ComponentModel;
+    
+    /// <remarks/>
+    public class GetTestCompletedEventArgs : AsyncCompletedEventArgs {
+        
+        public GetTestCompletedEventArgs(Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState) {
+        }
+    }
+}

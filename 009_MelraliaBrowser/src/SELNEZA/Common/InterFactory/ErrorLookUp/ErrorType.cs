@@ -1,0 +1,7 @@
+namespace Melralia.SELNEZA.Common.InterFactory.ErrorLookUp
+{
+	public enum ErrorType
+	{
+		EXCEPTION
+	}
+}

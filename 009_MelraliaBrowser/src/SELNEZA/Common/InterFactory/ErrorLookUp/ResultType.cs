@@ -1,0 +1,9 @@
+namespace Melralia.SELNEZA.Common.InterFactory.ErrorLookUp
+{
+	public enum ResultType
+	{
+		Success,
+		Overlap,
+		SendError
+	}
+}

@@ -1,0 +1,7 @@
+namespace Melralia.SELNEZA.Common.InterFactory.Product
+{
+	public enum ProductType
+	{
+		BizOnCore
+	}
+}

@@ -1,0 +1,9 @@
+namespace Melralia.SELNEZA.Erpu.Certification
+{
+	public enum LoginState
+	{
+		Successful,
+		Failed,
+		SSOFailed
+	}
+}

@@ -1,0 +1,8 @@
+namespace Melralia.SELNEZA.Erpu.Certification
+{
+	public enum SSODBType
+	{
+		MSSQL,
+		ORACLE
+	}
+}
