@@ -23,7 +23,7 @@ namespace Melralia.Browser
 				frm.StartPosition = FormStartPosition.CenterScreen;
 			else
 				frm.StartPosition = FormStartPosition.CenterParent;
-            frm.Owner = Global.MainFrame;
+            frm.Owner = Global.MainFrame as Form;
 			frm.Font = ClientRepository.Font;
 			frm.ShowDialog();
 		}
@@ -39,7 +39,7 @@ namespace Melralia.Browser
 				frm.StartPosition = FormStartPosition.CenterScreen;
 			else
 				frm.StartPosition = FormStartPosition.CenterParent;
-            frm.Owner = Global.MainFrame;
+            frm.Owner = Global.MainFrame as Form;
 			frm.Font = ClientRepository.Font;
 			frm.ShowDialog();
 		}
@@ -55,7 +55,7 @@ namespace Melralia.Browser
 				msgBox.StartPosition = FormStartPosition.CenterScreen;
 			else
 				msgBox.StartPosition = FormStartPosition.CenterParent;
-			msgBox.Owner = Global.MainFrame;
+			msgBox.Owner = Global.MainFrame as Form;
 			msgBox.Font = ClientRepository.Font;
 			return msgBox.ShowDialog();
 		}
@@ -104,7 +104,7 @@ namespace Melralia.Browser
 					msgBox.StartPosition = FormStartPosition.CenterScreen;
 				else
 					msgBox.StartPosition = FormStartPosition.CenterParent;
-				msgBox.Owner = Global.MainFrame;
+				msgBox.Owner = Global.MainFrame as Form;
 			}
 		
 			msgBox.Font = ClientRepository.Font;
@@ -144,7 +144,7 @@ namespace Melralia.Browser
 					msgBox.StartPosition = FormStartPosition.CenterScreen;
 				else
 					msgBox.StartPosition = FormStartPosition.CenterParent;
-				msgBox.Owner = Global.MainFrame;
+				msgBox.Owner = Global.MainFrame as Form;
 			}
 		
 			msgBox.Font = font;
@@ -168,7 +168,7 @@ namespace Melralia.Browser
 					msgBox.StartPosition = FormStartPosition.CenterScreen;
 				else
 					msgBox.StartPosition = FormStartPosition.CenterParent;
-				msgBox.Owner = Global.MainFrame;
+				msgBox.Owner = Global.MainFrame as Form;
 			}
 			
 			msgBox.Font = font;
@@ -186,7 +186,7 @@ namespace Melralia.Browser
 				msgBox.StartPosition = FormStartPosition.CenterScreen;
 			else
 				msgBox.StartPosition = FormStartPosition.CenterParent;
-			msgBox.Owner = Global.MainFrame;
+			msgBox.Owner = Global.MainFrame as Form;
 			msgBox.Font = font;
 			return msgBox.ShowDialog();
 		}
@@ -202,7 +202,7 @@ namespace Melralia.Browser
 				msgBox.StartPosition = FormStartPosition.CenterScreen;
 			else
 				msgBox.StartPosition = FormStartPosition.CenterParent;
-			msgBox.Owner = Global.MainFrame;
+			msgBox.Owner = Global.MainFrame as Form;
 			msgBox.Font = font;
 			return msgBox.ShowDialog();
 		}

@@ -66,7 +66,7 @@ namespace Melralia.Browser.Notice
                 return;
 
             PopupForm _popup = new PopupForm(url);
-            _popup.Owner = Melralia.Common.Forms.Global.MainFrame;
+            _popup.Owner = Melralia.Common.Forms.Global.MainFrame as System.Windows.Forms.Form;
 
             string width = data.ContainsKey("WIDTH") ? data["WIDTH"].Trim() : null;
             int _width = 0;
