@@ -187,6 +187,8 @@ namespace Melralia.Common.Forms
 
 		object ShowHelp(object helpParam);
 
+		void ShowHelp();
+
 		object CodeSearch(object helpParam);
 
 		DataSet GetComboData(params string[] code);

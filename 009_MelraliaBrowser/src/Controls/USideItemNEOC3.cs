@@ -33,7 +33,7 @@ namespace Melralia.Browser.Controls
             
             if (unode != null && unode.MenuType == MenuTypes.NEOC3)
             {
-                IO.StreamReader sr = null;
+                System.IO.StreamReader sr = null;
 
                 string query = null;
 

@@ -371,7 +371,7 @@ namespace Melralia.Browser.ScreenPrint
 			_PrintDocument.DefaultPageSettings.Color = true;
 			_PrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
             _PrintDocument.PrintPage += new PrintPageEventHandler(OnPrintDocument_PrintPage);
-			_PrintDocument.BeginPrint += new PrintEventHandler(OnPrintDocument_BeginPrint);
+			_PrintDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(OnPrintDocument_BeginPrint);
 
 			_PrintDialog = new PrintDialog();
 			_PrintDialog.Document = _PrintViewControl.Document;
@@ -411,7 +411,7 @@ namespace Melralia.Browser.ScreenPrint
 		}
 		#endregion
 
-		private void OnPrintDocument_BeginPrint(object sender, PrintEventArgs e)
+		private void OnPrintDocument_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
 		{
 			_PrintAction = e.PrintAction;
 		}

@@ -33,21 +33,21 @@ namespace Melralia.Browser.Controls.Head
                     if (MainBrowser.Manager.UMain.TabControl.SelectedIndex == 0 || MainBrowser.Manager.UMain.TabControl.SelectedTab is UC3TabPage)
 					{
                         tacTabPage = (UTabPage)MainBrowser.Manager.UMain.TabControl.SelectedTab;
-						tacTabPage.Page.GoBack();
+						((WebBrowser)tacTabPage.Page).GoBack();
 					}
 					break;
 				case Action.Next:
                     if (MainBrowser.Manager.UMain.TabControl.SelectedIndex == 0 || MainBrowser.Manager.UMain.TabControl.SelectedTab is UC3TabPage)
 					{
                         tacTabPage = (UTabPage)MainBrowser.Manager.UMain.TabControl.SelectedTab;
-						tacTabPage.Page.GoForward();
+						((WebBrowser)tacTabPage.Page).GoForward();
 					}
 					break;
 			    case Action.Stop:
                     if (MainBrowser.Manager.UMain.TabControl.SelectedIndex == 0 || MainBrowser.Manager.UMain.TabControl.SelectedTab is UC3TabPage)
 			        {
                         tacTabPage = (UTabPage) MainBrowser.Manager.UMain.TabControl.SelectedTab;
-                        tacTabPage.Page.Stop();
+                        ((WebBrowser)tacTabPage.Page).Stop();
 			        }
 			        break;
 				case Action.MenuSearch:

@@ -145,11 +145,11 @@ namespace Melralia.Browser.Controls.NEOC3
                     return true;
                 }
 
-                DataTable table = DataHelperManager.GetDataTable("UP_NEOC3_ROLE_SELECT", Global.MainFrame.LoginInfo.CompanyCode,
-                                                                Global.MainFrame.LoginInfo.EmployeeNo);
+                DataTable table = DataHelperManager.GetDataTable("UP_NEOC3_ROLE_SELECT", new object[] { Global.MainFrame.LoginInfo.CompanyCode,
+                                                                Global.MainFrame.LoginInfo.EmployeeNo });
 
                 C3RoleSelectDialog dataf = new C3RoleSelectDialog(table);
-                if (dataf.ShowDialog(Global.MainFrame) == DialogResult.OK)
+                if (dataf.ShowDialog(Global.MainFrame as IWin32Window) == DialogResult.OK)
                 {
                     string control_role = Global.C3Info.ContainsKey("C3ROLE") ? Global.C3Info["C3ROLE"] : string.Empty;
                     string new_role = dataf.RoleCode;

@@ -1,13 +1,12 @@
 using System.Windows.Forms;
 using Melralia.BravoVex.Windows.Process.Forms.WFD.Events;
-using Melralia.Common.Forms;
 
 namespace Melralia.BravoVex.Erpu.Windows.ContainerServiceLib
 {
 	/// <summary>
 	/// 업무 흐름(프로세스 메뉴) 화면. 흐름도 자료를 주는 ContainerServiceLib 가 이 설치에 없으므로 프로세스 이름만 보인다.
 	/// </summary>
-	public class ViewProcess : PageBase
+	public class ViewProcess : Melralia.Common.Forms.PageBase
 	{
 		private readonly Label _title = new Label();
 
