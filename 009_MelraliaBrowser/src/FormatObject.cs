@@ -6,7 +6,8 @@ using CF = Melralia.Common.Forms;
 namespace Melralia.Browser
 {
 	/// <summary>
-	/// 통제 환경의 형식 (모듈|형식 종류|형식 구분 → FormatItem). 종류/구분/올림 이름은 Melralia.Common.Forms 의 열거 이름이다.
+	/// 통제 환경의 형식 (모듈|형식 종류|형식 구분 → FormatItem). UP_BROWSER_MACONTROL_SELECT 의 M 형식 종류, T 모듈,
+	/// F 형식 구분 (Melralia.Common.Forms 의 열거 이름), U 형식 문자열, Q 자리 수, D 이름.
 	/// </summary>
 	[Serializable]
 	public class FormatObject
@@ -21,13 +22,12 @@ namespace Melralia.Browser
 		public void AddFormatItem(string code, string sysID, string ft, string fc, decimal type, string caption)
 		{
 			FormatItem item = new FormatItem();
-			item.Module = code;
-			item.FormatTp = Parse<CF.FormatTpType>(ft);
-			item.FormatFg = Parse<CF.FormatFgType>(fc);
-			item.FormatFgUpdown = Parse<CF.FormatFgUpdownType>(sysID);
+			item.Module = sysID;
+			item.FormatTp = Parse<CF.FormatTpType>(code);
+			item.FormatFg = Parse<CF.FormatFgType>(ft);
 			item.QtSize = type;
-			item.DcFormat = caption;
-			string key = Key(code, item.FormatTp, item.FormatFg);
+			item.DcFormat = fc;
+			string key = Key(sysID, item.FormatTp, item.FormatFg);
 			if (!_Hashtable.ContainsKey(key)) _Hashtable.Add(key, item);
 		}
 

@@ -6,8 +6,9 @@ using System.Windows.Forms;
 namespace Melralia.Browser.Controls
 {
 	/// <summary>
-	/// 메뉴 트리. 메뉴 표의 열: C 메뉴/화면 ID, N 이름, P 상위 ID (최상위는 빈 값), T 종류 (MenuTypes 이름),
-	/// F 파일 이름, M 모듈, G 권한 (조회/추가/저장/삭제/인쇄 순 Y/N 다섯 자, 없으면 모두 허용).
+	/// 메뉴 트리. 메뉴 표(UP_BROWSER_USERMENU_SELECT)의 열: C 메뉴/화면 ID, N 이름, P 상위 ID (최상위는 빈 값),
+	/// T 종류 (MenuTypes 이름), F 파일 이름, M 모듈, GU 사용자 권한, GG 그룹 권한 (조회/추가/저장/삭제/인쇄 순
+	/// Y/N 다섯 자; 사용자 권한이 있으면 그것, 없으면 그룹 권한, 둘 다 없으면 권한 없음).
 	/// </summary>
 	internal class UOutlookBar : Panel
 	{
@@ -45,6 +46,8 @@ namespace Melralia.Browser.Controls
 			_tree.Nodes.Clear();
 			_menuList.Clear();
 			Dictionary<string, UTreeNode> all = new Dictionary<string, UTreeNode>();
+			List<UTreeNode> nodes = new List<UTreeNode>();
+			List<string> parents = new List<string>();
 			if (menuTable != null)
 			{
 				foreach (DataRow row in menuTable.Rows)
@@ -54,15 +57,21 @@ namespace Melralia.Browser.Controls
 					node.MenuType = type.Length == 0 ? MenuTypes.Page : (MenuTypes)Enum.Parse(typeof(MenuTypes), type, true);
 					node.FileName = Text(row, "F");
 					node.Module = Text(row, "M");
-					string grant = Text(row, "G").PadRight(5, 'Y');
+					node.GrantMenuUser = Text(row, "GU");
+					node.GrantMenuGroup = Text(row, "GG");
+					string grant = (node.GrantMenuUser.Length > 0 ? node.GrantMenuUser : node.GrantMenuGroup).PadRight(5, 'N');
 					node.SetMenuGrant(grant[0] == 'Y', grant[1] == 'Y', grant[2] == 'Y', grant[3] == 'Y', grant[4] == 'Y');
 					all[node.PageID] = node;
 					if (node.MenuType != MenuTypes.Menu) _menuList[node.PageID] = node;
-
-					UTreeNode parent;
-					if (all.TryGetValue(Text(row, "P"), out parent)) parent.Nodes.Add(node);
-					else _tree.Nodes.Add(node);
+					nodes.Add(node);
+					parents.Add(Text(row, "P"));
 				}
+			}
+			for (int i = 0; i < nodes.Count; i++)
+			{
+				UTreeNode parent;
+				if (all.TryGetValue(parents[i], out parent)) parent.Nodes.Add(nodes[i]);
+				else _tree.Nodes.Add(nodes[i]);
 			}
 			_tree.EndUpdate();
 		}
