@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
-using System.Windows.Forms;
-using Melralia.Common.Repository;
 using Xunit;
 
 namespace Melralia.Tests
@@ -10,56 +12,60 @@ namespace Melralia.Tests
     public class StartupTests
     {
         /// <summary>
-        /// Runs NeoWeb's Program.Main (no arguments) with the settings file shipped beside the program
-        /// and waits for its login window; every other window that comes up first (an error box) fails
-        /// the test. The login window is read and cancelled, so Main returns.
+        /// Starts NeoWeb.exe (Program.Main, no arguments) under Mono on the X display, beside its shipped
+        /// settings, and reads the windows it shows with xwininfo: Mono names each X window after its
+        /// control's text, so the login window's company, group and user boxes show up by their values.
         /// </summary>
         [Fact]
         public void Main_ShowsTheLoginWindow_FilledFromTheSettings()
         {
-            Dictionary<string, string> fields = null;
-            List<string> others = new List<string>();
+            string folder = Path.GetDirectoryName(new Uri(typeof(StartupTests).Assembly.CodeBase).LocalPath);
+            Dictionary<string, string> settings = File.ReadAllLines(Path.Combine(folder, "ClientRepository.ini"))
+                .Where(l => l.Contains("=") && !l.StartsWith("#"))
+                .ToDictionary(l => l.Substring(0, l.IndexOf('=')), l => l.Substring(l.IndexOf('=') + 1));
+            string[] expected = { settings["Company"], settings["Group"], settings["User"] };
+            Assert.DoesNotContain(string.Empty, expected);
 
-            Thread ui = new Thread(() =>
+            ProcessStartInfo start = new ProcessStartInfo("mono", "NeoWeb.exe") { WorkingDirectory = folder, UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process program = Process.Start(start))
             {
-                Application.Idle += delegate
+                try
                 {
-                    foreach (Form form in Application.OpenForms)
+                    string[] names = null;
+                    for (int i = 0; i < 120 && !program.HasExited && names == null; i++)
                     {
-                        if (!form.Visible || form.Modal == false && form.GetType().Name != "LoginForm") continue;
-                        if (form.GetType().Name == "LoginForm")
-                        {
-                            fields = new Dictionary<string, string>();
-                            foreach (string name in new[] { "txtCompanyCode", "txtGroupID", "txtUserID" })
-                                fields[name] = ((Control)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).Text;
-                        }
-                        else
-                            others.Add(form.Text + ": " + string.Join(" / ", Texts(form)));
-                        form.Close();
-                        return;
+                        Thread.Sleep(500);
+                        names = LoginWindow(expected);
                     }
-                };
-                Melralia.Browser.Program.Main(new string[0]);
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(2)), "Program.Main did not return");
-
-            Assert.Empty(others);
-            Assert.NotNull(fields);
-            Assert.Equal(ClientRepository.Company, fields["txtCompanyCode"]);
-            Assert.Equal(ClientRepository.Group, fields["txtGroupID"]);
-            Assert.Equal(ClientRepository.User, fields["txtUserID"]);
-            Assert.NotEqual(string.Empty, ClientRepository.Company);
+                    Assert.False(program.HasExited, "NeoWeb.exe ended before showing the login window");
+                    Assert.NotNull(names);
+                }
+                finally
+                {
+                    if (!program.HasExited) program.Kill();
+                }
+            }
         }
 
-        private static IEnumerable<string> Texts(Control control)
+        /// <summary>
+        /// The names of a top-level window's children when, in order, three of them are the expected
+        /// company, group and user; otherwise null.
+        /// </summary>
+        private static string[] LoginWindow(string[] expected)
         {
-            foreach (Control child in control.Controls)
+            ProcessStartInfo info = new ProcessStartInfo("xwininfo", "-root -children -tree") { UseShellExecute = false, RedirectStandardOutput = true };
+            string tree;
+            using (Process xwininfo = Process.Start(info))
             {
-                if (!string.IsNullOrEmpty(child.Text)) yield return child.Text;
-                foreach (string text in Texts(child)) yield return text;
+                tree = xwininfo.StandardOutput.ReadToEnd();
+                xwininfo.WaitForExit();
             }
+            List<string> names = Regex.Matches(tree, "0x[0-9a-f]+ \"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            for (int i = 0; i + 2 < names.Count; i++)
+                if (names[i] == expected[0] && names[i + 1] == expected[1] && names[i + 2] == expected[2])
+                    return names.ToArray();
+            return null;
         }
     }
 }

@@ -297,7 +297,7 @@ namespace Melralia.Browser.Forms
 			si.SpParamsUpdate = new string[6] {"CD_COMPANY", "CD_GROUP", "ID_USER", "PASS_WORD", "USER_GUBUN", "BIGO"};
 			si.SpNameDelete = "UP_CM_BROWSER_USER_DELETE";
 			si.SpParamsDelete = new string[2]{"CD_COMPANY", "ID_USER"};
-			return Global.MainFrame.Save(si);
+			return (ResultData)Global.MainFrame.Save(si);
 		}
 		#endregion
 		#endregion
