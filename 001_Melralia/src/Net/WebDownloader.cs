@@ -1,5 +1,6 @@
 /*
- * Downloads one file from an http(s) address, or copies it when the address is a local or UNC path.
+ * Downloads one file from the assembly server (an http address) to a local path, creating the
+ * folder; a failure throws.
  */
 using System.IO;
 using System.Net;
@@ -10,16 +11,11 @@ namespace Melralia.Net
 	{
 		public static void DownloadFile(string url, string localPath)
 		{
-			string folder = Path.GetDirectoryName(localPath);
-			if (!string.IsNullOrEmpty(folder) && !Directory.Exists(folder)) Directory.CreateDirectory(folder);
-
-			if (url.StartsWith("http://") || url.StartsWith("https://"))
-			{
-				using (WebClient client = new WebClient())
-					client.DownloadFile(url.Replace('\\', '/'), localPath);
-			}
-			else
-				File.Copy(url, localPath, true);
+			string dir = Path.GetDirectoryName(localPath);
+			if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
+				Directory.CreateDirectory(dir);
+			using (WebClient client = new WebClient())
+				client.DownloadFile(url, localPath);
 		}
 	}
 }
