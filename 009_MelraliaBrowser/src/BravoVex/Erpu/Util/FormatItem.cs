@@ -1,3 +1,4 @@
+using System;
 using Melralia.Common.Forms;
 
 namespace Melralia.BravoVex.Erpu.Util
@@ -5,6 +6,7 @@ namespace Melralia.BravoVex.Erpu.Util
 	/// <summary>
 	/// 숫자/날짜 형식 하나 (통제 환경 MA_CONTROL 의 행)
 	/// </summary>
+	[Serializable]
 	public class FormatItem
 	{
 		public string Module { get; set; }
