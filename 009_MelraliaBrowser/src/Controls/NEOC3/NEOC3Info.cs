@@ -22,7 +22,7 @@ namespace Melralia.Browser.Controls.NEOC3
         private string _menuName;
         private string _url;
         private string _acs_rgt_grp;
-        private Browser.Controls.MenuTypes _menuType;
+        private MenuTypes _menuType;
         private List<NEOC3Info> _menus;
         private static Dictionary<string, NEOC3Info> _menuList;
 
@@ -35,7 +35,7 @@ namespace Melralia.Browser.Controls.NEOC3
             this._menuName = string.Empty;
             this._url = string.Empty;
             this._acs_rgt_grp = string.Empty;
-            this._menuType = Browser.Controls.MenuTypes.Web;
+            this._menuType = MenuTypes.Web;
             this._menus = new List<NEOC3Info>();
         }
         /// <summary>
@@ -101,7 +101,7 @@ namespace Melralia.Browser.Controls.NEOC3
         /// <summary>
         /// 화면의 종류
         /// </summary>
-        public Browser.Controls.MenuTypes MenuType
+        public MenuTypes MenuType
         {
             get { return this._menuType; }
             set { this._menuType = value; }
@@ -145,11 +145,11 @@ namespace Melralia.Browser.Controls.NEOC3
                     return true;
                 }
 
-                DataTable table = DataHelperManager.GetDataTable("UP_NEOC3_ROLE_SELECT", Global.MainFrame.LoginInfo.CompanyCode,
-                                                                Global.MainFrame.LoginInfo.EmployeeNo);
+                DataTable table = DataHelperManager.GetDataTable("UP_NEOC3_ROLE_SELECT", new object[] { Global.MainFrame.LoginInfo.CompanyCode,
+                                                                Global.MainFrame.LoginInfo.EmployeeNo });
 
                 C3RoleSelectDialog dataf = new C3RoleSelectDialog(table);
-                if (dataf.ShowDialog(Global.MainFrame) == DialogResult.OK)
+                if (dataf.ShowDialog(Global.MainFrame as IWin32Window) == DialogResult.OK)
                 {
                     string control_role = Global.C3Info.ContainsKey("C3ROLE") ? Global.C3Info["C3ROLE"] : string.Empty;
                     string new_role = dataf.RoleCode;

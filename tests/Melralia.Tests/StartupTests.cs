@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+namespace Melralia.Tests
+{
+    public class StartupTests
+    {
+        /// <summary>
+        /// Starts NeoWeb.exe (Program.Main, no arguments) under Mono on the X display, beside its shipped
+        /// settings, and reads the windows it shows with xwininfo: Mono names each X window after its
+        /// control's text, so the login window's company, group and user boxes show up by their values.
+        /// </summary>
+        [Fact]
+        public void Main_ShowsTheLoginWindow_FilledFromTheSettings()
+        {
+            string folder = Path.GetDirectoryName(new Uri(typeof(StartupTests).Assembly.CodeBase).LocalPath);
+            Dictionary<string, string> settings = File.ReadAllLines(Path.Combine(folder, "ClientRepository.ini"))
+                .Where(l => l.Contains("=") && !l.StartsWith("#"))
+                .ToDictionary(l => l.Substring(0, l.IndexOf('=')), l => l.Substring(l.IndexOf('=') + 1));
+            string[] expected = { settings["Company"], settings["Group"], settings["User"] };
+            Assert.DoesNotContain(string.Empty, expected);
+
+            ProcessStartInfo start = new ProcessStartInfo("mono", "NeoWeb.exe") { WorkingDirectory = folder, UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process program = Process.Start(start))
+            {
+                try
+                {
+                    string[] names = null;
+                    for (int i = 0; i < 120 && !program.HasExited && names == null; i++)
+                    {
+                        Thread.Sleep(500);
+                        names = LoginWindow(expected);
+                    }
+                    Assert.False(program.HasExited, "NeoWeb.exe ended before showing the login window");
+                    Assert.NotNull(names);
+                }
+                finally
+                {
+                    if (!program.HasExited) program.Kill();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The names of a top-level window's children when, in order, three of them are the expected
+        /// company, group and user; otherwise null.
+        /// </summary>
+        private static string[] LoginWindow(string[] expected)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("xwininfo", "-root -children -tree") { UseShellExecute = false, RedirectStandardOutput = true };
+            string tree;
+            using (Process xwininfo = Process.Start(info))
+            {
+                tree = xwininfo.StandardOutput.ReadToEnd();
+                xwininfo.WaitForExit();
+            }
+            List<string> names = Regex.Matches(tree, "0x[0-9a-f]+ \"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            for (int i = 0; i + 2 < names.Count; i++)
+                if (names[i] == expected[0] && names[i + 1] == expected[1] && names[i + 2] == expected[2])
+                    return names.ToArray();
+            return null;
+        }
+    }
+}
