@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Xml;
 using System.Data;
 using System.Drawing;
@@ -63,7 +64,7 @@ namespace Melralia.Browser.Forms {
             txtServerKey.Text = WServer.Key.Trim();
 
             if (comboLanguage.DataSource == null) {
-                comboLanguage.DataSource = Enum.GetValues(typeof(global::Melralia.Common.Forms.Language));
+                comboLanguage.DataSource = Enum.GetValues(typeof(global::Melralia.Common.Forms.Language)).Cast<global::Melralia.Common.Forms.Language>().Distinct().ToArray();
                 comboLanguage.SelectedIndex = ClientRepository.CurLanguage;
             }
 
