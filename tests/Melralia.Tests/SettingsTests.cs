@@ -95,6 +95,72 @@ namespace Melralia.Tests
             }
         }
 
+        /// <summary>
+        /// From a running NeoWeb.exe (a copy of the program in a folder of its own, on an X display of its
+        /// own): the login window's settings button opens ConfigurationForm; the business server is typed as
+        /// the form's rule wants it (http://), the language set to English, a start menu and a help title
+        /// entered (the help title box shows with LocalSetting on), and OK writes them to the program's
+        /// ClientRepository.ini. The next start reads them back: the form opens in English with the saved
+        /// values. (The assembly server gets the stand-in's HTTP address; the component check it leads to at
+        /// a plain start is left out by starting the second time as a NEOWEB.START shortcut does.)
+        /// </summary>
+        [Fact]
+        public void ConfigurationForm_SavesTheSettings_AndTheNextStartReadsThemBack()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "neoweb-settings-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string source = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string file in Directory.GetFiles(source))
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            string ini = Path.Combine(folder, "ClientRepository.ini");
+            File.AppendAllText(ini, "\nLocalSetting=True\n");
+
+            using (Display display = new Display())
+            {
+                try
+                {
+                    using (Program program = new Program(folder, display.Name))
+                    {
+                        Window form = program.OpenConfigurationForm();
+                        program.TypeInto(form, 32 + 200, 132 + 10, "http://127.0.0.1:9000");	// 1. Business Host Server URL
+                        program.TypeInto(form, 32 + 200, 184 + 10, "http://127.0.0.1:9001/assemblies");	// 2. Assembly Host Server URL
+                        program.Click(form, 308, 79);											// 화면 설정 tab
+                        program.Click(form, 123 + 60, 117 + 10);								// language combo: KOR -> ENG
+                        program.Keys("Down", "Return");
+                        program.TypeInto(form, 202, 292, "P_CZ_SAMPLE");						// 시작메뉴 ID
+                        program.TypeInto(form, 183, 455, "Settings test");						// 도움창 제목
+                        program.Click(form, 218 + 32, 500 + 11);								// OK
+                        program.WaitUntil(() => program.Find(w => w.Width == 564 && w.Height == 532) == null, "the form did not close");
+                    }
+
+                    Dictionary<string, string> saved = File.ReadAllLines(ini).Where(l => l.Contains("=") && !l.StartsWith("#"))
+                        .ToDictionary(l => l.Substring(0, l.IndexOf('=')).Trim('\uFEFF'), l => l.Substring(l.IndexOf('=') + 1));
+                    Assert.Equal("http://127.0.0.1:9000", saved["BusinessServer"]);
+                    Assert.Equal("http://127.0.0.1:9001/assemblies", saved["AssemblyServer"]);
+                    Assert.Equal("Remoting", saved["DatabaseCallType"]);
+                    Assert.Equal("1", saved["CurLanguage"]);
+                    Assert.Equal("P_CZ_SAMPLE", saved["StartPage"]);
+                    Assert.Equal("Settings test", saved["HelpTitle"]);
+
+                    // started as from a NEOWEB.START shortcut, which skips the component check of the assembly server
+                    using (Program program = new Program(folder, display.Name, "NEOWEB.START"))
+                    {
+                        Window form = program.OpenConfigurationForm();
+                        program.WaitUntil(() => program.Find(w => w.Name == "Server Information") != null, "not shown: " + "Server Information");
+                        program.WaitUntil(() => program.Find(w => w.Name == "http://127.0.0.1:9000") != null, "not shown: " + "http://127.0.0.1:9000");
+                        program.Click(form, 308, 79);
+                        program.WaitUntil(() => program.Find(w => w.Name == "ENG") != null, "not shown: " + "ENG");
+                        program.WaitUntil(() => program.Find(w => w.Name == "P_CZ_SAMPLE") != null, "not shown: " + "P_CZ_SAMPLE");
+                        program.WaitUntil(() => program.Find(w => w.Name == "Settings test") != null, "not shown: " + "Settings test");
+                    }
+                }
+                finally
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
         #region helpers
 
         /// <summary>
@@ -182,6 +248,132 @@ namespace Melralia.Tests
                 if (inner != null) return inner;
             }
             return null;
+        }
+
+        /// <summary>An Xvfb display of the test's own, so that typing and clicks reach only its program.</summary>
+        private sealed class Display : IDisposable
+        {
+            private readonly Process _xvfb;
+            public readonly string Name;
+
+            public Display()
+            {
+                int number = 150 + Process.GetCurrentProcess().Id % 100;
+                while (File.Exists("/tmp/.X11-unix/X" + number) || File.Exists("/tmp/.X" + number + "-lock")) number++;
+                Name = ":" + number;
+                _xvfb = Process.Start(new ProcessStartInfo("Xvfb", Name + " -screen 0 1280x1024x24") { UseShellExecute = false, RedirectStandardError = true });
+                for (int i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + number); i++) Thread.Sleep(100);
+            }
+
+            public void Dispose()
+            {
+                if (!_xvfb.HasExited) _xvfb.Kill();
+                _xvfb.WaitForExit();
+            }
+        }
+
+        /// <summary>An X window as xwininfo lists it: its name and place on the screen.</summary>
+        private sealed class Window
+        {
+            public string Name;
+            public int Width, Height, X, Y;
+        }
+
+        /// <summary>
+        /// NeoWeb.exe started in its folder (with the given arguments); windows read with xwininfo, keys and clicks
+        /// sent with xdotool.
+        /// </summary>
+        private sealed class Program : IDisposable
+        {
+            private readonly Process _process;
+            private readonly string _display;
+
+            public Program(string folder, string display, string arguments = "")
+            {
+                _display = display;
+                ProcessStartInfo start = new ProcessStartInfo("mono", ("NeoWeb.exe " + arguments).Trim()) { WorkingDirectory = folder, UseShellExecute = false };
+                start.EnvironmentVariables["MONO_IOMAP"] = "all";
+                start.EnvironmentVariables["DISPLAY"] = display;
+                _process = Process.Start(start);
+            }
+
+            /// <summary>Waits for the login window and presses its settings button (btnSetting, 93,111 from the company box).</summary>
+            public Window OpenConfigurationForm()
+            {
+                Window company = null;
+                WaitUntil(() => (company = Find(w => w.Name == "1000")) != null, "no login window");
+                Thread.Sleep(500);
+                Run("xdotool", string.Format("mousemove {0} {1} click 1", company.X + 93 + 8, company.Y + 111 + 8));
+                Window form = null;
+                WaitUntil(() => (form = Find(w => w.Width == 564 && w.Height == 532)) != null, "no configuration form");
+                Thread.Sleep(500);
+                return form;
+            }
+
+            public void Click(Window form, int x, int y)
+            {
+                Run("xdotool", string.Format("mousemove {0} {1} click 1", form.X + x, form.Y + y));
+                Thread.Sleep(300);
+            }
+
+            /// <summary>Clicks into a text box, clears it and types text.</summary>
+            public void TypeInto(Window form, int x, int y, string text)
+            {
+                Click(form, x, y);
+                Run("xdotool", "key End key --repeat 40 BackSpace");
+                Run("xdotool", "type --delay 20 \"" + text + "\"");
+                Thread.Sleep(200);
+            }
+
+            public void Keys(params string[] keys)
+            {
+                foreach (string key in keys)
+                {
+                    Run("xdotool", "key " + key);
+                    Thread.Sleep(300);
+                }
+            }
+
+            public Window Find(Func<Window, bool> match)
+            {
+                string tree = Run("xwininfo", "-root -children -tree");
+                foreach (Match m in Regex.Matches(tree, "0x[0-9a-f]+ \"([^\"]*)\": \\([^)]*\\)\\s+(\\d+)x(\\d+)[+-]-?\\d+[+-]-?\\d+\\s+\\+(-?\\d+)\\+(-?\\d+)"))
+                {
+                    Window w = new Window { Name = m.Groups[1].Value, Width = int.Parse(m.Groups[2].Value), Height = int.Parse(m.Groups[3].Value), X = int.Parse(m.Groups[4].Value), Y = int.Parse(m.Groups[5].Value) };
+                    if (match(w)) return w;
+                }
+                return null;
+            }
+
+            public void WaitUntil(Func<bool> done, string failure)
+            {
+                for (int i = 0; i < 120; i++)
+                {
+                    if (done()) return;
+                    Assert.False(_process.HasExited, "NeoWeb.exe ended: " + failure);
+                    Thread.Sleep(250);
+                }
+                Run("import", "-window root /tmp/settings_fail.png");
+                Assert.True(false, failure);
+            }
+
+            private string Run(string file, string arguments)
+            {
+                ProcessStartInfo info = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+                info.EnvironmentVariables["DISPLAY"] = _display;
+                using (Process p = Process.Start(info))
+                {
+                    string output = p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
+                    return output;
+                }
+            }
+
+            public void Dispose()
+            {
+                if (!_process.HasExited) _process.Kill();
+                _process.WaitForExit();
+            }
         }
 
         #endregion
