@@ -1,7 +1,9 @@
 /*
  * Stand-in for the business server, written for this project: the HTTP side. /IFRS/Gateway takes
  * a binary-serialized [method, arguments] pair from the IFRS gateway stand-in and answers with what
- * the ComBasic object of that name returns (or the exception it raised, with status 500).
+ * the ComBasic object of that name returns (or the exception it raised, with status 500);
+ * .../EfisService the EFIS SOAP service, the notice service (NoticeService) and the assembly
+ * server (AssemblyServer, under /assemblies/). Backslashes in a path count as slashes.
  */
 using System;
 using System.IO;
@@ -35,10 +37,11 @@ namespace common
 		{
 			try
 			{
-				string path = context.Request.Url.AbsolutePath;
+				string path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath).Replace('\\', '/');
 				if (path.EndsWith("/IFRS/Gateway", StringComparison.OrdinalIgnoreCase)) Gateway(context);
 				else if (path.EndsWith("/EfisService", StringComparison.OrdinalIgnoreCase)) EfisService.Answer(context);
-				else context.Response.StatusCode = 404;
+				else if (!AssemblyServer.Answer(context, path) && !NoticeService.Answer(context, path))
+					context.Response.StatusCode = 404;
 			}
 			catch (Exception ex)
 			{

@@ -1,7 +1,8 @@
 /*
  * Stand-in for the business server, written for this project: runs what the client hands over
  * against MariaDB (database NEOE) through MySqlConnector, on one connection a call (and one
- * transaction for the writing calls). SQL text runs as given. A procedure runs as
+ * transaction for the writing calls). SQL text runs as the MS-SQL server would run it (see
+ * TSql: the T-SQL that MariaDB reads differently is translated). A procedure runs as
  * CALL name(@p0, ...) with the values by position; its OUT/INOUT parameters (named from
  * information_schema) come back in an OutParameters row, its result sets as the tables of a
  * DataSet in order. Any error becomes the ApplicationException the client turns into a
@@ -76,11 +77,65 @@ namespace common
 			_con.Dispose();
 		}
 
-		/// <summary>SQL text as given; statements without rows give no table.</summary>
+		/// <summary>SQL text as the client wrote it, in T-SQL; statements without rows give no table.</summary>
 		internal DataSet Query(string sql)
 		{
 			_current = sql;
-			return Fill(new MySqlCommand(sql, _con, _tx));
+			object[] args;
+			string proc = ProcCall(sql, out args);
+			if (proc != null) return Proc(proc, args, null);
+			return Fill(new MySqlCommand(TSql(sql), _con, _tx));
+		}
+
+		// The client's SQL texts are written for MS-SQL (the server key's DBTYPE is MSSQL), and the
+		// stand-in answers as that server would. Where MariaDB reads the same text differently, it is
+		// translated here, outside string literals: T-SQL's ISNULL(x, y) takes two arguments, MariaDB's
+		// builtin ISNULL(x) one (and a stored function cannot take its name), so ISNULL( becomes
+		// IFNULL(. GETDATE() is a function of the schema. Nothing else in the given texts differs.
+		private static readonly Regex _literal = new Regex(@"'(?:[^']|'')*'");
+		private static readonly Regex _isnull = new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase);
+
+		internal static string TSql(string sql)
+		{
+			StringBuilder result = new StringBuilder();
+			int at = 0;
+			foreach (Match m in _literal.Matches(sql))
+			{
+				result.Append(_isnull.Replace(sql.Substring(at, m.Index - at), "IFNULL("));
+				result.Append(m.Value);
+				at = m.Index + m.Length;
+			}
+			result.Append(_isnull.Replace(sql.Substring(at), "IFNULL("));
+			return result.ToString();
+		}
+
+		// A T-SQL batch that is a procedure name, with EXEC or without, and literal arguments
+		// ("SP_COLUMNS PRO_MENU_H", "UP_CM_BROWSER_USER_SELECT") runs that procedure; a bare word
+		// argument is a string, as in T-SQL. Other texts (and names that are no procedure) run as SQL.
+		private static readonly Regex _call = new Regex(
+			@"^\s*(?:EXEC(?:UTE)?\s+)?(?<name>[A-Za-z_]\w*)(?:\s+(?<arg>N?'(?:[^']|'')*'|[-+]?\d+(?:\.\d+)?|[A-Za-z_]\w*)(?:\s*,\s*(?<arg>N?'(?:[^']|'')*'|[-+]?\d+(?:\.\d+)?|[A-Za-z_]\w*))*)?\s*;?\s*$",
+			RegexOptions.IgnoreCase);
+
+		private string ProcCall(string sql, out object[] args)
+		{
+			args = null;
+			Match m = _call.Match(sql ?? string.Empty);
+			if (!m.Success) return null;
+			string name = m.Groups["name"].Value;
+			MySqlCommand cmd = new MySqlCommand("SELECT COUNT(*) FROM information_schema.ROUTINES " +
+				"WHERE ROUTINE_SCHEMA = DATABASE() AND ROUTINE_NAME = @name AND ROUTINE_TYPE = 'PROCEDURE'", _con, _tx);
+			cmd.Parameters.AddWithValue("@name", name);
+			if (Convert.ToInt32(cmd.ExecuteScalar()) == 0) return null;
+			List<object> values = new List<object>();
+			foreach (Capture c in m.Groups["arg"].Captures)
+			{
+				string a = c.Value;
+				if (a.EndsWith("'")) values.Add(a.Substring(a.IndexOf('\'') + 1, a.Length - a.IndexOf('\'') - 2).Replace("''", "'"));
+				else if (char.IsDigit(a[a.Length - 1]) && !char.IsLetter(a[0]) && a[0] != '_') values.Add(decimal.Parse(a, System.Globalization.CultureInfo.InvariantCulture));
+				else values.Add(a);
+			}
+			args = values.ToArray();
+			return name;
 		}
 
 		/// <summary>A stored procedure with positional values; OUT values into outs when given.</summary>

@@ -1,6 +1,7 @@
 -- Stand-in for the business server's database, written for this project: one sample company,
 -- two users (ADMIN / admin in group ADMIN, USER01 / user01 in group USER), a menu tree with a few
--- pages (P_CZ_SAMPLE is the sample page assembly), and the codes the login and code help read.
+-- pages (P_CZ_SAMPLE is the sample page assembly), the codes the login and code help read, a
+-- few rows for each code help, the sample page's table, side-bar data and two notices.
 -- SDBCFG stays empty.
 
 INSERT INTO MA_SERVER (SERVER_KEY, DBTYPE, CUSTOM_WEB, DEFAULT_WEB_PAGE, HELP_SERVER, SPECIAL_PAGE,
@@ -16,7 +17,8 @@ INSERT INTO MA_DEPT VALUES ('1000', 'D100', '경영지원팀', '1000', 'C100'),
                            ('1000', 'D200', '생산팀', '2000', 'C200');
 INSERT INTO MA_PLANT VALUES ('1000', 'P100', '제1공장', '2000');
 INSERT INTO FI_BGCODE VALUES ('1000', 'B100', '관리예산');
-INSERT INTO SA_PROJECT VALUES ('1000', 'PJ2026001', '신규 시스템 구축');
+INSERT INTO SA_PROJECT (CD_COMPANY, NO_PROJECT, NM_PROJECT, CD_PARTNER, NO_EMP, SD_PROJECT, ED_PROJECT, STA_PROJECT)
+  VALUES ('1000', 'PJ2026001', '신규 시스템 구축', 'CU001', 'E0001', '20260101', '20261231', '001');
 INSERT INTO MA_PARTNER VALUES ('1000', 'CU001', '가나다유통', '220-81-00001', '홍길동'),
                               ('1000', 'VE001', '라마바물산', '220-81-00002', '김철수');
 
@@ -25,11 +27,16 @@ INSERT INTO MA_CODEDTL (CD_COMPANY, CD_FIELD, CD_SYSDEF, NM_SYSDEF, NO_SORT) VAL
   ('1000', 'MA_B000039', 'FI', '회계', 1), ('1000', 'MA_B000039', 'PD', '생산', 2),
   ('1000', 'MA_B000057', '001', '원화', 1), ('1000', 'MA_B000057', '002', '달러', 2),
   ('1000', 'YESNO', 'Y', '예', 1), ('1000', 'YESNO', 'N', '아니오', 2),
-  ('1000', 'GRP_MFG', 'M1', '조립반', 1);
+  ('1000', 'GRP_MFG', 'M1', '조립반', 1),
+  ('1000', 'MA_B000039', 'HR', '인사', 3), ('1000', 'MA_B000039', 'LO', '물류', 4), ('1000', 'MA_B000039', 'CA', '원가', 5),
+  ('1000', 'MA_B000010', '001', '제품', 1), ('1000', 'MA_B000010', '002', '원재료', 2),
+  ('1000', 'MA_B000004', 'M', '생산', 1), ('1000', 'MA_B000004', 'P', '구매', 2),
+  ('1000', 'SA_B000001', '001', '진행', 1), ('1000', 'SA_B000001', '002', '완료', 2),
+  ('1000', 'CG_ACCOUNT', '10', '보통예금', 1), ('1000', 'CG_ACCOUNT', '20', '정기예금', 2);
 
 INSERT INTO MA_EMP VALUES
-  ('1000', 'E0001', '관리자', 'D100', '100', '', 'admin@sample.example', '02-000-0001', ''),
-  ('1000', 'E0002', '사용자', 'D200', '200', '', 'user01@sample.example', '02-000-0002', '');
+  ('1000', 'E0001', '관리자', 'D100', '100', '', 'admin@sample.example', '02-000-0001', '', '20200302', NULL),
+  ('1000', 'E0002', '사용자', 'D200', '200', '', 'user01@sample.example', '02-000-0002', '010-0000-0002', '20230102', NULL);
 INSERT INTO MA_USER (CD_COMPANY, ID_USER, NM_USER, PASS_WORD, CD_GROUP, NO_EMP, CD_PLANT, CD_BUDGET)
   VALUES ('1000', 'ADMIN', '관리자', 'admin', 'ADMIN', 'E0001', 'P100', 'B100'),
          ('1000', 'USER01', '사용자', 'user01', 'USER', 'E0002', 'P100', NULL);
@@ -67,3 +74,44 @@ INSERT INTO MA_CACHE_STAMP VALUES ('ME', '20261201000000'), ('CON', '20261201000
   ('DIC', '20261201000000'), ('MS', '20261201000000'), ('BP', '20261201000000');
 INSERT INTO MA_EXC VALUES ('1000', 'PROJECT_HELP', 'N');
 INSERT INTO MA_ENVD VALUES ('1000', 'TP_HELP', '0');
+
+-- ---------------------------------------------------------------- issue 7-12
+INSERT INTO PRO_MENU_H VALUES ('1000', 'PR01', '샘플 업무 흐름', 1);
+INSERT INTO PRO_MENU_D VALUES ('1000', 'PR01', 1, 'P_MA_DEPT'), ('1000', 'PR01', 2, 'P_CZ_SAMPLE');
+INSERT INTO CM_BROWSER_USER VALUES ('1000', 'USER', 'USER01', 'user01', '0', '테스트 사용자');
+
+INSERT INTO CZ_SAMPLE (CD_COMPANY, CD_ITEM, NM_ITEM, QT, DC_RMK, ID_INSERT, DTS_INSERT) VALUES
+  ('1000', 'ITEM001', '볼트 M6', 120, '', 'ADMIN', '20261201090000'),
+  ('1000', 'ITEM002', '너트 M6', 300, '', 'ADMIN', '20261201090000'),
+  ('1000', 'ITEM003', '와셔 6mm', 75, '재고 확인', 'ADMIN', '20261201090000'),
+  ('1000', 'ITEM004', '브래킷 A형', 12, '', 'ADMIN', '20261201090000');
+
+INSERT INTO MA_PITEM VALUES
+  ('1000', 'P100', 'ITEM001', '볼트 M6', 'Bolt M6', 'M6x20', '', 'EA', '002', 'P'),
+  ('1000', 'P100', 'ITEM002', '너트 M6', 'Nut M6', 'M6', '', 'EA', '002', 'P'),
+  ('1000', 'P100', 'ITEM005', '조립품 A', 'Assembly A', 'A-100', '', 'EA', '001', 'M');
+INSERT INTO HR_WCODE VALUES ('1000', 'W01', '정상근무'), ('1000', 'W02', '연장근무');
+INSERT INTO FI_ACCTCODE (CD_COMPANY, CD_ACCT, NM_ACCT, NM_ACITEM, NM_ACHTEM) VALUES
+  ('1000', '10100', '현금', '유동자산', '당좌자산'), ('1000', '10300', '보통예금', '유동자산', '당좌자산'),
+  ('1000', '25100', '외상매입금', '유동부채', '매입채무');
+INSERT INTO FI_DEPOSIT VALUES ('1000', 'DP01', '100-200-300', '운영자금 통장', '샘플은행');
+INSERT INTO SA_TPSO VALUES ('1000', '100', '내수판매', '국내', '세금계산서'), ('1000', '200', '수출판매', '해외', '영세율');
+INSERT INTO PU_TPPO VALUES ('1000', '100', '일반구매', '국내', '구매', 'Y'), ('1000', '200', '수입구매', '수입', '구매', 'Y');
+INSERT INTO WH_HOUS VALUES ('1000', 'H001', '샘플 아파트 1단지', '01');
+INSERT INTO PR_WCOP VALUES ('1000', 'P100', 'OP10', '절단'), ('1000', 'P100', 'OP20', '조립');
+INSERT INTO PR_TPWO VALUES ('1000', '100', '일반작업'), ('1000', '200', '재작업');
+
+INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, ID_MENU, NO_SORT) VALUES
+  ('1000', 'BG01', '샘플 화면', 'NONE', '001', '002', 'P_CZ_SAMPLE', 1),
+  ('1000', 'BG02', '부서등록', 'NONE', '001', '002', 'P_MA_DEPT', 2);
+INSERT INTO NEOC3_ROLE VALUES ('1000', 'E0001', 'R_ACCT', '회계담당', '2026', 'D100', 'C1000');
+INSERT INTO NEOC3_MENU VALUES
+  ('R_ACCT', 'M100', '전표관리', NULL, '1', 'CD9999', NULL, 'RW'),
+  ('R_ACCT', 'M110', '전표입력', 'M100', '2', 'CD9999', '/Main/Slip.aspx', 'RW'),
+  ('SYSADMIN', 'A100', '시스템설정', NULL, '1', 'CD3106', NULL, 'RW'),
+  ('SYSADMIN', 'A110', '역할관리', 'A100', '2', 'CD3106', '/Admin/Role.aspx', 'RW');
+
+INSERT INTO MA_NOTICE (SERVER_KEY, TITLE, CONTENTS, DTS_NOTICE, DT_END, YN_POPUP, NO_WIDTH, NO_HEIGHT) VALUES
+  ('', '정기 점검 안내', '매월 마지막 주 토요일에 서버 점검이 있습니다.', NOW() - INTERVAL 40 DAY, NULL, 'N', NULL, NULL),
+  ('LOCAL', '샘플 화면 추가', '사용자정의 메뉴에 샘플 화면이 추가되었습니다.', NOW() - INTERVAL 1 DAY,
+   DATE_FORMAT(NOW() + INTERVAL 30 DAY, '%Y%m%d'), 'Y', 400, 300);
