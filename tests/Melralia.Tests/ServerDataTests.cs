@@ -99,6 +99,32 @@ namespace Melralia.Tests
 				new object[] { "1000", "NOBODY", session, 1m, 1m, "host", "", "127.0.0.1", "127.0.0.1", 1m, "2026-12-01 09:00:00" }));
 		}
 
+		// SearchCode's 47 values (P92 the code typed) to UP_HELP_{XX}_DETAIL_SELECT; one row whose code
+		// column (the one HelpDataControler reads back) is that code
+		[Theory]
+		[InlineData("P_MA_PITEM_SUB", "ITEM002", "CD_ITEM"), InlineData("P_HR_EMP_SUB", "E0002", "NO_EMP"),
+		 InlineData("P_FI_ACCTCODE_SUB", "10300", "CD_ACCT"), InlineData("P_SA_TPSO_SUB", "200", "TP_SO"),
+		 InlineData("P_PU_TPPO_SUB", "100", "CD_TPPO"), InlineData("P_WH_S_HOUS_SUB", "H001", "HOUS_CD"),
+		 InlineData("P_PR_WCOP_SUB", "OP20", "CD_WCOP"), InlineData("P_CG_EMP_SUB", "E0001", "NO_EMP")]
+		public void CodeHelpDetail_FindsTheTypedCode_InEachModulesProcedure(string helpId, string code, string column)
+		{
+			object[] values = new object[47];
+			values[0] = ""; values[1] = "^^"; values[2] = helpId; values[4] = "1000"; values[46] = code;
+			DataTable rows = DataHelperManager.GetDataTable(string.Format("UP_HELP_{0}_DETAIL_SELECT", helpId.Substring(2, 2)), values);
+			Assert.Equal(code, ((DataRow)Assert.Single(rows.Rows))[column]);
+		}
+
+		[Fact]
+		public void LoginLog_WritesARowThatReadsBack()
+		{
+			string host = "test-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			DataHelperManager.ExecSp("UP_MA_LOGIN_SCH_INSERT_NEW", new object[] { "1000", "USER01", "USER", "일반사용자",
+				"D200", "생산팀", "E0002", "사용자", "127.0.0.1", "1", "", "", host });
+			DataRow row = DataHelperManager.GetDataTable(string.Format("SELECT ID_USER, FG_LOG FROM MA_LOGIN_SCH WHERE NM_HOST = '{0}'", host)).Rows[0];
+			Assert.Equal("USER01", row["ID_USER"]);
+			Assert.Equal("1", row["FG_LOG"]);
+		}
+
 		[Fact]
 		public void SampleGridSave_InsertsUpdatesAndDeletesByColumnName()
 		{
