@@ -302,10 +302,15 @@ namespace Melralia.Tests
             {
                 Window company = null;
                 WaitUntil(() => (company = Find(w => w.Name == "1000")) != null, "no login window");
-                Thread.Sleep(500);
-                Run("xdotool", string.Format("mousemove {0} {1} click 1", company.X + 93 + 8, company.Y + 111 + 8));
                 Window form = null;
-                WaitUntil(() => (form = Find(w => w.Width == 564 && w.Height == 532)) != null, "no configuration form");
+                for (int i = 0; i < 6 && form == null; i++)
+                {
+                    // a click before the window takes input is lost: click again until the form shows
+                    Thread.Sleep(500);
+                    Run("xdotool", string.Format("mousemove {0} {1} click 1", company.X + 93 + 8, company.Y + 111 + 8));
+                    for (int j = 0; j < 20 && (form = Find(w => w.Width == 564 && w.Height == 532)) == null; j++) Thread.Sleep(250);
+                }
+                WaitUntil(() => form != null, "no configuration form");
                 Thread.Sleep(500);
                 return form;
             }
