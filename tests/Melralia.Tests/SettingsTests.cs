@@ -161,6 +161,50 @@ namespace Melralia.Tests
             }
         }
 
+        /// <summary>
+        /// FindUserForm's own list upkeep: a row added in the grid and saved goes to the server
+        /// (UP_CM_BROWSER_USER_INSERT through Global.MainFrame.Save) and is listed the next time the form
+        /// opens; removed and saved (UP_CM_BROWSER_USER_DELETE), it is gone.
+        /// </summary>
+        [Fact]
+        public void FindUserForm_SavesAnAddedUser_AndADeletedOne()
+        {
+            try
+            {
+                using (FindUserForm form = OpenFindUser())
+                {
+                    Selneza.FlexGrid.FlexGrid grid = Find<Selneza.FlexGrid.FlexGrid>(form);
+                    Invoke(form, "BtnAdd_Click", null, EventArgs.Empty);
+                    grid["CD_COMPANY"] = "1000";
+                    grid["CD_GROUP"] = "USER";
+                    grid["ID_USER"] = "SETTEST";
+                    grid["PASS_WORD"] = "settest";
+                    grid["BIGO"] = "settings test";
+                    Invoke(form, "BtnSave_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "저장되었습니다" }, _frame.Messages);
+                }
+                using (FindUserForm form = OpenFindUser())
+                {
+                    Selneza.FlexGrid.FlexGrid grid = Find<Selneza.FlexGrid.FlexGrid>(form);
+                    int row = grid.FindRow("SETTEST", grid.Rows.Fixed, grid.Cols["ID_USER"].Index, false);
+                    Assert.True(row >= grid.Rows.Fixed, "the saved user is not listed");
+                    Assert.Equal("0", grid[row, "USER_GUBUN"].ToString());
+                    grid.Row = row;
+                    Invoke(form, "BtnDel_Click", null, EventArgs.Empty);
+                    Invoke(form, "BtnSave_Click", null, EventArgs.Empty);
+                }
+                using (FindUserForm form = OpenFindUser())
+                {
+                    Selneza.FlexGrid.FlexGrid grid = Find<Selneza.FlexGrid.FlexGrid>(form);
+                    Assert.Equal(-1, grid.FindRow("SETTEST", grid.Rows.Fixed, grid.Cols["ID_USER"].Index, false));
+                }
+            }
+            finally
+            {
+                DataHelperManager.ExecSp("UP_CM_BROWSER_USER_DELETE", new object[] { "1000", "SETTEST" });
+            }
+        }
+
         #region helpers
 
         /// <summary>
@@ -180,6 +224,15 @@ namespace Melralia.Tests
                 List<string> shown = CloseMessages(() => Invoke(pass, "BtnChange_Click", null, EventArgs.Empty));
                 return Assert.Single(shown);
             }
+        }
+
+        private FindUserForm OpenFindUser()
+        {
+            FindUserForm form = new FindUserForm();
+            form.Show();
+            Application.DoEvents();
+            Assert.Empty(_frame.Messages.Where(m => m.Contains("Exception")));
+            return form;
         }
 
         /// <summary>USER01's password as the login reads it (plain, or decrypted when YN_CRYPTO is Y).</summary>
