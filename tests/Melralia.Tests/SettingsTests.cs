@@ -97,8 +97,9 @@ namespace Melralia.Tests
 
         /// <summary>
         /// From a running NeoWeb.exe (a copy of the program in a folder of its own, on an X display of its
-        /// own): the login window's settings button opens ConfigurationForm; the business server is typed as
-        /// the form's rule wants it (http://), the language set to English, a start menu and a help title
+        /// own): the login window's settings button opens ConfigurationForm; OK with the shipped tcp://
+        /// business server is refused with the form's message; the business server is typed as the form's
+        /// rule wants it (http://), the language set to English, a start menu and a help title
         /// entered (the help title box shows with LocalSetting on), and OK writes them to the program's
         /// ClientRepository.ini. The next start reads them back: the form opens in English with the saved
         /// values. (The assembly server gets the stand-in's HTTP address; the component check it leads to at
@@ -122,6 +123,10 @@ namespace Melralia.Tests
                     using (Program program = new Program(folder, display.Name))
                     {
                         Window form = program.OpenConfigurationForm();
+                        // the shipped tcp:// address of the stand-in is refused by the form's own rule
+                        program.Click(form, 218 + 32, 500 + 11);								// OK
+                        program.WaitUntil(() => program.Find(w => w.Name.StartsWith("Business Host Server 를 잘못 입력하였습니다.")) != null, "tcp:// was not refused");
+                        program.Keys("Return");
                         program.TypeInto(form, 32 + 200, 132 + 10, "http://127.0.0.1:9000");	// 1. Business Host Server URL
                         program.TypeInto(form, 32 + 200, 184 + 10, "http://127.0.0.1:9001/assemblies");	// 2. Assembly Host Server URL
                         program.Click(form, 308, 79);											// 화면 설정 tab
