@@ -40,22 +40,36 @@ namespace Melralia.Tests
 
         /// <summary>
         /// An empty user field, an unknown user and a wrong password each keep the login form up
-        /// with the message LoginForm.BtnLogin_Click has for them.
+        /// with the message LoginForm.BtnLogin_Click has for them; under the seed company's login
+        /// security a wrong password counts against the user (the message says how many are left),
+        /// a password set too long ago (USER02) has expired and a user with five wrong passwords
+        /// (USER03) is locked out, even with the right password.
         /// </summary>
         [Fact]
-        public void Login_RefusesAnEmptyUserAnUnknownUserAndAWrongPassword_WithTheFormsMessages()
+        public void Login_RefusesAnEmptyUserAnUnknownUserAWrongPasswordAnExpiredPasswordAndALockedUser()
         {
-            string user = StartAtTheLoginForm();
+            string[] boxes = StartAtTheLoginForm();
 
-            Submit(user, "", "admin");
+            Submit(boxes, "ADMIN", "", "admin");
             WaitFor("아이디를 입력하세요.");
 
-            Submit(user, "NOUSER", "admin");
+            Submit(boxes, "ADMIN", "NOUSER", "admin");
             WaitFor("사용자 ID 또는 그룹을 잘못 입력하였습니다.");
 
-            Submit(user, "ADMIN", "wrong");
-            WaitFor("패스워드가 일치하지 않습니다.");
-            Assert.Contains(Windows(), w => w.Item1 == user);
+            string[] security = Sql("CALL UP_MA_LOGIN_SECURITY_SELECT('1000', 'ADMIN')")[0];
+            int limit = int.Parse(security[1]), failed = int.Parse(security[7]);
+            Assert.True(security[0] == "Y" && failed + 2 < limit);
+            Submit(boxes, "ADMIN", "ADMIN", "wrong");
+            WaitFor(string.Format("패스워드가 일치하지 않습니다.({0})회 남았습니다.", limit - (failed + 1) - 1));
+            Assert.Equal((failed + 1).ToString(), Sql("CALL UP_MA_LOGIN_SECURITY_SELECT('1000', 'ADMIN')")[0][7]);
+
+            Submit(boxes, "USER", "USER02", "user02");
+            WaitFor("암호 유효기간이 만료되었습니다. 암호를 변경하시기 바랍니다.");
+
+            Submit(boxes, "USER", "USER03", "user03");
+            WaitFor(string.Format("암호입력 제한 횟수 {0}회를 초과했습니다.\n서버 관리자에게 문의 후 비밀번호를 변경해주세요.", limit));
+
+            Assert.Contains(Windows(), w => w.Item1 == boxes[2]);
             Assert.DoesNotContain(Windows(), w => w.Item2 == "BasicMenu" && Viewable(w.Item1));
         }
 
@@ -69,9 +83,9 @@ namespace Melralia.Tests
         public void Login_ShowsTheSeedMenuTree_AndLogout_WritesTheLogAndRemovesTheSideBar()
         {
             int before = int.Parse(Sql("SELECT COALESCE(MAX(NO_SEQ), 0) FROM MA_LOGIN_SCH")[0][0]);
-            string user = StartAtTheLoginForm();
+            string[] boxes = StartAtTheLoginForm();
 
-            Submit(user, "ADMIN", "admin");
+            Submit(boxes, "ADMIN", "ADMIN", "admin");
             string sideBar = null;
             for (int i = 0; i < 120 && sideBar == null; i++)
             {
@@ -83,6 +97,7 @@ namespace Melralia.Tests
             }
             Assert.True(sideBar != null, "no side bar; windows: " + string.Join(", ", Windows().Select(w => w.Item2)));
             Assert.NotEmpty(Sql("SELECT NO_SEQ FROM MA_LOGIN_SCH WHERE NO_SEQ > " + before + " AND ID_USER = 'ADMIN' AND FG_LOG = '1'"));
+            Assert.Equal("0", Sql("CALL UP_MA_LOGIN_SECURITY_SELECT('1000', 'ADMIN')")[0][7]);     // the wrong passwords count again from 0
 
             // the menus as the tree shows them all expanded: each parent before its children, in the procedure's order
             List<string[]> menus = Sql("CALL UP_BROWSER_USERMENU_SELECT('1000', 'ADMIN', 'ADMIN', 'KOR')");
@@ -123,8 +138,8 @@ namespace Melralia.Tests
             Assert.NotEmpty(Sql("SELECT NO_SEQ FROM MA_LOGIN_SCH WHERE NO_SEQ > " + before + " AND ID_USER = 'ADMIN' AND FG_LOG = '2'"));
         }
 
-        /// <summary>Starts NeoWeb.exe and waits for its login form; the user box's window.</summary>
-        private string StartAtTheLoginForm()
+        /// <summary>Starts NeoWeb.exe and waits for its login form; the company, group and user boxes' windows.</summary>
+        private string[] StartAtTheLoginForm()
         {
             ProcessStartInfo start = new ProcessStartInfo("mono", "NeoWeb.exe") { WorkingDirectory = _folder, UseShellExecute = false };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -136,23 +151,23 @@ namespace Melralia.Tests
                 List<Tuple<string, string>> windows = Windows();
                 for (int w = 0; w + 2 < windows.Count; w++)
                     if (windows[w].Item2 == "1000" && windows[w + 1].Item2 == "ADMIN" && windows[w + 2].Item2 == "ADMIN")
-                        return windows[w + 2].Item1;
+                        return new[] { windows[w].Item1, windows[w + 1].Item1, windows[w + 2].Item1 };
             }
             throw new Exception("NeoWeb.exe showed no login form");
         }
 
-        /// <summary>Types the user and, after Tab, the password, and presses Enter in the password box.</summary>
-        private void Submit(string userBox, string user, string password)
+        /// <summary>Types the group, the user and the password (Tab between them) and presses Enter in the password box.</summary>
+        private void Submit(string[] boxes, string group, string user, string password)
         {
-            Xdo("mousemove", "--window", userBox, "5", "5", "click", "1");
-            Xdo("key", "End");
-            Xdo("key", "--repeat", "12", "BackSpace");
-            if (user.Length > 0) Xdo("type", user);
-            Xdo("key", "Tab");
-            Xdo("key", "End");
-            Xdo("key", "--repeat", "12", "BackSpace");
-            Xdo("type", password);
-            Xdo("key", "Return");
+            Xdo("mousemove", "--window", boxes[1], "5", "5", "click", "1");
+            string[] texts = { group, user, password };
+            for (int i = 0; i < texts.Length; i++)
+            {
+                Xdo("key", "End");
+                Xdo("key", "--repeat", "12", "BackSpace");
+                if (texts[i].Length > 0) Xdo("type", texts[i]);
+                Xdo("key", i < texts.Length - 1 ? "Tab" : "Return");
+            }
         }
 
         /// <summary>Moves the mouse onto a tree row; the name of the node tool tip that shows.</summary>

@@ -1,10 +1,13 @@
 using System;
+using System.Data;
+using Melralia.BravoVex.Erpu.ConnectLib;
 
 namespace Melralia.Browser.Info
 {
 	/// <summary>
 	/// 로그인 보안 설정 (암호 입력 제한, 암호 유효 기간, 암호 규칙, 접속 통제).
-	/// 설정을 저장하는 곳이 알려져 있지 않으므로 SetSecurityEnv 는 모두 사용 안 함으로 둔다.
+	/// 회사의 설정과 사용자의 틀린 암호 횟수, 암호 설정일은 UP_MA_LOGIN_SECURITY_SELECT 로 읽고,
+	/// 틀린 암호 횟수는 UP_MA_LOGIN_FAIL_UPDATE 로 쓴다. 회사의 설정이 없으면 모두 사용 안 함.
 	/// </summary>
 	internal static class LoginSecurityInfo
 	{
@@ -29,15 +32,31 @@ namespace Melralia.Browser.Info
 			MinLength = 0;
 			CheckRecentPassword = false;
 			PasswordMixType = PasswordMixType.NONE;
+
+			DataTable table = DataHelperManager.GetDataTable("UP_MA_LOGIN_SECURITY_SELECT", new object[] { company, user });
+			if (table == null || table.Rows.Count == 0) return;
+
+			DataRow row = table.Rows[0];
+			UseLoginSecurity = row["YN_SECURITY"].ToString() == "Y";
+			UseUserControl = row["YN_USERCONTROL"].ToString() == "Y";
+			LimiteSecurityInput = (LimiteSecurityInput)Convert.ToInt32(row["CNT_LIMIT"]);
+			RecentFailCount = row["CNT_FAIL"] == DBNull.Value ? 0 : Convert.ToInt32(row["CNT_FAIL"]);
+			ValidTermDay = Convert.ToInt32(row["DAY_VALID"]);
+			SetDate = row["DTS_PWD"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(row["DTS_PWD"]);
+			MinLength = Convert.ToInt32(row["LEN_MIN"]);
+			CheckRecentPassword = row["YN_RECENT"].ToString() == "Y";
+			PasswordMixType = (PasswordMixType)Convert.ToInt32(row["TP_MIX"]);
 		}
 
 		public static void InitRecentFailCount(string company, string user)
 		{
+			DataHelperManager.ExecSp("UP_MA_LOGIN_FAIL_UPDATE", new object[] { company, user, "N" });
 			RecentFailCount = 0;
 		}
 
 		public static void AddRecentFailCount(string company, string user)
 		{
+			DataHelperManager.ExecSp("UP_MA_LOGIN_FAIL_UPDATE", new object[] { company, user, "Y" });
 			RecentFailCount++;
 		}
 

@@ -101,3 +101,15 @@ CREATE TABLE MA_LOGIN_SCH (NO_SEQ INT AUTO_INCREMENT PRIMARY KEY, CD_COMPANY VAR
 -- licence configuration: empty, as on a new installation
 CREATE TABLE SDBCFG (PRD_CD VARCHAR(20), MOD_CNT VARCHAR(100), MOD_CNT_ENC VARCHAR(200),
   MOD_DT VARCHAR(100), DUMMY1 VARCHAR(100));
+
+-- login security by company (LoginSecurityInfo): YN_SECURITY 'Y' on; CNT_LIMIT wrong passwords a
+-- user may type (0 no limit, 1-5); DAY_VALID days a password stays valid (0 always); LEN_MIN the
+-- shortest new password; YN_RECENT a new password may not be a recent one; TP_MIX the characters a
+-- new password mixes (0 any, 1 upper case and digit, 2 upper case and special, 3 lower case and
+-- digit); YN_USERCONTROL access control by user, IP and time
+CREATE TABLE MA_LOGIN_SECURITY (CD_COMPANY VARCHAR(7) PRIMARY KEY, YN_SECURITY CHAR(1) DEFAULT 'N',
+  CNT_LIMIT INT DEFAULT 0, DAY_VALID INT DEFAULT 0, LEN_MIN INT DEFAULT 0, YN_RECENT CHAR(1) DEFAULT 'N',
+  TP_MIX INT DEFAULT 0, YN_USERCONTROL CHAR(1) DEFAULT 'N');
+-- a user's wrong passwords since the last login and when the password was set (a new PASS_WORD
+-- clears the one and sets the other: trigger TR_MA_USER_PASS_WORD in procs.sql)
+ALTER TABLE MA_USER ADD COLUMN CNT_FAIL INT DEFAULT 0, ADD COLUMN DTS_PWD DATETIME DEFAULT CURRENT_TIMESTAMP;

@@ -67,3 +67,11 @@ INSERT INTO MA_CACHE_STAMP VALUES ('ME', '20261201000000'), ('CON', '20261201000
   ('DIC', '20261201000000'), ('MS', '20261201000000'), ('BP', '20261201000000');
 INSERT INTO MA_EXC VALUES ('1000', 'PROJECT_HELP', 'N');
 INSERT INTO MA_ENVD VALUES ('1000', 'TP_HELP', '0');
+
+-- login security of company 1000: the fifth wrong password locks a user out, a password lasts 90
+-- days. USER02's password was set long ago (expired); USER03 typed five wrong passwords (locked out).
+INSERT INTO MA_LOGIN_SECURITY (CD_COMPANY, YN_SECURITY, CNT_LIMIT, DAY_VALID, LEN_MIN, YN_RECENT,
+  TP_MIX, YN_USERCONTROL) VALUES ('1000', 'Y', 5, 90, 0, 'N', 0, 'N');
+INSERT INTO MA_USER (CD_COMPANY, ID_USER, NM_USER, PASS_WORD, CD_GROUP, NO_EMP, CD_PLANT, CNT_FAIL, DTS_PWD)
+  VALUES ('1000', 'USER02', '사용자2', 'user02', 'USER', 'E0002', 'P100', 0, '2020-01-01 00:00:00'),
+         ('1000', 'USER03', '사용자3', 'user03', 'USER', 'E0002', 'P100', 5, NOW());
