@@ -75,7 +75,8 @@ namespace Melralia.Tests
 
         /// <summary>
         /// ADMIN with the seed's password reaches the main window: the side bar's tree holds the
-        /// user's menus from UP_BROWSER_USERMENU_SELECT in order, and the login log has its row.
+        /// user's menus from UP_BROWSER_USERMENU_SELECT in order, the login log has its row, the
+        /// wrong-password count starts again and the licence table holds the row the login puts in.
         /// Logout (the header's LogStateButton, answered Yes) writes the logout row and takes the
         /// side bar away.
         /// </summary>
@@ -98,6 +99,8 @@ namespace Melralia.Tests
             Assert.True(sideBar != null, "no side bar; windows: " + string.Join(", ", Windows().Select(w => w.Item2)));
             Assert.NotEmpty(Sql("SELECT NO_SEQ FROM MA_LOGIN_SCH WHERE NO_SEQ > " + before + " AND ID_USER = 'ADMIN' AND FG_LOG = '1'"));
             Assert.Equal("0", Sql("CALL UP_MA_LOGIN_SECURITY_SELECT('1000', 'ADMIN')")[0][7]);     // the wrong passwords count again from 0
+            // the licence block found SDBCFG (empty in the seed) and the program's own default row in it, once
+            Assert.Equal(new[] { "0000000000" }, Sql("SELECT PRD_CD FROM SDBCFG").Select(r => r[0]));
 
             // the menus as the tree shows them all expanded: each parent before its children, in the procedure's order
             List<string[]> menus = Sql("CALL UP_BROWSER_USERMENU_SELECT('1000', 'ADMIN', 'ADMIN', 'KOR')");
