@@ -25,17 +25,17 @@ namespace Melralia.Tests
 
         public LoginTests()
         {
-            int n = 140;
-            while (File.Exists("/tmp/.X11-unix/X" + n) || File.Exists("/tmp/.X" + n + "-lock")) n++;
-            _display = ":" + n;
-            _xvfb = Process.Start(new ProcessStartInfo("Xvfb", _display + " -screen 0 1280x1024x24") { UseShellExecute = false });
-            for (int i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + n); i++) Thread.Sleep(100);
+            // Xvfb picks a free display and writes its number to the given descriptor (1, its standard output)
+            _xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -screen 0 1280x1024x24") { UseShellExecute = false, RedirectStandardOutput = true });
+            _display = ":" + _xvfb.StandardOutput.ReadLine().Trim();
         }
 
         public void Dispose()
         {
             if (_program != null && !_program.HasExited) _program.Kill();
-            if (!_xvfb.HasExited) _xvfb.Kill();
+            // SIGTERM, so that Xvfb takes its lock file and socket away
+            Process.Start(new ProcessStartInfo("kill", _xvfb.Id.ToString()) { UseShellExecute = false }).WaitForExit();
+            if (!_xvfb.WaitForExit(5000)) _xvfb.Kill();
         }
 
         /// <summary>
