@@ -117,3 +117,11 @@ INSERT INTO MA_NOTICE (SERVER_KEY, TITLE, CONTENTS, DTS_NOTICE, DT_END, YN_POPUP
   ('', '정기 점검 안내', '매월 마지막 주 토요일에 서버 점검이 있습니다.', NOW() - INTERVAL 40 DAY, NULL, 'N', NULL, NULL),
   ('LOCAL', '샘플 화면 추가', '사용자정의 메뉴에 샘플 화면이 추가되었습니다.', NOW() - INTERVAL 1 DAY,
    DATE_FORMAT(NOW() + INTERVAL 30 DAY, '%Y%m%d'), 'Y', 400, 300);
+
+-- login security of company 1000: the fifth wrong password locks a user out, a password lasts 90
+-- days. USER02's password was set long ago (expired); USER03 typed five wrong passwords (locked out).
+INSERT INTO MA_LOGIN_SECURITY (CD_COMPANY, YN_SECURITY, CNT_LIMIT, DAY_VALID, LEN_MIN, YN_RECENT,
+  TP_MIX, YN_USERCONTROL) VALUES ('1000', 'Y', 5, 90, 0, 'N', 0, 'N');
+INSERT INTO MA_USER (CD_COMPANY, ID_USER, NM_USER, PASS_WORD, CD_GROUP, NO_EMP, CD_PLANT, CNT_FAIL, DTS_PWD)
+  VALUES ('1000', 'USER02', '사용자2', 'user02', 'USER', 'E0002', 'P100', 0, '2020-01-01 00:00:00'),
+         ('1000', 'USER03', '사용자3', 'user03', 'USER', 'E0002', 'P100', 5, NOW());
