@@ -44,7 +44,8 @@ namespace Melralia.Tests
 
         /// <summary>
         /// PassForm for USER01 (seed password user01): empty boxes, a new password its confirmation does not
-        /// match and a wrong old password are each refused with the code's message; the right old password
+        /// match, a wrong old password and (company 1000's login security being on) a new password longer
+        /// than 20 characters are each refused with the code's message; the right old password
         /// changes the stored one, and the login's check (BrowserDataHelper.Login, PASS_WORD against the
         /// typed password) then takes the new password and no longer the old.
         /// </summary>
@@ -56,6 +57,8 @@ namespace Melralia.Tests
                 Assert.Equal("암호를 입력하세요", ChangePassword("", "x1", "x1"));
                 Assert.Equal("새로운 암호가 일치하지 않습니다(New passowrds do not match.)", ChangePassword("user01", "user01new", "user01neW"));
                 Assert.Equal("이전 비밀 번호가 일치하지 않습니다.(Does not match the old password.) ", ChangePassword("wrong", "user01new", "user01new"));
+                // company 1000 has login security on (MA_LOGIN_SECURITY): a new password is at most 20 characters
+                Assert.Equal("비밀번호는 최대20자 까지입니다.", ChangePassword("user01", "user01-twenty-one-chr", "user01-twenty-one-chr"));
                 Assert.Equal("user01", StoredPassword());
 
                 Assert.Equal("암호가 변경되었습니다.(Password has been changed.)", ChangePassword("user01", "user01new", "user01new"));
@@ -366,7 +369,7 @@ namespace Melralia.Tests
                     // a click before the window takes input is lost: click again until the form shows
                     Thread.Sleep(500);
                     Run("xdotool", string.Format("mousemove {0} {1} click 1", company.X + 93 + 8, company.Y + 111 + 8));
-                    for (int j = 0; j < 20 && (form = Find(w => w.Width == 564 && w.Height == 532)) == null; j++) Thread.Sleep(250);
+                    for (int j = 0; j < 40 && (form = Find(w => w.Width == 564 && w.Height == 532)) == null; j++) Thread.Sleep(250);
                 }
                 WaitUntil(() => form != null, "no configuration form");
                 Thread.Sleep(500);
@@ -416,8 +419,7 @@ namespace Melralia.Tests
                     Assert.False(_process.HasExited, "NeoWeb.exe ended: " + failure);
                     Thread.Sleep(250);
                 }
-                Run("import", "-window root /tmp/settings_fail.png");
-                Assert.True(false, failure);
+                Assert.True(false, failure + "; windows: " + Regex.Replace(Run("xwininfo", "-root -children -tree"), "\\s+", " "));
             }
 
             private string Run(string file, string arguments)
