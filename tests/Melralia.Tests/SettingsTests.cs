@@ -103,7 +103,7 @@ namespace Melralia.Tests
         /// own): the login window's settings button opens ConfigurationForm; OK with the shipped tcp://
         /// business server is refused with the form's message; the business server is typed as the form's
         /// rule wants it (http://), the language set to English, a start menu and a help title
-        /// entered (the help title box shows with LocalSetting on), and OK writes them to the program's
+        /// entered (the help title box shows with LocalSetting on), a font chosen in FontDialog, and OK writes them to the program's
         /// ClientRepository.ini. The next start reads them back: the form opens in English with the saved
         /// values. (The assembly server gets the stand-in's HTTP address; the component check it leads to at
         /// a plain start is left out by starting the second time as a NEOWEB.START shortcut does.)
@@ -137,7 +137,18 @@ namespace Melralia.Tests
                         program.Keys("Down", "Return");
                         program.TypeInto(form, 202, 292, "P_CZ_SAMPLE");						// 시작메뉴 ID
                         program.TypeInto(form, 183, 455, "Settings test");						// 도움창 제목
-                        program.Click(form, 218 + 32, 500 + 11);								// OK
+                        program.Click(form, 309 + 8, 217 + 8);									// 폰트 설정 button: FontDialog
+                        Window fonts = null;
+                        program.WaitUntil(() => (fonts = program.Find(w => w.Width == 494 && w.Height == 269)) != null, "no font dialog");
+                        program.Click(fonts, 14 + 40, 45 + 6);									// its first font
+                        program.Click(fonts, 180 + 32, 237 + 11);								// OK
+                        program.WaitUntil(() => program.Find(w => w.Width == 494 && w.Height == 269) == null, "the font dialog did not close");
+                        for (int i = 0; i < 4 && program.Find(w => w.Width == 564 && w.Height == 532) != null; i++)
+                        {
+                            // the first click after the font dialog closes may only bring the form forward
+                            program.Click(form, 218 + 32, 500 + 11);							// OK
+                            Thread.Sleep(2000);
+                        }
                         program.WaitUntil(() => program.Find(w => w.Width == 564 && w.Height == 532) == null, "the form did not close");
                     }
 
@@ -149,6 +160,7 @@ namespace Melralia.Tests
                     Assert.Equal("1", saved["CurLanguage"]);
                     Assert.Equal("P_CZ_SAMPLE", saved["StartPage"]);
                     Assert.Equal("Settings test", saved["HelpTitle"]);
+                    Assert.NotEqual("NanumGothic", saved["FontName"]);
 
                     // started as from a NEOWEB.START shortcut, which skips the component check of the assembly server
                     using (Program program = new Program(folder, display.Name, "NEOWEB.START"))
@@ -160,6 +172,7 @@ namespace Melralia.Tests
                         program.WaitUntil(() => program.Find(w => w.Name == "ENG") != null, "not shown: " + "ENG");
                         program.WaitUntil(() => program.Find(w => w.Name == "P_CZ_SAMPLE") != null, "not shown: " + "P_CZ_SAMPLE");
                         program.WaitUntil(() => program.Find(w => w.Name == "Settings test") != null, "not shown: " + "Settings test");
+                        program.WaitUntil(() => program.Find(w => w.Name == saved["FontName"]) != null, "not shown: " + saved["FontName"]);
                     }
                 }
                 finally
