@@ -122,6 +122,14 @@ namespace Melralia.Common.Repository
 		public static bool LocalSetting { get { return GetBool("LocalSetting", false); } set { Set("LocalSetting", value); } }
 		public static bool UserSetting { get { return GetBool("UserSetting", false); } set { Set("UserSetting", value); } }
 		public static bool UseOnlyWeb { get { return GetBool("UseOnlyWeb", false); } set { Set("UseOnlyWeb", value); } }
+		/// <summary>
+		/// 즐겨찾기 폴더 (상대 경로는 프로그램 폴더 기준; 설정이 없으면 Windows 의 즐겨찾기 폴더)
+		/// </summary>
+		public static string FavoritesFolder
+		{
+			get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Get("FavoritesFolder", Environment.GetFolderPath(Environment.SpecialFolder.Favorites))); }
+			set { Set("FavoritesFolder", value); }
+		}
 		public static bool IMEMode { get { return GetBool("IMEMode", false); } set { Set("IMEMode", value); } }
 		public static string FontName { get { return Get("FontName", "굴림"); } set { Set("FontName", value); } }
 		public static float FontSize

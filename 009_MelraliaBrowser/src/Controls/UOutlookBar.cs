@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
+using Melralia.Browser.Controls.Head;
+using Melralia.Browser.Resources;
 
 namespace Melralia.Browser.Controls
 {
@@ -9,6 +12,7 @@ namespace Melralia.Browser.Controls
 	/// 메뉴 트리. 메뉴 표(UP_BROWSER_USERMENU_SELECT)의 열: C 메뉴/화면 ID, N 이름, P 상위 ID (최상위는 빈 값),
 	/// T 종류 (MenuTypes 이름), F 파일 이름, M 모듈, GU 사용자 권한, GG 그룹 권한 (조회/추가/저장/삭제/인쇄 순
 	/// Y/N 다섯 자; 사용자 권한이 있으면 그것, 없으면 그룹 권한, 둘 다 없으면 권한 없음).
+	/// 오른쪽 단추: 마이메뉴에 추가. PageSearch: 이름(일부) 또는 화면 ID 로 찾아 한 화면이면 열고, 여럿이면 고르게 한다.
 	/// </summary>
 	internal class UOutlookBar : Panel
 	{
@@ -25,6 +29,7 @@ namespace Melralia.Browser.Controls
 				UTreeNode node = e.Node as UTreeNode;
 				if (node != null && node.MenuType != MenuTypes.Menu && MenuDoubleClick != null) MenuDoubleClick(node, EventArgs.Empty);
 			};
+			_tree.ContextMenu = new UContextMenu(SourceType.BasicMenu);
 			this.Controls.Add(_tree);
 		}
 
@@ -95,13 +100,41 @@ namespace Melralia.Browser.Controls
 
 		public void PageSearch(string textOrPageCode)
 		{
-			UTreeNode node = FindTreeNode(textOrPageCode);
-			if (node == null)
+			UTreeNode found = _tree.CreateTreeNode(textOrPageCode);
+			if (found == null)
 			{
-				foreach (UTreeNode item in _menuList.Values)
-					if (item.Text.IndexOf(textOrPageCode) > -1) { node = item; break; }
+				Common.Forms.Global.MainFrame.ShowMessage(StringResource.GetString("검색된 메뉴가 없습니다."));
+				return;
 			}
-			if (node != null) _tree.SelectedNode = node;
+
+			using (UTreeView result = new UTreeView())
+			{
+				result.Nodes.Add(found);
+				if (result.HasOnePageNode())
+				{
+					UTreeNode node = FindTreeNode(result.GetOnePageNode().PageID);
+					_tree.SelectedNode = node;
+					if (MenuDoubleClick != null) MenuDoubleClick(node, EventArgs.Empty);
+					return;
+				}
+			}
+
+			List<MenuSearchItem> items = new List<MenuSearchItem>();
+			foreach (UTreeNode copy in found.Nodes)
+			{
+				List<string> history = new List<string>();
+				for (TreeNode parent = FindTreeNode(copy.PageID).Parent; parent != null; parent = parent.Parent)
+					history.Insert(0, parent.Text);
+				items.Add(new MenuSearchItem(copy.PageID, copy.Text, history.ToArray()));
+			}
+
+			Control bar = Helpers.MainBrowser.Manager.UMainForm.AddressBar.SearchBar;
+			MenuSearchPopup popup = new MenuSearchPopup();
+			popup.SearchText = textOrPageCode;
+			popup.SetMenuItems(items);
+			popup.StartPosition = FormStartPosition.Manual;
+			popup.Location = bar.PointToScreen(new Point(0, bar.Height));
+			popup.Show(Helpers.MainBrowser.Manager.UMainForm);
 		}
 	}
 }

@@ -24,6 +24,7 @@ namespace Melralia.Browser.Controls
 
 			_body.OutlookBar.MenuDoubleClick += OnMenuDoubleClick;
 			_body.SideItemNEOC3.MenuDoubleClick += OnMenuDoubleClick;
+			_body.SideItemMyMenu.MenuDoubleClick += OnMenuDoubleClick;
 			_body.SideItemFavor.WebNodeDoubleClick += delegate(object sender, EventArgs e) { if (WebNodeDoubleClick != null) WebNodeDoubleClick(sender, e); };
 		}
 

@@ -1,5 +1,5 @@
 /*
- * Builds a tree from the user's Favorites folder. Each subfolder becomes a menu node, recursively,
+ * Builds a tree from the user's Favorites folder (ClientRepository.FavoritesFolder). Each subfolder becomes a menu node, recursively,
  * and each .url file becomes a web node; at every level, folders come before files.
  * Double-clicking a web node reads its .url file for the first line starting with URL= and raises
  * WebNodeDoubleClick with the text after that prefix. The constructor only sets up the panel;
@@ -41,7 +41,7 @@ namespace Melralia.Browser.Controls
         {
             // Nodes are added without clearing the tree first, so each call appends another full
             // copy. Exceptions from Directory calls reach the caller.
-            string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites);
+            string path = Melralia.Common.Repository.ClientRepository.FavoritesFolder;
 
             string[] dirs = System.IO.Directory.GetDirectories(path);
             for (int index = 0; index < dirs.Length; index++)

@@ -1,0 +1,216 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Melralia.BravoVex.Erpu.ConnectLib;
+using Melralia.Common.Forms;
+using Melralia.Common.Util;
+using Xunit;
+
+namespace Melralia.Tests
+{
+	/// <summary>
+	/// The side bar and header jobs of NeoWeb (issue 10) in process, against the business-server stand-in and
+	/// its seed: the main window as Program.Run makes it (new MainForm), ADMIN's login data read through
+	/// BrowserDataHelper as the login form reads it, and the side bar built as BrowserManager.AfterLogin
+	/// builds it (CreateAndOpenSideBar, SelectBody with the user menu). The page-open handler is a recorder
+	/// instead of BrowserManager's, so a page whose assembly is not here does not show an error.
+	/// </summary>
+	public class SideBarTests : IDataObserver
+	{
+		void IDataObserver.ConnectionStart() { }
+		void IDataObserver.ConnectionEnd() { }
+
+		private static readonly Assembly NeoWeb = Assembly.Load("NeoWeb");
+		private static Form _main;
+
+		/// <summary>Pages the side bar asked to open (MenuDoubleClick), in order.</summary>
+		private readonly List<string> _opened = new List<string>();
+
+		private static Type T(string name) { return NeoWeb.GetType("Melralia.Browser." + name, true); }
+
+		private static object Call(object target, string name, params object[] args)
+		{
+			Type type = target as Type ?? target.GetType();
+			MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)
+				.First(m => m.Name == name && m.GetParameters().Length == args.Length
+					&& m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok));
+			try { return method.Invoke(target is Type ? null : target, args); }
+			catch (TargetInvocationException ex) { throw ex.InnerException; }
+		}
+
+		private static object Get(object target, string name)
+		{
+			Type type = target as Type ?? target.GetType();
+			for (; type != null; type = type.BaseType)
+			{
+				PropertyInfo property = type.GetProperty(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly);
+				if (property != null) return property.GetValue(target is Type ? null : target);
+				FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly);
+				if (field != null) return field.GetValue(target is Type ? null : target);
+			}
+			throw new MissingMemberException(name);
+		}
+
+		private static object Enum(string type, string value) { return System.Enum.Parse(T(type), value); }
+
+		private object UMain { get { return Get(Get(T("Helpers.MainBrowser"), "Manager"), "UMain"); } }
+		private Control SideBar { get { return (Control)Get(UMain, "SideBar"); } }
+		private Control OutlookBar { get { return (Control)Get(SideBar, "OutlookBar"); } }
+		private object Body { get { return Get(SideBar, "_body"); } }
+		private static TreeView Tree(object item) { return (TreeView)Get(item, "_tree"); }
+		private static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+		{
+			foreach (TreeNode node in nodes) { yield return node; foreach (TreeNode child in All(node.Nodes)) yield return child; }
+		}
+		private static string PageID(object node) { return (string)Get(node, "PageID"); }
+
+		public SideBarTests()
+		{
+			DataHelperManager.Initialize(new DataHelperContext
+			{
+				DatabaseCallType = "Remoting",
+				StartupPath = AppDomain.CurrentDomain.BaseDirectory,
+				Dictionary = { { "BusinessServer", "tcp://127.0.0.1:9000" } }
+			}, this);
+			if (_main == null)
+			{
+				App.DatabaseCallType = (DatabaseCallType)System.Enum.Parse(typeof(DatabaseCallType), "Remoting");
+				DataSet login = (DataSet)Call(T("Connect.BrowserDataHelper"), "Login", "1000", "ADMIN", "ADMIN", "LOCAL");
+				Call(T("AppBasicInfo"), "ReSetBasicInfo", login);
+				_main = (Form)Activator.CreateInstance(T("Forms.MainForm"), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null,
+					new object[] { Activator.CreateInstance(T("MainParameter"), true) }, null);
+			}
+			Global.MainFrame = (IMainFrame)_main;
+			Login();
+		}
+
+		/// <summary>The side bar as BrowserManager.AfterLogin makes it after each login.</summary>
+		private void Login()
+		{
+			Call(UMain, "CreateAndOpenSideBar");
+			((EventInfo)SideBar.GetType().GetEvent("MenuDoubleClick")).AddEventHandler(SideBar, new EventHandler((s, e) => _opened.Add(PageID(s))));
+			DataTable menu = (DataTable)Call(T("Connect.BrowserDataHelper"), "UserMenu", "1000", "ADMIN", "ADMIN");
+			Call(SideBar, "SelectBody", Enum("Controls.BodyType", "BasicMenu"), menu);
+		}
+
+		/// <summary>Types into the address bar's search box and presses Enter, as the user does.</summary>
+		private void Search(string text)
+		{
+			object bar = Get(Get(_main, "AddressBar"), "SearchBar");
+			ComboBox combo = (ComboBox)Get(bar, "_combo");
+			combo.Text = text;
+			Call(combo, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+		}
+
+		[Fact]
+		public void MenuSearch_FromTheAddressBar_FindsTheSeedPageByName_AndOpensIt()
+		{
+			Search("샘플");
+			Assert.Equal(new[] { "P_CZ_SAMPLE" }, _opened);
+			Assert.Equal("P_CZ_SAMPLE", PageID(Tree(OutlookBar).SelectedNode));
+		}
+
+		[Fact]
+		public void MenuSearch_WithSeveralHits_ListsThemWithTheirMenuPath_AndOpensTheOneChosen()
+		{
+			Search("등록");
+			Assert.Empty(_opened);
+			Form popup = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "MenuSearchPopup");
+			try
+			{
+				ListBox list = (ListBox)Get(popup, "_ListBox");
+				Assert.Equal(new[] { "P_MA_COMPANY", "P_MA_DEPT", "P_MA_USER" }, list.Items.Cast<object>().Select(i => (string)Get(i, "PageCode")).OrderBy(c => c));
+				object dept = list.Items.Cast<object>().Single(i => (string)Get(i, "PageCode") == "P_MA_DEPT");
+				Assert.Equal("시스템관리 > 기초정보관리 > 부서등록", Get(dept, "FullPageName"));
+				list.SelectedItem = dept;
+				Call(popup, "OpenMenu");
+				Assert.Equal(new[] { "P_MA_DEPT" }, _opened);
+			}
+			finally { popup.Close(); }
+		}
+
+		[Fact]
+		public void MyMenu_APageAdded_IsThereAfterLoggingInAgain_AndGoneOnceRemoved()
+		{
+			Call(T("Connect.BrowserDataHelper"), "DeleteMyMenuAll", "");
+			object dept = Call(OutlookBar, "FindTreeNode", "P_MA_DEPT");
+			Call(SideBar, "AddMyMenu", dept);
+			Assert.Equal("MyMenu", ((Control)Get(SideBar, "Header")).Text);
+
+			Login();
+			Call(SideBar, "SelectBody", Enum("Controls.BodyType", "MyMenu"));
+			TreeView myMenu = Tree(Get(Body, "SideItemMyMenu"));
+			Assert.Equal(new[] { "P_MA_DEPT" }, myMenu.Nodes.Cast<object>().Select(PageID));
+
+			Call(Get(Body, "SideItemMyMenu"), "DeleteMyMenu", myMenu.Nodes[0]);
+			Login();
+			Call(SideBar, "SelectBody", Enum("Controls.BodyType", "MyMenu"));
+			Assert.Empty(Tree(Get(Body, "SideItemMyMenu")).Nodes);
+		}
+
+		[Fact]
+		public void MyMenu_AddingAMenu_AddsEachPageUnderIt_Once()
+		{
+			Call(T("Connect.BrowserDataHelper"), "DeleteMyMenuAll", "");
+			Call(SideBar, "AddMyMenu", Call(OutlookBar, "FindTreeNode", "P_MA_DEPT"));
+			TreeNode basic = All(Tree(OutlookBar).Nodes).Single(n => PageID(n) == "MA_BASE");
+			Call(SideBar, "AddMyMenu", basic);
+			Assert.Equal(new[] { "P_MA_DEPT", "P_MA_COMPANY", "P_MA_USER" }, Tree(Get(Body, "SideItemMyMenu")).Nodes.Cast<object>().Select(PageID));
+			DataTable stored = (DataTable)Call(T("Connect.BrowserDataHelper"), "GetMyMenu");
+			Assert.Equal(3, stored.Rows.Count);
+			Call(T("Connect.BrowserDataHelper"), "DeleteMyMenuAll", "");
+		}
+
+		[Fact]
+		public void RecentMenu_HoldsTheLastPagesOpened_MostRecentFirst_EachOnce()
+		{
+			Type manager = T("Controls.RecentMenu.RecentMenuManager");
+			Call(manager, "SetFilePath");
+			File.Delete((string)Get(manager, "FilePath"));
+			Call(manager, "SetFilePath");
+			foreach (string id in new[] { "P_MA_COMPANY", "P_MA_DEPT", "P_CZ_SAMPLE", "P_MA_DEPT" })
+			{
+				object node = Call(OutlookBar, "FindTreeNode", id);
+				Call(manager, "Add", Activator.CreateInstance(T("Controls.RecentMenu.RecentMenuItem"), BindingFlags.NonPublic | BindingFlags.Instance, null,
+					new object[] { id, Get(node, "PageName"), DateTime.Now.ToString() }, null));
+			}
+
+			ContextMenuStrip recent = (ContextMenuStrip)Call(T("Controls.RecentMenu.RecentMenuContext"), "CreateInstance");
+			Assert.Equal(new[] { "부서등록", "샘플 화면", "회사등록" }, recent.Items.Cast<ToolStripItem>().Select(i => i.Text));
+			recent.Items[1].PerformClick();
+			Assert.Equal(new[] { "P_CZ_SAMPLE" }, _opened);
+		}
+
+		[Fact]
+		public void NEOC3_TheRoleChosen_BuildsTheMenuTreeFromTheSeedRows()
+		{
+			Global.C3Info.Clear();
+			Timer ok = new Timer { Interval = 100 };
+			ok.Tick += delegate
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "C3RoleSelectDialog");
+				if (dialog != null) { ok.Stop(); dialog.DialogResult = DialogResult.OK; }
+			};
+			ok.Start();
+			object neoc3 = Activator.CreateInstance(T("Controls.NEOC3.NEOC3Info"));
+			Assert.True((bool)Call(neoc3, "SelectRoleC3", _main.Font));
+			Assert.Equal("R_ACCT", Global.C3Info["C3ROLE"]);
+			Assert.Equal("C1000", Global.C3Info["CORP_CODE"]);
+
+			bool changed = false;
+			SideBar.GetType().GetEvent("C3RoleChanged").AddEventHandler(SideBar, new EventHandler((s, e) => changed = true));
+			Call(SideBar, "SelectBody", Enum("Controls.BodyType", "NEOC3"));
+			Assert.True(changed);
+			TreeView tree = Tree(Get(Body, "SideItemNEOC3"));
+			Assert.Equal(new[] { "수행업무리스트" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+			Assert.Equal(new[] { "수행업무리스트", "전표관리", "전표입력" }, All(tree.Nodes).Select(n => n.Text));
+			Assert.Equal("NEOC3", Get(All(tree.Nodes).Last(), "MenuType").ToString());
+			Assert.Equal("/Main/Slip.aspx", Get(((IDictionary)Get(T("Controls.NEOC3.NEOC3Info"), "PageList"))["M110"], "URL"));
+		}
+	}
+}
