@@ -84,6 +84,7 @@ namespace Melralia.Browser.Controls
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            base.OnMouseDown(e);
             try
             {
                 bool isCtrl = ((ModifierKeys & System.Windows.Forms.Keys.Control) != 0);

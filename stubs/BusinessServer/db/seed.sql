@@ -117,3 +117,9 @@ INSERT INTO MA_NOTICE (SERVER_KEY, TITLE, CONTENTS, DTS_NOTICE, DT_END, YN_POPUP
   ('', '정기 점검 안내', '매월 마지막 주 토요일에 서버 점검이 있습니다.', NOW() - INTERVAL 40 DAY, NULL, 'N', NULL, NULL),
   ('LOCAL', '샘플 화면 추가', '사용자정의 메뉴에 샘플 화면이 추가되었습니다.', NOW() - INTERVAL 1 DAY,
    DATE_FORMAT(NOW() + INTERVAL 30 DAY, '%Y%m%d'), 'Y', 400, 300);
+
+-- side bar (issue 10): a NEOC3 menu may be opened by the roles named in ACS_RGT_GRP (the client looks
+-- for the chosen role there); a business-guide button that opens a web page
+UPDATE NEOC3_MENU SET ACS_RGT_GRP = 'R_ACCT' WHERE ROLE_CODE = 'R_ACCT';
+INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, LINK_URL, NO_SORT) VALUES
+  ('1000', 'BG03', '업무 안내', 'NONE', '001', '001', 'http://127.0.0.1:9001/guide/index.html', 3);
