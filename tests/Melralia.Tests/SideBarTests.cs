@@ -84,6 +84,7 @@ namespace Melralia.Tests
 				Call(T("AppBasicInfo"), "ReSetBasicInfo", login);
 				_main = (Form)Activator.CreateInstance(T("Forms.MainForm"), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null,
 					new object[] { Activator.CreateInstance(T("MainParameter"), true) }, null);
+				_main.CreateControl();
 			}
 			Global.MainFrame = (IMainFrame)_main;
 			Login();
@@ -211,6 +212,26 @@ namespace Melralia.Tests
 			Assert.Equal(new[] { "수행업무리스트", "전표관리", "전표입력" }, All(tree.Nodes).Select(n => n.Text));
 			Assert.Equal("NEOC3", Get(All(tree.Nodes).Last(), "MenuType").ToString());
 			Assert.Equal("/Main/Slip.aspx", Get(((IDictionary)Get(T("Controls.NEOC3.NEOC3Info"), "PageList"))["M110"], "URL"));
+		}
+
+		[Fact]
+		public void BusinessGuide_ShowsTheSeedRows_AndItsButtonsOpenAMenuOrAWebPage()
+		{
+			Func<string, object[]> click = id =>
+			{
+				Form guide = (Form)Activator.CreateInstance(T("Controls.Head.BusinessGuidePopup"), true);
+				Control[] buttons = guide.Controls.Cast<Control>().Where(c => c.GetType().Name == "BusinessGuideButton").ToArray();
+				Call(guide, "Button_Click", buttons.Single(b => b.Name == id), EventArgs.Empty);
+				Application.DoEvents();
+				return buttons.Select(b => (object)b.Name).ToArray();
+			};
+
+			Assert.Equal(new object[] { "BG01", "BG02", "BG03" }, click("BG02"));
+			Assert.Equal(new[] { "P_MA_DEPT" }, _opened);
+
+			click("BG03");
+			TabControl tabs = (TabControl)Get(UMain, "TabControl");
+			Assert.Contains("http://127.0.0.1:9001/guide/index.html", tabs.TabPages.Cast<TabPage>().Select(t => (string)Get(t, "URL")));
 		}
 	}
 }
