@@ -226,7 +226,7 @@ namespace Melralia.Tests
 				return buttons.Select(b => (object)b.Name).ToArray();
 			};
 
-			Assert.Equal(new object[] { "BG01", "BG02", "BG03" }, click("BG02"));
+			Assert.Equal(new object[] { "BG01", "BG02", "BG03", "BG04" }, click("BG02"));
 			Assert.Equal(new[] { "P_MA_DEPT" }, _opened);
 
 			click("BG03");

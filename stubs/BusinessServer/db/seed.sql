@@ -119,7 +119,9 @@ INSERT INTO MA_NOTICE (SERVER_KEY, TITLE, CONTENTS, DTS_NOTICE, DT_END, YN_POPUP
    DATE_FORMAT(NOW() + INTERVAL 30 DAY, '%Y%m%d'), 'Y', 400, 300);
 
 -- side bar (issue 10): a NEOC3 menu may be opened by the roles named in ACS_RGT_GRP (the client looks
--- for the chosen role there); a business-guide button that opens a web page
+-- for the chosen role there); business-guide buttons that open a web page and a plug-in (stubs/WorkHelpSample)
 UPDATE NEOC3_MENU SET ACS_RGT_GRP = 'R_ACCT' WHERE ROLE_CODE = 'R_ACCT';
 INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, LINK_URL, NO_SORT) VALUES
   ('1000', 'BG03', '업무 안내', 'NONE', '001', '001', 'http://127.0.0.1:9001/guide/index.html', 3);
+INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, LINK_URL, NO_SORT) VALUES
+  ('1000', 'BG04', '업무 도우미', 'NONE', '001', '003', 'WorkHelpSample.dll', 4);
