@@ -23,6 +23,12 @@ namespace Melralia.Browser.Controls
 			this.Padding = new Padding(5);
 			_tree.Dock = DockStyle.Fill;
 			_tree.ContextMenu = new UContextMenu(SourceType.Mymenu);
+			_tree.MouseDown += delegate(object sender, MouseEventArgs e)
+			{
+				// 오른쪽 단추의 메뉴가 그 노드에 대해 열리도록 (Mono 는 단추를 놓기 전에 메뉴를 연다)
+				TreeNode node = _tree.GetNodeAt(e.X, e.Y);
+				if (e.Button == MouseButtons.Right && node != null) _tree.SelectedNode = node;
+			};
 			_tree.NodeMouseDoubleClick += delegate(object sender, TreeNodeMouseClickEventArgs e)
 			{
 				UTreeNode node = e.Node as UTreeNode;
