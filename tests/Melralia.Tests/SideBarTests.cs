@@ -233,5 +233,23 @@ namespace Melralia.Tests
 			TabControl tabs = (TabControl)Get(UMain, "TabControl");
 			Assert.Contains("http://127.0.0.1:9001/guide/index.html", tabs.TabPages.Cast<TabPage>().Select(t => (string)Get(t, "URL")));
 		}
+	
+		[Fact]
+		public void TreeUtilities_CopyThePageIdAndName_AndTellTheMenuInformation()
+		{
+			TreeView tree = Tree(OutlookBar);
+			tree.SelectedNode = (TreeNode)Call(OutlookBar, "FindTreeNode", "P_MA_DEPT");
+			Call(tree, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.I));
+			Assert.Equal("P_MA_DEPT", Clipboard.GetText());
+			Call(tree, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.C));
+			Assert.Equal("P_MA_DEPT\t부서등록", Clipboard.GetText());
+
+			using (Form info = (Form)Activator.CreateInstance(T("UserControls.MenuInformation"), "P_MA_DEPT"))
+			{
+				Assert.Equal("메뉴 ID : P_MA_DEPT", Get(info, "_sMenuID"));
+				Assert.Equal("파일명 : P_MA_DEPT.dll", Get(info, "_sFileName"));
+				Assert.Equal("조회 권한 : True", Get(info, "_sSearch"));
+			}
+		}
 	}
 }
