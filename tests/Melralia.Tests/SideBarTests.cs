@@ -212,6 +212,11 @@ namespace Melralia.Tests
 			Assert.Equal(new[] { "수행업무리스트", "전표관리", "전표입력" }, All(tree.Nodes).Select(n => n.Text));
 			Assert.Equal("NEOC3", Get(All(tree.Nodes).Last(), "MenuType").ToString());
 			Assert.Equal("/Main/Slip.aspx", Get(((IDictionary)Get(T("Controls.NEOC3.NEOC3Info"), "PageList"))["M110"], "URL"));
+
+			// the leaf opens as BrowserManager opens a side-bar node: in the NEOC3 tab, on the NEOC3 web server
+			Call(Get(T("Helpers.MainBrowser"), "Manager"), "OnPageOpen_Click", All(tree.Nodes).Last(), EventArgs.Empty);
+			TabPage c3 = ((TabControl)Get(UMain, "TabControl")).TabPages.Cast<TabPage>().Single(t => t.GetType().Name == "UC3TabPage");
+			Assert.Equal(Get(T("WServer"), "C3URL") + "//Main/Slip.aspx", Get(c3, "URL"));
 		}
 
 		[Fact]
