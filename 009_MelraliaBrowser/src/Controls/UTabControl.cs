@@ -210,13 +210,13 @@ namespace Melralia.Browser.Controls
                 _isDeselectEventDoing = true;
                 if (e.Action == TabControlAction.Deselecting)
                 {
-                    // TabPageIndex -1 means no page would end up selected. That deselect is
-                    // cancelled and the recorded page index is selected instead.
+                    // TabPageIndex -1 means no page would end up selected. When a page index is
+                    // recorded, that deselect is cancelled and the recorded index is selected instead.
                     if (e.TabPageIndex == -1)
                     {
-                        e.Cancel = true;
                         if (_prevTabIndex != -1)
                         {
+                            e.Cancel = true;
                             // Clamped to the last control. For example, a recorded index of 4 with
                             // 3 controls left selects index 2.
                             SelectedIndex = _prevTabIndex < this.Controls.Count ? _prevTabIndex : this.Controls.Count - 1;

@@ -109,6 +109,8 @@ namespace Melralia.Browser.Controls
             {
                 Trace.WriteLine(ex.ToString());
             }
+
+            base.OnMouseDown(e);
         }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)

@@ -46,9 +46,9 @@ namespace Melralia.Browser.Floating
 		protected override void OnDeactivate(EventArgs e)
 		{
             UTabPage tp = (UTabPage)Helpers.MainBrowser.Manager.UMain.TabControl.SelectedTab;    
-            if(tp != null && tp.Page != null)
+            UserControl uc = tp == null ? null : tp.Page as UserControl;
+            if(uc != null)
             {
-                UserControl uc = (UserControl)tp.Page;
 
                 if (uc is IToolBarEventHandler)
                 {

@@ -1323,9 +1323,9 @@ namespace Melralia.Browser.Forms
 
                 uTabPage.Tag = Iclient.GetPageEventHandler();
 
-                MainBrowser.Manager.UMain.TabControl.SelectedTab = uTabPage;
-                Application.DoEvents();
                 MainBrowser.Manager.UMain.TabControl.TabPages.Add(uTabPage);
+                Application.DoEvents();
+                MainBrowser.Manager.UMain.TabControl.SelectedTab = uTabPage;
                 Application.DoEvents();
                 uTabPage.Dock = DockStyle.Fill;
 

@@ -48,7 +48,7 @@ namespace Melralia.Browser.ScreenPrint
                         title = activatedPage.Text.Trim();
                         width = uWebBrowser.Width;
                         height = uWebBrowser.Height;
-                        source = uWebBrowser.PointToScreen(uWebBrowser.Location);
+                        source = uWebBrowser.PointToScreen(new Point(0, 0));
                         regionSize = uWebBrowser.Size;
                         break;
                     case Controls.PageTypes.DefaultPage:
@@ -57,7 +57,7 @@ namespace Melralia.Browser.ScreenPrint
                         title = activatedPage.Text.Trim();
                         width = pageBase.Width;
                         height = pageBase.Height;
-                        source = pageBase.PointToScreen(pageBase.Location);
+                        source = pageBase.PointToScreen(new Point(0, 0));
                         regionSize = pageBase.Size;
                         break;
                 }
