@@ -84,7 +84,6 @@ namespace Melralia.Browser.Controls
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            base.OnMouseDown(e);
             try
             {
                 bool isCtrl = ((ModifierKeys & System.Windows.Forms.Keys.Control) != 0);
@@ -110,6 +109,8 @@ namespace Melralia.Browser.Controls
             {
                 Trace.WriteLine(ex.ToString());
             }
+
+            base.OnMouseDown(e);
         }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)
