@@ -170,8 +170,12 @@ namespace Melralia.Tests
 		[Fact]
 		public void RecentMenu_HoldsTheLastPagesOpened_MostRecentFirst_EachOnce()
 		{
+			// the list's folder is beside the program (Application.StartupPath): here a folder of the test's own
+			string folder = Path.Combine(Path.GetTempPath(), "SideBarTests", "RecentMenu") + Path.DirectorySeparatorChar;
+			NeoWeb.GetType("Melralia.Browser.U+Folders").GetField("RecentMenuFolder", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, folder);
 			Type manager = T("Controls.RecentMenu.RecentMenuManager");
 			Call(manager, "SetFilePath");
+			Assert.StartsWith(folder, (string)Get(manager, "FilePath"));
 			File.Delete((string)Get(manager, "FilePath"));
 			Call(manager, "SetFilePath");
 			foreach (string id in new[] { "P_MA_COMPANY", "P_MA_DEPT", "P_CZ_SAMPLE", "P_MA_DEPT" })
