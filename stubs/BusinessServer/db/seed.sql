@@ -125,3 +125,11 @@ INSERT INTO MA_LOGIN_SECURITY (CD_COMPANY, YN_SECURITY, CNT_LIMIT, DAY_VALID, LE
 INSERT INTO MA_USER (CD_COMPANY, ID_USER, NM_USER, PASS_WORD, CD_GROUP, NO_EMP, CD_PLANT, CNT_FAIL, DTS_PWD)
   VALUES ('1000', 'USER02', '사용자2', 'user02', 'USER', 'E0002', 'P100', 0, '2020-01-01 00:00:00'),
          ('1000', 'USER03', '사용자3', 'user03', 'USER', 'E0002', 'P100', 5, NOW());
+
+-- side bar (issue 10): a NEOC3 menu may be opened by the roles named in ACS_RGT_GRP (the client looks
+-- for the chosen role there); business-guide buttons that open a web page and a plug-in (stubs/WorkHelpSample)
+UPDATE NEOC3_MENU SET ACS_RGT_GRP = 'R_ACCT' WHERE ROLE_CODE = 'R_ACCT';
+INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, LINK_URL, NO_SORT) VALUES
+  ('1000', 'BG03', '업무 안내', 'NONE', '001', '001', 'http://127.0.0.1:9001/guide/index.html', 3);
+INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, LINK_URL, NO_SORT) VALUES
+  ('1000', 'BG04', '업무 도우미', 'NONE', '001', '003', 'WorkHelpSample.dll', 4);
