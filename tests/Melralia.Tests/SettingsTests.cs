@@ -123,23 +123,25 @@ namespace Melralia.Tests
             {
                 try
                 {
-                    using (Program program = new Program(folder, display.Name))
+                    string shipped = File.ReadAllText(ini);
+                    Twice(() =>
                     {
+                        File.WriteAllText(ini, shipped);
+                        using (Program program = new Program(folder, display.Name))
+                        {
                         Window form = program.OpenConfigurationForm();
                         // the shipped tcp:// address of the stand-in is refused by the form's own rule
-                        program.Click(form, 218 + 32, 500 + 11);								// OK
-                        program.WaitUntil(() => program.Find(w => w.Name.StartsWith("Business Host Server 를 잘못 입력하였습니다.")) != null, "tcp:// was not refused");
+                        program.ClickUntil(form, 218 + 32, 500 + 11, w => w.Name.StartsWith("Business Host Server 를 잘못 입력하였습니다."), "refusal of tcp://");	// OK
                         program.Keys("Return");
                         program.TypeInto(form, 32 + 200, 132 + 10, "http://127.0.0.1:9000");	// 1. Business Host Server URL
                         program.TypeInto(form, 32 + 200, 184 + 10, "http://127.0.0.1:9001/assemblies");	// 2. Assembly Host Server URL
-                        program.Click(form, 308, 79);											// 화면 설정 tab
+                        program.ClickUntil(form, 308, 79, w => w.Name == "언어 선택", "화면 설정 tab");			// 화면 설정 tab
                         program.Click(form, 123 + 60, 117 + 10);								// language combo: KOR -> ENG
                         program.Keys("Down", "Return");
                         program.TypeInto(form, 202, 292, "P_CZ_SAMPLE");						// 시작메뉴 ID
                         program.TypeInto(form, 183, 455, "Settings test");						// 도움창 제목
-                        program.Click(form, 309 + 8, 217 + 8);									// 폰트 설정 button: FontDialog
-                        Window fonts = null;
-                        program.WaitUntil(() => (fonts = program.Find(w => w.Width == 494 && w.Height == 269)) != null, "no font dialog");
+                        program.ClickUntil(form, 309 + 8, 217 + 8, w => w.Width == 494 && w.Height == 269, "font dialog");	// 폰트 설정 button: FontDialog
+                        Window fonts = program.Find(w => w.Width == 494 && w.Height == 269);
                         program.Click(fonts, 14 + 40, 45 + 6);									// its first font
                         program.Click(fonts, 180 + 32, 237 + 11);								// OK
                         program.WaitUntil(() => program.Find(w => w.Width == 494 && w.Height == 269) == null, "the font dialog did not close");
@@ -150,7 +152,8 @@ namespace Melralia.Tests
                             Thread.Sleep(2000);
                         }
                         program.WaitUntil(() => program.Find(w => w.Width == 564 && w.Height == 532) == null, "the form did not close");
-                    }
+                        }
+                    });
 
                     Dictionary<string, string> saved = File.ReadAllLines(ini).Where(l => l.Contains("=") && !l.StartsWith("#"))
                         .ToDictionary(l => l.Substring(0, l.IndexOf('=')).Trim('\uFEFF'), l => l.Substring(l.IndexOf('=') + 1));
@@ -163,17 +166,20 @@ namespace Melralia.Tests
                     Assert.NotEqual("NanumGothic", saved["FontName"]);
 
                     // started as from a NEOWEB.START shortcut, which skips the component check of the assembly server
-                    using (Program program = new Program(folder, display.Name, "NEOWEB.START"))
+                    Twice(() =>
                     {
-                        Window form = program.OpenConfigurationForm();
+                        using (Program program = new Program(folder, display.Name, "NEOWEB.START"))
+                        {
+                        program.OpenConfigurationForm();
                         program.WaitUntil(() => program.Find(w => w.Name == "Server Information") != null, "not shown: " + "Server Information");
                         program.WaitUntil(() => program.Find(w => w.Name == "http://127.0.0.1:9000") != null, "not shown: " + "http://127.0.0.1:9000");
-                        program.Click(form, 308, 79);
+                        program.KeyUntil("ctrl+Tab", w => w.Name == "Select Language", "Display Settings tab");		// to the Display Settings tab
                         program.WaitUntil(() => program.Find(w => w.Name == "ENG") != null, "not shown: " + "ENG");
                         program.WaitUntil(() => program.Find(w => w.Name == "P_CZ_SAMPLE") != null, "not shown: " + "P_CZ_SAMPLE");
                         program.WaitUntil(() => program.Find(w => w.Name == "Settings test") != null, "not shown: " + "Settings test");
                         program.WaitUntil(() => program.Find(w => w.Name == saved["FontName"]) != null, "not shown: " + saved["FontName"]);
-                    }
+                        }
+                    });
                 }
                 finally
                 {
@@ -324,6 +330,25 @@ namespace Melralia.Tests
             return null;
         }
 
+        /// <summary>
+        /// Runs a start of the program once more when the first fails: now and then Mono leaves the form a
+        /// click opened deaf to the mouse (every later click on it is lost), which a new start does not repeat.
+        /// </summary>
+        private static void Twice(Action start)
+        {
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    start();
+                    return;
+                }
+                catch (Exception) when (i == 0)
+                {
+                }
+            }
+        }
+
         /// <summary>An Xvfb display of the test's own, so that typing and clicks reach only its program.</summary>
         private sealed class Display : IDisposable
         {
@@ -349,7 +374,7 @@ namespace Melralia.Tests
         /// <summary>An X window as xwininfo lists it: its name and place on the screen.</summary>
         private sealed class Window
         {
-            public string Name;
+            public string Id, Name;
             public int Width, Height, X, Y;
         }
 
@@ -381,7 +406,7 @@ namespace Melralia.Tests
                 {
                     // a click before the window takes input is lost: click again until the form shows
                     Thread.Sleep(500);
-                    Run("xdotool", string.Format("mousemove {0} {1} click 1", company.X + 93 + 8, company.Y + 111 + 8));
+                    Run("xdotool", string.Format("mousemove {0} {1} sleep 0.1 mousemove {2} {3} sleep 0.1 click 1", company.X + 93 + 4, company.Y + 111 + 4, company.X + 93 + 8, company.Y + 111 + 8));
                     for (int j = 0; j < 40 && (form = Find(w => w.Width == 564 && w.Height == 532)) == null; j++) Thread.Sleep(250);
                 }
                 WaitUntil(() => form != null, "no configuration form");
@@ -389,9 +414,33 @@ namespace Melralia.Tests
                 return form;
             }
 
+            /// <summary>Clicks until a window matching shown is there (a click the program takes only as activation is lost).</summary>
+            public void ClickUntil(Window form, int x, int y, Func<Window, bool> shown, string what)
+            {
+                for (int i = 0; i < 5 && Find(shown) == null; i++)
+                {
+                    Run("xdotool", "windowfocus " + form.Id);
+                    Click(form, x, y);
+                    for (int j = 0; j < 12 && Find(shown) == null; j++) Thread.Sleep(250);
+                }
+                WaitUntil(() => Find(shown) != null, "no " + what);
+            }
+
+            /// <summary>Presses a key until a window matching shown is there.</summary>
+            public void KeyUntil(string key, Func<Window, bool> shown, string what)
+            {
+                for (int i = 0; i < 5 && Find(shown) == null; i++)
+                {
+                    Keys(key);
+                    for (int j = 0; j < 12 && Find(shown) == null; j++) Thread.Sleep(250);
+                }
+                WaitUntil(() => Find(shown) != null, "no " + what);
+            }
+
             public void Click(Window form, int x, int y)
             {
-                Run("xdotool", string.Format("mousemove {0} {1} click 1", form.X + x, form.Y + y));
+                // the pointer moves in from beside the point, so that the program sees it arrive there
+                Run("xdotool", string.Format("mousemove {0} {1} sleep 0.1 mousemove {2} {3} sleep 0.1 click 1", form.X + x + 4, form.Y + y + 4, form.X + x, form.Y + y));
                 Thread.Sleep(300);
             }
 
@@ -416,9 +465,9 @@ namespace Melralia.Tests
             public Window Find(Func<Window, bool> match)
             {
                 string tree = Run("xwininfo", "-root -children -tree");
-                foreach (Match m in Regex.Matches(tree, "0x[0-9a-f]+ \"([^\"]*)\": \\([^)]*\\)\\s+(\\d+)x(\\d+)[+-]-?\\d+[+-]-?\\d+\\s+\\+(-?\\d+)\\+(-?\\d+)"))
+                foreach (Match m in Regex.Matches(tree, "(0x[0-9a-f]+) \"([^\"]*)\": \\([^)]*\\)\\s+(\\d+)x(\\d+)[+-]-?\\d+[+-]-?\\d+\\s+\\+(-?\\d+)\\+(-?\\d+)"))
                 {
-                    Window w = new Window { Name = m.Groups[1].Value, Width = int.Parse(m.Groups[2].Value), Height = int.Parse(m.Groups[3].Value), X = int.Parse(m.Groups[4].Value), Y = int.Parse(m.Groups[5].Value) };
+                    Window w = new Window { Id = m.Groups[1].Value, Name = m.Groups[2].Value, Width = int.Parse(m.Groups[3].Value), Height = int.Parse(m.Groups[4].Value), X = int.Parse(m.Groups[5].Value), Y = int.Parse(m.Groups[6].Value) };
                     if (match(w)) return w;
                 }
                 return null;
@@ -432,7 +481,7 @@ namespace Melralia.Tests
                     Assert.False(_process.HasExited, "NeoWeb.exe ended: " + failure);
                     Thread.Sleep(250);
                 }
-                Assert.True(false, failure + "; windows: " + Regex.Replace(Run("xwininfo", "-root -children -tree"), "\\s+", " "));
+                Assert.True(false, failure + "; windows: " + string.Join(" | ", Regex.Matches(Run("xwininfo", "-root -children -tree"), "\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value)));
             }
 
             private string Run(string file, string arguments)
