@@ -129,29 +129,41 @@ namespace Melralia.Tests
                         File.WriteAllText(ini, shipped);
                         using (Program program = new Program(folder, display.Name))
                         {
-                        Window form = program.OpenConfigurationForm();
-                        // the shipped tcp:// address of the stand-in is refused by the form's own rule
-                        program.ClickUntil(form, 218 + 32, 500 + 11, w => w.Name.StartsWith("Business Host Server 를 잘못 입력하였습니다."), "refusal of tcp://");	// OK
-                        program.Keys("Return");
-                        program.TypeInto(form, 32 + 200, 132 + 10, "http://127.0.0.1:9000");	// 1. Business Host Server URL
-                        program.TypeInto(form, 32 + 200, 184 + 10, "http://127.0.0.1:9001/assemblies");	// 2. Assembly Host Server URL
-                        program.ClickUntil(form, 308, 79, w => w.Name == "언어 선택", "화면 설정 tab");			// 화면 설정 tab
-                        program.Click(form, 123 + 60, 117 + 10);								// language combo: KOR -> ENG
-                        program.Keys("Down", "Return");
-                        program.TypeInto(form, 202, 292, "P_CZ_SAMPLE");						// 시작메뉴 ID
-                        program.TypeInto(form, 183, 455, "Settings test");						// 도움창 제목
-                        program.ClickUntil(form, 309 + 8, 217 + 8, w => w.Width == 494 && w.Height == 269, "font dialog");	// 폰트 설정 button: FontDialog
-                        Window fonts = program.Find(w => w.Width == 494 && w.Height == 269);
-                        program.Click(fonts, 14 + 40, 45 + 6);									// its first font
-                        program.Click(fonts, 180 + 32, 237 + 11);								// OK
-                        program.WaitUntil(() => program.Find(w => w.Width == 494 && w.Height == 269) == null, "the font dialog did not close");
-                        for (int i = 0; i < 4 && program.Find(w => w.Width == 564 && w.Height == 532) != null; i++)
-                        {
-                            // the first click after the font dialog closes may only bring the form forward
-                            program.Click(form, 218 + 32, 500 + 11);							// OK
-                            Thread.Sleep(2000);
-                        }
-                        program.WaitUntil(() => program.Find(w => w.Width == 564 && w.Height == 532) == null, "the form did not close");
+                            // the shipped tcp:// address of the stand-in is refused by the form's own rule (OK).
+                            // A form that takes no click (the login button's pointer grab left on) is closed
+                            // with Escape, which lets the grab go, and opened again.
+                            Window form = null;
+                            for (int i = 0; i < 3 && form == null; i++)
+                            {
+                                form = program.OpenConfigurationForm();
+                                if (!program.TryClickUntil(form, 218 + 32, 500 + 11, w => w.Name.StartsWith("Business Host Server 를 잘못 입력하였습니다.")))
+                                {
+                                    program.Keys("Escape");
+                                    program.WaitUntil(() => program.Find(w => w.Width == 564 && w.Height == 532) == null, "the form did not close");
+                                    form = null;
+                                }
+                            }
+                            Assert.True(form != null, "no refusal of tcp://");
+                            program.Keys("Return");
+                            program.TypeInto(form, 32 + 200, 132 + 10, "http://127.0.0.1:9000");	// 1. Business Host Server URL
+                            program.TypeInto(form, 32 + 200, 184 + 10, "http://127.0.0.1:9001/assemblies");	// 2. Assembly Host Server URL
+                            program.ClickUntil(form, 308, 79, w => w.Name == "언어 선택", "화면 설정 tab");			// 화면 설정 tab
+                            program.Click(form, 123 + 60, 117 + 10);								// language combo: KOR -> ENG
+                            program.Keys("Down", "Return");
+                            program.TypeInto(form, 202, 292, "P_CZ_SAMPLE");						// 시작메뉴 ID
+                            program.TypeInto(form, 183, 455, "Settings test");						// 도움창 제목
+                            program.ClickUntil(form, 309 + 8, 217 + 8, w => w.Width == 494 && w.Height == 269, "font dialog");	// 폰트 설정 button: FontDialog
+                            Window fonts = program.Find(w => w.Width == 494 && w.Height == 269);
+                            program.Click(fonts, 14 + 40, 45 + 6);									// its first font
+                            program.Click(fonts, 180 + 32, 237 + 11);								// OK
+                            program.WaitUntil(() => program.Find(w => w.Width == 494 && w.Height == 269) == null, "the font dialog did not close");
+                            for (int i = 0; i < 4 && program.Find(w => w.Width == 564 && w.Height == 532) != null; i++)
+                            {
+                                // the first click after the font dialog closes may only bring the form forward
+                                program.Click(form, 218 + 32, 500 + 11);							// OK
+                                Thread.Sleep(2000);
+                            }
+                            program.WaitUntil(() => program.Find(w => w.Width == 564 && w.Height == 532) == null, "the form did not close");
                         }
                     });
 
@@ -170,14 +182,14 @@ namespace Melralia.Tests
                     {
                         using (Program program = new Program(folder, display.Name, "NEOWEB.START"))
                         {
-                        program.OpenConfigurationForm();
-                        program.WaitUntil(() => program.Find(w => w.Name == "Server Information") != null, "not shown: " + "Server Information");
-                        program.WaitUntil(() => program.Find(w => w.Name == "http://127.0.0.1:9000") != null, "not shown: " + "http://127.0.0.1:9000");
-                        program.KeyUntil("ctrl+Tab", w => w.Name == "Select Language", "Display Settings tab");		// to the Display Settings tab
-                        program.WaitUntil(() => program.Find(w => w.Name == "ENG") != null, "not shown: " + "ENG");
-                        program.WaitUntil(() => program.Find(w => w.Name == "P_CZ_SAMPLE") != null, "not shown: " + "P_CZ_SAMPLE");
-                        program.WaitUntil(() => program.Find(w => w.Name == "Settings test") != null, "not shown: " + "Settings test");
-                        program.WaitUntil(() => program.Find(w => w.Name == saved["FontName"]) != null, "not shown: " + saved["FontName"]);
+                            program.OpenConfigurationForm();
+                            program.WaitUntil(() => program.Find(w => w.Name == "Server Information") != null, "not shown: " + "Server Information");
+                            program.WaitUntil(() => program.Find(w => w.Name == "http://127.0.0.1:9000") != null, "not shown: " + "http://127.0.0.1:9000");
+                            program.KeyUntil("ctrl+Tab", w => w.Name == "Select Language", "Display Settings tab");		// to the Display Settings tab
+                            program.WaitUntil(() => program.Find(w => w.Name == "ENG") != null, "not shown: " + "ENG");
+                            program.WaitUntil(() => program.Find(w => w.Name == "P_CZ_SAMPLE") != null, "not shown: " + "P_CZ_SAMPLE");
+                            program.WaitUntil(() => program.Find(w => w.Name == "Settings test") != null, "not shown: " + "Settings test");
+                            program.WaitUntil(() => program.Find(w => w.Name == saved["FontName"]) != null, "not shown: " + saved["FontName"]);
                         }
                     });
                 }
@@ -417,13 +429,18 @@ namespace Melralia.Tests
             /// <summary>Clicks until a window matching shown is there (a click the program takes only as activation is lost).</summary>
             public void ClickUntil(Window form, int x, int y, Func<Window, bool> shown, string what)
             {
-                for (int i = 0; i < 5 && Find(shown) == null; i++)
+                TryClickUntil(form, x, y, shown);
+                WaitUntil(() => Find(shown) != null, "no " + what);
+            }
+
+            public bool TryClickUntil(Window form, int x, int y, Func<Window, bool> shown)
+            {
+                for (int i = 0; i < 3 && Find(shown) == null; i++)
                 {
-                    Run("xdotool", "windowfocus " + form.Id);
                     Click(form, x, y);
                     for (int j = 0; j < 12 && Find(shown) == null; j++) Thread.Sleep(250);
                 }
-                WaitUntil(() => Find(shown) != null, "no " + what);
+                return Find(shown) != null;
             }
 
             /// <summary>Presses a key until a window matching shown is there.</summary>
