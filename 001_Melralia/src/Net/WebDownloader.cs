@@ -11,7 +11,7 @@ namespace Melralia.Net
 	{
 		public static void DownloadFile(string url, string localPath)
 		{
-			string dir = Path.GetDirectoryName(localPath);
+			string dir = Path.GetDirectoryName(localPath.Replace('\\', Path.DirectorySeparatorChar));
 			if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
 				Directory.CreateDirectory(dir);
 			using (WebClient client = new WebClient())

@@ -102,20 +102,21 @@ namespace Melralia.Browser.Notice
             _bnClose.Image = MultiLangResource.NT_CLOSE_N;
 
             string strExtra = " 공지";
+            string host = new Uri(WServer.AssemblyURL).GetLeftPart(UriPartial.Authority);
             switch (Global.CurLanguage)
             {
                 case Language.KOR:
-                    _url = "http://update.example/ERPUUpdate2/notice2.aspx?LANG_TYPE=KOR";
+                    _url = host + "/ERPUUpdate2/notice2.aspx?LANG_TYPE=KOR";
                     break;
                 case Language.ENG:
-                    _url = "http://update.example/ERPUUpdate2/notice2.aspx?LANG_TYPE=ENG";
+                    _url = host + "/ERPUUpdate2/notice2.aspx?LANG_TYPE=ENG";
                     strExtra = " NOTICE";
                     break;
                 case Language.JPN:
-                    _url = "http://update.example/ERPUUpdate2/notice2.aspx?LANG_TYPE=JPN";
+                    _url = host + "/ERPUUpdate2/notice2.aspx?LANG_TYPE=JPN";
                     break;
                 case Language.CHN:
-                    _url = "http://update.example/ERPUUpdate2/notice2.aspx?LANG_TYPE=CHN";
+                    _url = host + "/ERPUUpdate2/notice2.aspx?LANG_TYPE=CHN";
                     strExtra = " 公告";
                     break;
             }

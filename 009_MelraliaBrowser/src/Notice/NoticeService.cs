@@ -95,9 +95,9 @@ namespace Melralia.Browser.Notice
                 return;
             }
 
-            Uri uri = new Uri(string.Format("http://notice.example/ErpuNoticeService/NoticeChecker.aspx?SERVER_KEY={0}", Melralia.Common.Forms.Global.MainFrame.ServerKey));
             try
             {
+                Uri uri = new Uri(string.Format("{0}/ErpuNoticeService/NoticeChecker.aspx?SERVER_KEY={1}", new Uri(WServer.AssemblyURL).GetLeftPart(UriPartial.Authority), Melralia.Common.Forms.Global.MainFrame.ServerKey));
                 if (!_client.IsBusy)
                     _client.DownloadStringAsync(uri, start);
             }
@@ -143,9 +143,9 @@ namespace Melralia.Browser.Notice
             else
                 _client.Proxy = null;
 
-            Uri uri = new Uri(string.Format("http://notice.example/ErpuNoticeService/LastNoticeChecker.aspx?SERVER_KEY={0}&DATE={1}", WServer.Key, DateTime.Now));
             try
             {
+                Uri uri = new Uri(string.Format("{0}/ErpuNoticeService/LastNoticeChecker.aspx?SERVER_KEY={1}&DATE={2}", new Uri(WServer.AssemblyURL).GetLeftPart(UriPartial.Authority), WServer.Key, now));
                 if (!_client.IsBusy)
                     _client.DownloadStringAsync(uri, now);
             }
@@ -180,6 +180,7 @@ namespace Melralia.Browser.Notice
                     || type == typeof(DateTime)
                     || type == typeof(TimeSpan)
                     || type == typeof(Guid)
+                    || type == typeof(Version)
                     || type == typeof(object);
             }
         }
