@@ -95,7 +95,8 @@ namespace Melralia.Tests
         {
             IInactivityMonitor monitor = MonitorCreator.CreateInstance(MonitorType.ApplicationMonitor);
             ManualResetEvent elapsed = new ManualResetEvent(false), reactivated = new ManualResetEvent(false);
-            monitor.Elapsed += delegate(object sender, ElapsedEventArgs e) { elapsed.Set(); };
+            bool enabledWhenElapsed = false;
+            monitor.Elapsed += delegate(object sender, ElapsedEventArgs e) { enabledWhenElapsed = monitor.Enabled; elapsed.Set(); };
             monitor.Reactivated += delegate { reactivated.Set(); };
             monitor.Interval = 1000;
             monitor.Enabled = true;
@@ -110,6 +111,8 @@ namespace Melralia.Tests
             Assert.False(reactivated.WaitOne(0));
 
             Assert.True(elapsed.WaitOne(3000), "no Elapsed after the idle time");
+            // MainForm locks only while the monitor is still on
+            Assert.True(enabledWhenElapsed, "the monitor was off when it elapsed");
             ((IMessageFilter)monitor).PreFilterMessage(ref key);
             Assert.True(reactivated.WaitOne(0), "no Reactivated on input after Elapsed");
             monitor.Enabled = false;

@@ -625,7 +625,7 @@ namespace Melralia.Browser.Forms
 
 				base.Show();
 
-				int timeout = AppBasicInfo.ScreenLockTimeout * 1000 * 60;
+				int timeout = AppBasicInfo.ScreenLockTimeout * 1000;
 				StartMonitor(timeout);
 				NativeMethods.SetForegroundWindow(this.Handle);
 			}

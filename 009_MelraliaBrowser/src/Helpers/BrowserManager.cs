@@ -645,7 +645,7 @@ namespace Melralia.Browser.Helpers
 			{
 				if (AppBasicInfo.UseScreenLock)
 				{
-					int timeout = AppBasicInfo.ScreenLockTimeout * 1000 * 60;
+					int timeout = AppBasicInfo.ScreenLockTimeout * 1000;
 					this._MainForm.StartMonitor(timeout);
 				}
 			}

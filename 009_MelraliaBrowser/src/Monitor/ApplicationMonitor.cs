@@ -11,6 +11,7 @@ namespace Melralia.Browser.Monitor
     {
         private readonly System.Timers.Timer _timer = new System.Timers.Timer();
         private bool _elapsed;
+        private bool _enabled;
 
         public event ElapsedEventHandler Elapsed;
         public event EventHandler Reactivated;
@@ -31,16 +32,17 @@ namespace Melralia.Browser.Monitor
             set { _timer.Interval = value; }
         }
 
+        /// <summary>켜져 있는 동안 (Elapsed 뒤에도) true: 한 번 재는 타이머는 Elapsed 때 스스로 멈춘다.</summary>
         public bool Enabled
         {
-            get { return _timer.Enabled; }
-            set { _timer.Enabled = value; }
+            get { return _enabled; }
+            set { _enabled = value; _timer.Enabled = value; }
         }
 
         public void Reset()
         {
             _elapsed = false;
-            if (_timer.Enabled)
+            if (_enabled)
             {
                 _timer.Stop();
                 _timer.Start();

@@ -117,3 +117,7 @@ INSERT INTO MA_NOTICE (SERVER_KEY, TITLE, CONTENTS, DTS_NOTICE, DT_END, YN_POPUP
   ('', '정기 점검 안내', '매월 마지막 주 토요일에 서버 점검이 있습니다.', NOW() - INTERVAL 40 DAY, NULL, 'N', NULL, NULL),
   ('LOCAL', '샘플 화면 추가', '사용자정의 메뉴에 샘플 화면이 추가되었습니다.', NOW() - INTERVAL 1 DAY,
    DATE_FORMAT(NOW() + INTERVAL 30 DAY, '%Y%m%d'), 'Y', 400, 300);
+
+-- issue 12: the screen lock is on for USER01 (the main window locks after 60 seconds without input;
+-- the user's password unlocks it)
+UPDATE MA_USER SET YN_SCREENLOCK = 'Y', LOCKTIMEOUT = 60 WHERE CD_COMPANY = '1000' AND ID_USER = 'USER01';
