@@ -118,6 +118,22 @@ INSERT INTO MA_NOTICE (SERVER_KEY, TITLE, CONTENTS, DTS_NOTICE, DT_END, YN_POPUP
   ('LOCAL', '샘플 화면 추가', '사용자정의 메뉴에 샘플 화면이 추가되었습니다.', NOW() - INTERVAL 1 DAY,
    DATE_FORMAT(NOW() + INTERVAL 30 DAY, '%Y%m%d'), 'Y', 400, 300);
 
+-- login security of company 1000: the fifth wrong password locks a user out, a password lasts 90
+-- days. USER02's password was set long ago (expired); USER03 typed five wrong passwords (locked out).
+INSERT INTO MA_LOGIN_SECURITY (CD_COMPANY, YN_SECURITY, CNT_LIMIT, DAY_VALID, LEN_MIN, YN_RECENT,
+  TP_MIX, YN_USERCONTROL) VALUES ('1000', 'Y', 5, 90, 0, 'N', 0, 'N');
+INSERT INTO MA_USER (CD_COMPANY, ID_USER, NM_USER, PASS_WORD, CD_GROUP, NO_EMP, CD_PLANT, CNT_FAIL, DTS_PWD)
+  VALUES ('1000', 'USER02', '사용자2', 'user02', 'USER', 'E0002', 'P100', 0, '2020-01-01 00:00:00'),
+         ('1000', 'USER03', '사용자3', 'user03', 'USER', 'E0002', 'P100', 5, NOW());
+
+-- side bar (issue 10): a NEOC3 menu may be opened by the roles named in ACS_RGT_GRP (the client looks
+-- for the chosen role there); business-guide buttons that open a web page and a plug-in (stubs/WorkHelpSample)
+UPDATE NEOC3_MENU SET ACS_RGT_GRP = 'R_ACCT' WHERE ROLE_CODE = 'R_ACCT';
+INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, LINK_URL, NO_SORT) VALUES
+  ('1000', 'BG03', '업무 안내', 'NONE', '001', '001', 'http://127.0.0.1:9001/guide/index.html', 3);
+INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, LINK_URL, NO_SORT) VALUES
+  ('1000', 'BG04', '업무 도우미', 'NONE', '001', '003', 'WorkHelpSample.dll', 4);
+
 -- issue 12: the screen lock is on for USER01 (the main window locks after 60 seconds without input;
 -- the user's password unlocks it)
 UPDATE MA_USER SET YN_SCREENLOCK = 'Y', LOCKTIMEOUT = 60 WHERE CD_COMPANY = '1000' AND ID_USER = 'USER01';
