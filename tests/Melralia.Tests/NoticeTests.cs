@@ -29,8 +29,11 @@ namespace Melralia.Tests
         {
             using (NeoWeb program = NeoWeb.Copy())
             {
+                // the seed's user with notices on
+                program.Set("Group", "USER");
+                program.Set("User", "USER01");
                 program.Start();
-                Window notice = program.LogIn("admin", w => w.Name.EndsWith(NoticeTitle));
+                Window notice = program.LogIn("user01", w => w.Name.EndsWith(NoticeTitle));
                 Assert.True(notice != null, "no notice window after the login");
 
                 // "최신내용이 올라오기전까지 이창을 열지 않음", then Esc
@@ -41,7 +44,7 @@ namespace Melralia.Tests
                 Assert.Matches("^[0-9|]+$", program.Setting("ReadCollection"));
 
                 program.Start();
-                Assert.NotNull(program.LogIn("admin", w => w.Name == "Contoso ERP iU" && w.Width == 1024));
+                Assert.NotNull(program.LogIn("user01", w => w.Name == "Contoso ERP iU" && w.Width == 1024));
                 Assert.False(program.WaitFor(ws => ws.Any(w => w.Name.EndsWith(NoticeTitle)), 4), "the read notice was shown again");
             }
         }
@@ -216,9 +219,15 @@ namespace Melralia.Tests
                 Window main = Windows().First(w => w.Name == "Contoso ERP iU" && w.Width == 1024);
                 DateTime saved = File.GetLastWriteTimeUtc(PathOf("ClientRepository.ini"));
                 Click(main.X + main.Width - 12, main.Y + 10);
-                Thread.Sleep(1000);
-                // 프로그램을 종료하시겠습니까? [Yes] [No], centred on the main window
-                Click(main.X + main.Width / 2 + 66, main.Y + main.Height / 2 + 36);
+                // 프로그램을 종료하시겠습니까? [Yes] [No]
+                string yes = null;
+                for (int i = 0; i < 20 && yes == null; i++)
+                {
+                    Thread.Sleep(250);
+                    yes = Regex.Matches(Run("xwininfo", "-root -tree"), "(0x[0-9a-f]+) \"Yes\"").Cast<Match>().Select(m => m.Groups[1].Value).FirstOrDefault();
+                }
+                Assert.True(yes != null, "no Yes button after the close button");
+                Run("xdotool", "mousemove --window " + yes + " 5 5 click 1");
                 for (int i = 0; i < 20 && File.GetLastWriteTimeUtc(PathOf("ClientRepository.ini")) == saved; i++)
                     Thread.Sleep(250);
                 Stop();

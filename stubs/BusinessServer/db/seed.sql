@@ -134,6 +134,7 @@ INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPL
 INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, LINK_URL, NO_SORT) VALUES
   ('1000', 'BG04', '업무 도우미', 'NONE', '001', '003', 'WorkHelpSample.dll', 4);
 
--- issue 12: the screen lock is on for USER01 (the main window locks after 60 seconds without input;
--- the user's password unlocks it)
+-- issue 12: USER01 sees the notices after login and has the screen lock on (the main window locks
+-- after 60 seconds without input; the user's password unlocks it); ADMIN's logins show no notice
 UPDATE MA_USER SET YN_SCREENLOCK = 'Y', LOCKTIMEOUT = 60 WHERE CD_COMPANY = '1000' AND ID_USER = 'USER01';
+UPDATE MA_USER SET YN_NTC = 'N' WHERE CD_COMPANY = '1000' AND ID_USER = 'ADMIN';
