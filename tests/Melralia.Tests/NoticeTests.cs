@@ -293,7 +293,9 @@ namespace Melralia.Tests
             public void Dispose()
             {
                 Stop();
-                if (_xvfb != null && !_xvfb.HasExited) _xvfb.Kill();
+                // SIGTERM, so that Xvfb takes its lock file and socket away
+                if (_xvfb != null && !_xvfb.HasExited)
+                    Process.Start(new ProcessStartInfo("kill", _xvfb.Id.ToString()) { UseShellExecute = false }).WaitForExit();
                 try { Directory.Delete(_folder, true); } catch (IOException) { }
             }
         }
