@@ -133,3 +133,8 @@ INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPL
   ('1000', 'BG03', '업무 안내', 'NONE', '001', '001', 'http://127.0.0.1:9001/guide/index.html', 3);
 INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, LINK_URL, NO_SORT) VALUES
   ('1000', 'BG04', '업무 도우미', 'NONE', '001', '003', 'WorkHelpSample.dll', 4);
+
+-- issue 12: USER01 sees the notices after login and has the screen lock on (the main window locks
+-- after 60 seconds without input; the user's password unlocks it); ADMIN's logins show no notice
+UPDATE MA_USER SET YN_SCREENLOCK = 'Y', LOCKTIMEOUT = 60 WHERE CD_COMPANY = '1000' AND ID_USER = 'USER01';
+UPDATE MA_USER SET YN_NTC = 'N' WHERE CD_COMPANY = '1000' AND ID_USER = 'ADMIN';
