@@ -499,8 +499,8 @@ namespace Melralia.Browser.ScreenPrint
 				this._PrintIndexToPage = _PrintDialog.PrinterSettings.ToPage - 1;
 				
 				_PrintViewControl.Document.PrinterSettings = _PrintDialog.PrinterSettings;
-				// Mono 의 미리보기는 문서에 미리보기 출력기를 남겨 두므로 기본 출력기로 되돌린다.
-				_PrintViewControl.Document.PrintController = new PrintControllerWithStatusDialog(new StandardPrintController());
+				// Mono 의 미리보기는 문서에 미리보기 출력기를 남겨 두므로 프린터로 보내는 출력기로 바꾼다.
+				_PrintViewControl.Document.PrintController = new StandardPrintController();
 				_PrintViewControl.Document.Print();
 			}
 		}
