@@ -67,3 +67,13 @@ INSERT INTO MA_CACHE_STAMP VALUES ('ME', '20261201000000'), ('CON', '20261201000
   ('DIC', '20261201000000'), ('MS', '20261201000000'), ('BP', '20261201000000');
 INSERT INTO MA_EXC VALUES ('1000', 'PROJECT_HELP', 'N');
 INSERT INTO MA_ENVD VALUES ('1000', 'TP_HELP', '0');
+-- sample page P_CZ_SAMPLE (issue 8): its rows, and the messages its toolbar handlers show (by code)
+INSERT IGNORE INTO CZ_SAMPLE (CD_COMPANY, CD_ITEM, NM_ITEM, QT, DC_RMK, ID_INSERT, DTS_INSERT) VALUES
+  ('1000', 'ITEM001', '볼트 M6', 120, '', 'ADMIN', '20261201090000'),
+  ('1000', 'ITEM002', '너트 M6', 300, '', 'ADMIN', '20261201090000'),
+  ('1000', 'ITEM003', '와셔 6mm', 75, '재고 확인', 'ADMIN', '20261201090000'),
+  ('1000', 'ITEM004', '브래킷 A형', 12, '', 'ADMIN', '20261201090000');
+INSERT IGNORE INTO MA_MESSAGE VALUES ('KO', 'IK1_002', '저장되었습니다.'), ('KO', 'IK1_005', '조회된 내역이 없습니다.'),
+  ('KO', 'IK1_013', '인쇄할 목록이 없습니다.'), ('KO', 'QY2_001', '저장하시겠습니까?'),
+  ('ENG', 'IK1_002', 'Saved.'), ('ENG', 'IK1_005', 'Nothing was found.'),
+  ('ENG', 'IK1_013', 'Nothing to print.'), ('ENG', 'QY2_001', 'Save the changes?');
