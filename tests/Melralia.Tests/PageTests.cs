@@ -96,6 +96,17 @@ namespace Melralia.Tests
             Assert.True(_s.WaitFor(() => _s.Floating() == null && _s.Tabs(PageName) == 1), "the page did not come back into a tab");
         }
 
+        [Fact]
+        public void HelpButton_ShowsTheMenuInformation_AndEscapeClosesIt()
+        {
+            _s.Click(Session.HelpButton);
+            Session.Window info = null;
+            Assert.True(_s.WaitFor(() => (info = _s.TopLevel("ERP iU")) != null), "no menu information");
+
+            _s.Key("Escape", info);
+            Assert.True(_s.WaitFor(() => _s.TopLevel("ERP iU") == null), "the menu information stayed open");
+        }
+
         /// <summary>
         /// NeoWeb.exe from the tests' folder, logged in, with the sample page opened from the menu.
         /// </summary>
@@ -105,6 +116,7 @@ namespace Melralia.Tests
             public static readonly int[] GroupNode = { 71, 144 };          // 사용자정의
             public static readonly int[] PageNode = { 92, 162 };           // 샘플 화면
             public static readonly int[] SearchButton = { 240, 50 };      // GlobalButton: 조회
+            public static readonly int[] HelpButton = { 720, 50 };        // GlobalButton: 도움말
             public static readonly int[] CaptureButton = { 960, 68 };     // TabAlignButton: 화면 인쇄
             public static readonly int[] FloatButton = { 999, 68 };       // TabAlignButton: 떠 있는 창
             public static readonly int[] PageTab = { 282, 103 };          // the second tab's header
