@@ -82,6 +82,7 @@ namespace Melralia.Tests
             _s.TabMenu("모두 닫기");
             Assert.True(_s.WaitFor(() => _s.Tabs(PageName) == 0), "close all left the page open");
             Assert.Equal(1, _s.Tabs("Main"));
+            Assert.True(_s.Shown("Main"), "the home tab is not shown after the others closed");
         }
 
         [Fact]
@@ -187,6 +188,13 @@ namespace Melralia.Tests
             public int Tabs(string name)
             {
                 return All().Count(w => w.Depth > 1 && w.Name == name && w.Width > 300);
+            }
+
+            /// <summary>Whether the tab page of that name is on the screen (the selected tab).</summary>
+            public bool Shown(string name)
+            {
+                Window tab = All().First(w => w.Depth > 1 && w.Name == name && w.Width > 300);
+                return RunX("xwininfo", "-id " + tab.Id).Contains("IsViewable");
             }
 
             /// <summary>Right-click the page's tab header and choose a tab menu entry.</summary>
