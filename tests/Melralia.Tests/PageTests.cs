@@ -86,13 +86,19 @@ namespace Melralia.Tests
         }
 
         [Fact]
-        public void PopOut_DetachesThePageIntoItsOwnWindow_AndRestoreBringsItBack()
+        public void PopOut_DetachesThePageIntoItsOwnWindow_WhoseToolbarSearches_AndRestoreBringsItBack()
         {
+            _s.TabMenu("닫기");
+            _s.EnsurePageOpen();
             _s.Click(Session.FloatButton);
             Assert.True(_s.WaitFor(() => _s.Floating() != null), "no pop-out window");
             Assert.Equal(0, _s.Tabs(PageName));
 
             Session.Window floating = _s.Floating();
+            _s.ClickAt(floating.X + 127, floating.Y + 17);
+            Thread.Sleep(1500);
+            Assert.Equal("ITEM001", _s.CopyCell(floating.X + 94, floating.Y + 118, floating));
+
             _s.ClickAt(floating.X + 781, floating.Y + 41);
             Assert.True(_s.WaitFor(() => _s.Floating() == null && _s.Tabs(PageName) == 1), "the page did not come back into a tab");
         }
@@ -212,9 +218,16 @@ namespace Melralia.Tests
 
             public string CopyCell(int[] cell)
             {
+                Window main = Main();
+                return CopyCell(main.X + cell[0], main.Y + cell[1], main);
+            }
+
+            /// <summary>The text of the grid cell at x, y of the screen, in window (Ctrl+C, read with xclip).</summary>
+            public string CopyCell(int x, int y, Window window)
+            {
                 RunX("sh", "-c \"printf '' | xclip -selection clipboard >/dev/null 2>&1\"");
-                Click(cell);
-                Key("ctrl+c");
+                ClickAt(x, y);
+                Key("ctrl+c", window);
                 Thread.Sleep(500);
                 return RunX("timeout", "5 xclip -o -selection clipboard").Trim();
             }
