@@ -1,8 +1,8 @@
 // Stand-in for an ERP page (the real page assemblies are not available here): the sample page
 // P_CZ_SAMPLE that the seed menu names under 사용자정의. A PageBase with a code-help box (department)
-// over a FlexGrid bound to the rows of CZ_SAMPLE (all of the company's rows), read and saved through DataHelperManager with the
-// procedures UP_CZ_SAMPLE_SELECT/INSERT/UPDATE/DELETE; the main toolbar (and its F-keys) call the
-// handlers below: search, add, delete, save, print and close.
+// over a FlexGrid bound to the company's rows of CZ_SAMPLE, read and saved through DataHelperManager
+// with the procedures UP_CZ_SAMPLE_SELECT/INSERT/UPDATE/DELETE; the main toolbar (and its F-keys)
+// call the handlers below: search, add, delete, save, print and close.
 using System;
 using System.Data;
 using System.Drawing;
