@@ -138,3 +138,9 @@ INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPL
 -- after 60 seconds without input; the user's password unlocks it); ADMIN's logins show no notice
 UPDATE MA_USER SET YN_SCREENLOCK = 'Y', LOCKTIMEOUT = 60 WHERE CD_COMPANY = '1000' AND ID_USER = 'USER01';
 UPDATE MA_USER SET YN_NTC = 'N' WHERE CD_COMPANY = '1000' AND ID_USER = 'ADMIN';
+
+-- issue 8: the messages the sample page's toolbar handlers show (by code)
+INSERT INTO MA_MESSAGE VALUES ('KO', 'IK1_002', '저장되었습니다.'), ('KO', 'IK1_005', '조회된 내역이 없습니다.'),
+  ('KO', 'IK1_013', '인쇄할 목록이 없습니다.'), ('KO', 'QY2_001', '저장하시겠습니까?'),
+  ('ENG', 'IK1_002', 'Saved.'), ('ENG', 'IK1_005', 'Nothing was found.'),
+  ('ENG', 'IK1_013', 'Nothing to print.'), ('ENG', 'QY2_001', 'Save the changes?');
