@@ -1,6 +1,7 @@
 // Stand-in for an ERP page (the real page assemblies are not available here): the sample page
-// P_CZ_SAMPLE that the seed menu names under 사용자정의. A PageBase with a code-help box (department)
-// over a FlexGrid bound to the rows of CZ_SAMPLE (all of the company's rows), read and saved through DataHelperManager with the
+// P_CZ_SAMPLE that the seed menu names under 사용자정의. A PageBase with a code-help box (department),
+// a multi-select business-area box (BpComboBox) and an item-code column checked through the item code
+// help, over a FlexGrid bound to the rows of CZ_SAMPLE (all of the company's rows), read and saved through DataHelperManager with the
 // procedures UP_CZ_SAMPLE_SELECT/INSERT/UPDATE/DELETE; the main toolbar (and its F-keys) call the
 // handlers below: search, add, delete, save, print and close.
 using System;
@@ -23,7 +24,10 @@ namespace cz
 		private Panel _condition;
 		private Label _lblDept;
 		private BpCodeTextBox _bpDept;
+		private Label _lblBizArea;
+		private BpComboBox _bpBizArea;
 		private FlexGrid _flex;
+		private bool _itemChecking;
 
 		public P_CZ_SAMPLE()
 		{
@@ -35,6 +39,8 @@ namespace cz
 			_condition = new Panel();
 			_lblDept = new Label();
 			_bpDept = new BpCodeTextBox();
+			_lblBizArea = new Label();
+			_bpBizArea = new BpComboBox();
 			_flex = new FlexGrid();
 
 			_lblDept.Text = "부서";
@@ -42,11 +48,18 @@ namespace cz
 			_bpDept.Name = "bpDept";
 			_bpDept.HelpID = HelpID.P_MA_DEPT_SUB;
 			_bpDept.SetBounds(70, 5, 240, 21);
+			_lblBizArea.Text = "사업장";
+			_lblBizArea.SetBounds(330, 8, 60, 21);
+			_bpBizArea.Name = "bpBizArea";
+			_bpBizArea.HelpID = HelpID.P_MA_BIZAREA_SUB1;
+			_bpBizArea.SetBounds(392, 5, 243, 21);
 
 			_condition.Dock = DockStyle.Top;
 			_condition.Height = 32;
 			_condition.Controls.Add(_lblDept);
 			_condition.Controls.Add(_bpDept);
+			_condition.Controls.Add(_lblBizArea);
+			_condition.Controls.Add(_bpBizArea);
 
 			_flex.Name = "flex";
 			_flex.Dock = DockStyle.Fill;
@@ -75,6 +88,7 @@ namespace cz
 				DataTable dt = DataHelperManager.GetDataTable("UP_CZ_SAMPLE_SELECT",
 					new object[] { MainFrame.LoginInfo.CompanyCode, string.Empty });
 				_flex.Binding = dt;
+				dt.ColumnChanged += OnItemCodeChanged;
 
 				if (!_flex.HasNormalRow)
 					MainFrame.ShowMessage(공통메세지.조회건이없습니다);
@@ -156,6 +170,40 @@ namespace cz
 					return true;
 				default:
 					return false;
+			}
+		}
+		#endregion
+
+		#region 코드 도움 (품목코드 열)
+		/// <summary>
+		/// 품목코드 칸에 코드를 넣으면 품목 도움창(P_MA_PITEM_SUB, 로그인 공장)으로 검사한다: 한 건이면
+		/// 품목명을 채우고, 없거나 여러 건이면 도움창에서 고른 행을, 취소하면 빈 값을 넣는다.
+		/// </summary>
+		private void OnItemCodeChanged(object sender, DataColumnChangeEventArgs e)
+		{
+			if (_itemChecking || e.Column.ColumnName != "CD_ITEM") return;
+
+			string code = e.Row["CD_ITEM"].ToString();
+			if (code == string.Empty) return;
+
+			_itemChecking = true;
+			try
+			{
+				HelpParam param = new HelpParam(HelpID.P_MA_PITEM_SUB, MainFrame);
+				param.P09_CD_PLANT = MainFrame.LoginInfo.CdPlant;
+				param.P92_DETAIL_SEARCH_CODE = code;
+				HelpReturn ret = (HelpReturn)MainFrame.CodeSearch(param);
+
+				e.Row["CD_ITEM"] = ret.DialogResult == DialogResult.OK ? ret.CodeValue : string.Empty;
+				e.Row["NM_ITEM"] = ret.DialogResult == DialogResult.OK ? ret.CodeName : string.Empty;
+			}
+			catch (Exception ex)
+			{
+				MsgEnd(ex);
+			}
+			finally
+			{
+				_itemChecking = false;
 			}
 		}
 		#endregion

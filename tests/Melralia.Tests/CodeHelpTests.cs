@@ -84,9 +84,9 @@ namespace Melralia.Tests
             combo.ValueMember = "CODE";
             combo.DisplayMember = "NAME";
 
-            Assert.Equal(new[] { "", "원화", "달러" }, combo.Items.Cast<DataRowView>().Select(r => r["NAME"].ToString()));
+            Assert.Equal(new[] { "", "사용", "미사용" }, combo.Items.Cast<DataRowView>().Select(r => r["NAME"].ToString()));
             combo.SelectedIndex = 2;
-            Assert.Equal("002", combo.SelectedValue);
+            Assert.Equal("N", combo.SelectedValue);
         }
 
         [Fact]

@@ -115,3 +115,10 @@ INSERT INTO MA_NOTICE (SERVER_KEY, TITLE, CONTENTS, DTS_NOTICE, DT_END, YN_POPUP
   ('', '정기 점검 안내', '매월 마지막 주 토요일에 서버 점검이 있습니다.', NOW() - INTERVAL 40 DAY, NULL, 'N', NULL, NULL),
   ('LOCAL', '샘플 화면 추가', '사용자정의 메뉴에 샘플 화면이 추가되었습니다.', NOW() - INTERVAL 1 DAY,
    DATE_FORMAT(NOW() + INTERVAL 30 DAY, '%Y%m%d'), 'Y', 400, 300);
+
+-- ---------------------------------------------------------------- issue 9 (code help in a page)
+-- MA_B000057 is the use flag the code help reads (사용여부 / Phantom구분 combos of the item,
+-- deposit and project helps, which select 'Y' / 'N'), not a currency list.
+DELETE FROM MA_CODEDTL WHERE CD_COMPANY = '1000' AND CD_FIELD = 'MA_B000057';
+INSERT INTO MA_CODEDTL (CD_COMPANY, CD_FIELD, CD_SYSDEF, NM_SYSDEF, NO_SORT) VALUES
+  ('1000', 'MA_B000057', 'Y', '사용', 1), ('1000', 'MA_B000057', 'N', '미사용', 2);
