@@ -147,6 +147,29 @@ namespace Melralia.Tests
         }
 
         [Fact]
+        public void BizAreaCombo_ChecksInTheMultiPopup_ListTheSeedsCodes()
+        {
+            BpComboBox bizArea = Find<BpComboBox>(_page, "bpBizArea");
+
+            RunWithPopup(() => Click(bizArea), help =>
+            {
+                Selneza.FlexGridLight.FlexGrid grid = Find<Selneza.FlexGridLight.FlexGrid>(help);
+                // Space checks the current row
+                for (int i = grid.Rows.Fixed; i < grid.Rows.Count; i++)
+                {
+                    grid.Row = i;
+                    Press(grid, Keys.Space);
+                }
+                // with rows checked, Enter does nothing; the OK button returns them
+                typeof(HelpBase).GetMethod("OnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(help, new object[] { null, EventArgs.Empty });
+            });
+
+            Assert.Equal(new[] { "1000", "2000" }, bizArea.CodeValues);
+            Assert.Equal(new[] { "본사", "공장" }, bizArea.CodeNames);
+            Assert.Equal("'1000', '2000'", bizArea.QueryWhereIn_WithValueMember);
+        }
+
+        [Fact]
         public void ItemColumn_TypedCode_IsCheckedAndItsNameFilled_AnUnknownOneOpensThePopup()
         {
             _page.OnToolBarSearchButtonClicked(this, EventArgs.Empty);
