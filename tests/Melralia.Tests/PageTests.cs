@@ -82,18 +82,36 @@ namespace Melralia.Tests
             _s.TabMenu("모두 닫기");
             Assert.True(_s.WaitFor(() => _s.Tabs(PageName) == 0), "close all left the page open");
             Assert.Equal(1, _s.Tabs("Main"));
+            Assert.True(_s.Shown("Main"), "the home tab is not shown after the others closed");
         }
 
         [Fact]
-        public void PopOut_DetachesThePageIntoItsOwnWindow_AndRestoreBringsItBack()
+        public void PopOut_DetachesThePageIntoItsOwnWindow_WhoseToolbarSearches_AndRestoreBringsItBack()
         {
+            _s.TabMenu("닫기");
+            _s.EnsurePageOpen();
             _s.Click(Session.FloatButton);
             Assert.True(_s.WaitFor(() => _s.Floating() != null), "no pop-out window");
             Assert.Equal(0, _s.Tabs(PageName));
 
             Session.Window floating = _s.Floating();
+            _s.ClickAt(floating.X + 127, floating.Y + 17);
+            Thread.Sleep(1500);
+            Assert.Equal("ITEM001", _s.CopyCell(floating.X + 94, floating.Y + 118, floating));
+
             _s.ClickAt(floating.X + 781, floating.Y + 41);
             Assert.True(_s.WaitFor(() => _s.Floating() == null && _s.Tabs(PageName) == 1), "the page did not come back into a tab");
+        }
+
+        [Fact]
+        public void HelpButton_ShowsTheMenuInformation_AndEscapeClosesIt()
+        {
+            _s.Click(Session.HelpButton);
+            Session.Window info = null;
+            Assert.True(_s.WaitFor(() => (info = _s.TopLevel("ERP iU")) != null), "no menu information");
+
+            _s.Key("Escape", info);
+            Assert.True(_s.WaitFor(() => _s.TopLevel("ERP iU") == null), "the menu information stayed open");
         }
 
         /// <summary>
@@ -105,6 +123,7 @@ namespace Melralia.Tests
             public static readonly int[] GroupNode = { 71, 144 };          // 사용자정의
             public static readonly int[] PageNode = { 92, 162 };           // 샘플 화면
             public static readonly int[] SearchButton = { 240, 50 };      // GlobalButton: 조회
+            public static readonly int[] HelpButton = { 720, 50 };        // GlobalButton: 도움말
             public static readonly int[] CaptureButton = { 960, 68 };     // TabAlignButton: 화면 인쇄
             public static readonly int[] FloatButton = { 999, 68 };       // TabAlignButton: 떠 있는 창
             public static readonly int[] PageTab = { 282, 103 };          // the second tab's header
@@ -177,6 +196,13 @@ namespace Melralia.Tests
                 return All().Count(w => w.Depth > 1 && w.Name == name && w.Width > 300);
             }
 
+            /// <summary>Whether the tab page of that name is on the screen (the selected tab).</summary>
+            public bool Shown(string name)
+            {
+                Window tab = All().First(w => w.Depth > 1 && w.Name == name && w.Width > 300);
+                return RunX("xwininfo", "-id " + tab.Id).Contains("IsViewable");
+            }
+
             /// <summary>Right-click the page's tab header and choose a tab menu entry.</summary>
             public void TabMenu(string entry)
             {
@@ -192,9 +218,16 @@ namespace Melralia.Tests
 
             public string CopyCell(int[] cell)
             {
+                Window main = Main();
+                return CopyCell(main.X + cell[0], main.Y + cell[1], main);
+            }
+
+            /// <summary>The text of the grid cell at x, y of the screen, in window (Ctrl+C, read with xclip).</summary>
+            public string CopyCell(int x, int y, Window window)
+            {
                 RunX("sh", "-c \"printf '' | xclip -selection clipboard >/dev/null 2>&1\"");
-                Click(cell);
-                Key("ctrl+c");
+                ClickAt(x, y);
+                Key("ctrl+c", window);
                 Thread.Sleep(500);
                 return RunX("timeout", "5 xclip -o -selection clipboard").Trim();
             }
