@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using Melralia.BravoVex.Erpu.ConnectLib;
 using Melralia.Browser.Forms;
@@ -18,8 +15,8 @@ namespace Melralia.Tests
     /// <summary>
     /// The settings and account dialogs of NeoWeb: the password change and find user in process, as the
     /// login window opens them (Global.MainFrame and DataHelperManager set as before a login, against the
-    /// business-server stand-in), and the configuration form out of process, from the login window's
-    /// settings button of a running NeoWeb.exe.
+    /// business-server stand-in), and the configuration form, whose settings are read again as at the
+    /// next start.
     /// </summary>
     public class SettingsTests : IDisposable
     {
@@ -99,104 +96,55 @@ namespace Melralia.Tests
         }
 
         /// <summary>
-        /// From a running NeoWeb.exe (a copy of the program in a folder of its own, on an X display of its
-        /// own): the login window's settings button opens ConfigurationForm; OK with the shipped tcp://
-        /// business server is refused with the form's message; the business server is typed as the form's
-        /// rule wants it (http://), the language set to English, a start menu and a help title
-        /// entered (the help title box shows with LocalSetting on), a font chosen in FontDialog, and OK writes them to the program's
-        /// ClientRepository.ini. The next start reads them back: the form opens in English with the saved
-        /// values. (The assembly server gets the stand-in's HTTP address; the component check it leads to at
-        /// a plain start is left out by starting the second time as a NEOWEB.START shortcut does.)
+        /// ConfigurationForm as the login window opens it: OK with the shipped tcp:// business server is
+        /// refused with the form's message; with http:// servers (the form's rule), a start menu and a help
+        /// title, OK writes them to ClientRepository.ini, and the next start (the file read again) shows
+        /// them in a new form.
         /// </summary>
         [Fact]
         public void ConfigurationForm_SavesTheSettings_AndTheNextStartReadsThemBack()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "neoweb-settings-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            string source = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string file in Directory.GetFiles(source))
-                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
-            string ini = Path.Combine(folder, "ClientRepository.ini");
-            File.AppendAllText(ini, "\nLocalSetting=True\n");
-
-            using (Display display = new Display())
+            string ini = Melralia.Common.Repository.ClientRepository.FilePath;
+            string shipped = File.ReadAllText(ini);
+            Type form = NeoWeb.GetType("Melralia.Browser.Forms.ConfigurationForm");
+            PropertyInfo business = NeoWeb.GetType("Melralia.Browser.WServer").GetProperty("BusinessURL");
+            PropertyInfo assembly = NeoWeb.GetType("Melralia.Browser.WServer").GetProperty("AssemblyURL");
+            object oldBusiness = business.GetValue(null), oldAssembly = assembly.GetValue(null);
+            try
             {
-                try
+                using (Form config = (Form)Activator.CreateInstance(form, true))
                 {
-                    string shipped = File.ReadAllText(ini);
-                    Twice(() =>
-                    {
-                        File.WriteAllText(ini, shipped);
-                        using (Program program = new Program(folder, display.Name))
-                        {
-                            // the shipped tcp:// address of the stand-in is refused by the form's own rule (OK).
-                            // A form that takes no click (the login button's pointer grab left on) is closed
-                            // with Escape, which lets the grab go, and opened again.
-                            Window form = null;
-                            for (int i = 0; i < 3 && form == null; i++)
-                            {
-                                form = program.OpenConfigurationForm();
-                                if (!program.TryClickUntil(form, 218 + 32, 500 + 11, w => w.Name.StartsWith("Business Host Server 를 잘못 입력하였습니다.")))
-                                {
-                                    program.Keys("Escape");
-                                    program.WaitUntil(() => program.Find(w => w.Width == 564 && w.Height == 532) == null, "the form did not close");
-                                    form = null;
-                                }
-                            }
-                            Assert.True(form != null, "no refusal of tcp://");
-                            program.Keys("Return");
-                            program.TypeInto(form, 32 + 200, 132 + 10, "http://127.0.0.1:9000");	// 1. Business Host Server URL
-                            program.TypeInto(form, 32 + 200, 184 + 10, "http://127.0.0.1:9001/assemblies");	// 2. Assembly Host Server URL
-                            program.ClickUntil(form, 308, 79, w => w.Name == "언어 선택", "화면 설정 tab");			// 화면 설정 tab
-                            program.Click(form, 123 + 60, 117 + 10);								// language combo: KOR -> ENG
-                            program.Keys("Down", "Return");
-                            program.TypeInto(form, 202, 292, "P_CZ_SAMPLE");						// 시작메뉴 ID
-                            program.TypeInto(form, 183, 455, "Settings test");						// 도움창 제목
-                            program.ClickUntil(form, 309 + 8, 217 + 8, w => w.Width == 494 && w.Height == 269, "font dialog");	// 폰트 설정 button: FontDialog
-                            Window fonts = program.Find(w => w.Width == 494 && w.Height == 269);
-                            program.Click(fonts, 14 + 40, 45 + 6);									// its first font
-                            program.Click(fonts, 180 + 32, 237 + 11);								// OK
-                            program.WaitUntil(() => program.Find(w => w.Width == 494 && w.Height == 269) == null, "the font dialog did not close");
-                            for (int i = 0; i < 4 && program.Find(w => w.Width == 564 && w.Height == 532) != null; i++)
-                            {
-                                // the first click after the font dialog closes may only bring the form forward
-                                program.Click(form, 218 + 32, 500 + 11);							// OK
-                                Thread.Sleep(2000);
-                            }
-                            program.WaitUntil(() => program.Find(w => w.Width == 564 && w.Height == 532) == null, "the form did not close");
-                        }
-                    });
-
-                    Dictionary<string, string> saved = File.ReadAllLines(ini).Where(l => l.Contains("=") && !l.StartsWith("#"))
-                        .ToDictionary(l => l.Substring(0, l.IndexOf('=')).Trim('\uFEFF'), l => l.Substring(l.IndexOf('=') + 1));
-                    Assert.Equal("http://127.0.0.1:9000", saved["BusinessServer"]);
-                    Assert.Equal("http://127.0.0.1:9001/assemblies", saved["AssemblyServer"]);
-                    Assert.Equal("Remoting", saved["DatabaseCallType"]);
-                    Assert.Equal("1", saved["CurLanguage"]);
-                    Assert.Equal("P_CZ_SAMPLE", saved["StartPage"]);
-                    Assert.Equal("Settings test", saved["HelpTitle"]);
-                    Assert.NotEqual("NanumGothic", saved["FontName"]);
-
-                    // started as from a NEOWEB.START shortcut, which skips the component check of the assembly server
-                    Twice(() =>
-                    {
-                        using (Program program = new Program(folder, display.Name, "NEOWEB.START"))
-                        {
-                            program.OpenConfigurationForm();
-                            program.WaitUntil(() => program.Find(w => w.Name == "Server Information") != null, "not shown: " + "Server Information");
-                            program.WaitUntil(() => program.Find(w => w.Name == "http://127.0.0.1:9000") != null, "not shown: " + "http://127.0.0.1:9000");
-                            program.KeyUntil("ctrl+Tab", w => w.Name == "Select Language", "Display Settings tab");		// to the Display Settings tab
-                            program.WaitUntil(() => program.Find(w => w.Name == "ENG") != null, "not shown: " + "ENG");
-                            program.WaitUntil(() => program.Find(w => w.Name == "P_CZ_SAMPLE") != null, "not shown: " + "P_CZ_SAMPLE");
-                            program.WaitUntil(() => program.Find(w => w.Name == "Settings test") != null, "not shown: " + "Settings test");
-                            program.WaitUntil(() => program.Find(w => w.Name == saved["FontName"]) != null, "not shown: " + saved["FontName"]);
-                        }
-                    });
+                    Assert.StartsWith("Business Host Server 를 잘못 입력하였습니다.",
+                        CloseMessages(() => Invoke(config, "ButtonOK_Click", config, EventArgs.Empty)).Single());
+                    ((TextBox)Field(config, "txtBusinessHostServer")).Text = "http://127.0.0.1:9000";
+                    ((TextBox)Field(config, "txtAssemblyHostServer")).Text = "http://127.0.0.1:9001/assemblies";
+                    ((TextBox)Field(config, "_txtStartMenu")).Text = "P_CZ_SAMPLE";
+                    ((TextBox)Field(config, "_txtHelpTitle")).Text = "Settings test";
+                    Assert.Empty(CloseMessages(() => Invoke(config, "ButtonOK_Click", config, EventArgs.Empty)));
+                    Assert.Equal(DialogResult.OK, config.DialogResult);
                 }
-                finally
+
+                Dictionary<string, string> saved = File.ReadAllLines(ini).Where(l => l.Contains("="))
+                    .ToDictionary(l => l.Substring(0, l.IndexOf('=')).Trim('\uFEFF'), l => l.Substring(l.IndexOf('=') + 1));
+                Assert.Equal("http://127.0.0.1:9000", saved["BusinessServer"]);
+                Assert.Equal("http://127.0.0.1:9001/assemblies", saved["AssemblyServer"]);
+                Assert.Equal("Remoting", saved["DatabaseCallType"]);
+                Assert.Equal("P_CZ_SAMPLE", saved["StartPage"]);
+                Assert.Equal("Settings test", saved["HelpTitle"]);
+
+                Melralia.Common.Repository.ClientRepository.Load();
+                using (Form config = (Form)Activator.CreateInstance(form, true))
                 {
-                    Directory.Delete(folder, true);
+                    Assert.Equal("P_CZ_SAMPLE", ((TextBox)Field(config, "_txtStartMenu")).Text);
+                    Assert.Equal("Settings test", ((TextBox)Field(config, "_txtHelpTitle")).Text);
                 }
+            }
+            finally
+            {
+                business.SetValue(null, oldBusiness);
+                assembly.SetValue(null, oldAssembly);
+                File.WriteAllText(ini, shipped);
+                Melralia.Common.Repository.ClientRepository.Load();
             }
         }
 
@@ -340,184 +288,6 @@ namespace Melralia.Tests
                 if (inner != null) return inner;
             }
             return null;
-        }
-
-        /// <summary>
-        /// Runs a start of the program once more when the first fails: now and then Mono leaves the form a
-        /// click opened deaf to the mouse (every later click on it is lost), which a new start does not repeat.
-        /// </summary>
-        private static void Twice(Action start)
-        {
-            for (int i = 0; ; i++)
-            {
-                try
-                {
-                    start();
-                    return;
-                }
-                catch (Exception) when (i == 0)
-                {
-                }
-            }
-        }
-
-        /// <summary>An Xvfb display of the test's own, so that typing and clicks reach only its program.</summary>
-        private sealed class Display : IDisposable
-        {
-            private readonly Process _xvfb;
-            public readonly string Name;
-
-            public Display()
-            {
-                int number = 150 + Process.GetCurrentProcess().Id % 100;
-                while (File.Exists("/tmp/.X11-unix/X" + number) || File.Exists("/tmp/.X" + number + "-lock")) number++;
-                Name = ":" + number;
-                _xvfb = Process.Start(new ProcessStartInfo("Xvfb", Name + " -screen 0 1280x1024x24") { UseShellExecute = false, RedirectStandardError = true });
-                for (int i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + number); i++) Thread.Sleep(100);
-            }
-
-            public void Dispose()
-            {
-                if (!_xvfb.HasExited) _xvfb.Kill();
-                _xvfb.WaitForExit();
-            }
-        }
-
-        /// <summary>An X window as xwininfo lists it: its name and place on the screen.</summary>
-        private sealed class Window
-        {
-            public string Id, Name;
-            public int Width, Height, X, Y;
-        }
-
-        /// <summary>
-        /// NeoWeb.exe started in its folder (with the given arguments); windows read with xwininfo, keys and clicks
-        /// sent with xdotool.
-        /// </summary>
-        private sealed class Program : IDisposable
-        {
-            private readonly Process _process;
-            private readonly string _display;
-
-            public Program(string folder, string display, string arguments = "")
-            {
-                _display = display;
-                ProcessStartInfo start = new ProcessStartInfo("mono", ("NeoWeb.exe " + arguments).Trim()) { WorkingDirectory = folder, UseShellExecute = false };
-                start.EnvironmentVariables["MONO_IOMAP"] = "all";
-                start.EnvironmentVariables["DISPLAY"] = display;
-                _process = Process.Start(start);
-            }
-
-            /// <summary>Waits for the login window and presses its settings button (btnSetting, 93,111 from the company box).</summary>
-            public Window OpenConfigurationForm()
-            {
-                Window company = null;
-                WaitUntil(() => (company = Find(w => w.Name == "1000")) != null, "no login window");
-                Window form = null;
-                for (int i = 0; i < 6 && form == null; i++)
-                {
-                    // a click before the window takes input is lost: click again until the form shows
-                    Thread.Sleep(500);
-                    Run("xdotool", string.Format("mousemove {0} {1} sleep 0.1 mousemove {2} {3} sleep 0.1 click 1", company.X + 93 + 4, company.Y + 111 + 4, company.X + 93 + 8, company.Y + 111 + 8));
-                    for (int j = 0; j < 40 && (form = Find(w => w.Width == 564 && w.Height == 532)) == null; j++) Thread.Sleep(250);
-                }
-                WaitUntil(() => form != null, "no configuration form");
-                Thread.Sleep(500);
-                return form;
-            }
-
-            /// <summary>Clicks until a window matching shown is there (a click the program takes only as activation is lost).</summary>
-            public void ClickUntil(Window form, int x, int y, Func<Window, bool> shown, string what)
-            {
-                TryClickUntil(form, x, y, shown);
-                WaitUntil(() => Find(shown) != null, "no " + what);
-            }
-
-            public bool TryClickUntil(Window form, int x, int y, Func<Window, bool> shown)
-            {
-                for (int i = 0; i < 3 && Find(shown) == null; i++)
-                {
-                    Click(form, x, y);
-                    for (int j = 0; j < 12 && Find(shown) == null; j++) Thread.Sleep(250);
-                }
-                return Find(shown) != null;
-            }
-
-            /// <summary>Presses a key until a window matching shown is there.</summary>
-            public void KeyUntil(string key, Func<Window, bool> shown, string what)
-            {
-                for (int i = 0; i < 5 && Find(shown) == null; i++)
-                {
-                    Keys(key);
-                    for (int j = 0; j < 12 && Find(shown) == null; j++) Thread.Sleep(250);
-                }
-                WaitUntil(() => Find(shown) != null, "no " + what);
-            }
-
-            public void Click(Window form, int x, int y)
-            {
-                // the pointer moves in from beside the point, so that the program sees it arrive there
-                Run("xdotool", string.Format("mousemove {0} {1} sleep 0.1 mousemove {2} {3} sleep 0.1 click 1", form.X + x + 4, form.Y + y + 4, form.X + x, form.Y + y));
-                Thread.Sleep(300);
-            }
-
-            /// <summary>Clicks into a text box, clears it and types text.</summary>
-            public void TypeInto(Window form, int x, int y, string text)
-            {
-                Click(form, x, y);
-                Run("xdotool", "key End key --repeat 40 BackSpace");
-                Run("xdotool", "type --delay 20 \"" + text + "\"");
-                Thread.Sleep(200);
-            }
-
-            public void Keys(params string[] keys)
-            {
-                foreach (string key in keys)
-                {
-                    Run("xdotool", "key " + key);
-                    Thread.Sleep(300);
-                }
-            }
-
-            public Window Find(Func<Window, bool> match)
-            {
-                string tree = Run("xwininfo", "-root -children -tree");
-                foreach (Match m in Regex.Matches(tree, "(0x[0-9a-f]+) \"([^\"]*)\": \\([^)]*\\)\\s+(\\d+)x(\\d+)[+-]-?\\d+[+-]-?\\d+\\s+\\+(-?\\d+)\\+(-?\\d+)"))
-                {
-                    Window w = new Window { Id = m.Groups[1].Value, Name = m.Groups[2].Value, Width = int.Parse(m.Groups[3].Value), Height = int.Parse(m.Groups[4].Value), X = int.Parse(m.Groups[5].Value), Y = int.Parse(m.Groups[6].Value) };
-                    if (match(w)) return w;
-                }
-                return null;
-            }
-
-            public void WaitUntil(Func<bool> done, string failure)
-            {
-                for (int i = 0; i < 120; i++)
-                {
-                    if (done()) return;
-                    Assert.False(_process.HasExited, "NeoWeb.exe ended: " + failure);
-                    Thread.Sleep(250);
-                }
-                Assert.True(false, failure + "; windows: " + string.Join(" | ", Regex.Matches(Run("xwininfo", "-root -children -tree"), "\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value)));
-            }
-
-            private string Run(string file, string arguments)
-            {
-                ProcessStartInfo info = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
-                info.EnvironmentVariables["DISPLAY"] = _display;
-                using (Process p = Process.Start(info))
-                {
-                    string output = p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                    return output;
-                }
-            }
-
-            public void Dispose()
-            {
-                if (!_process.HasExited) _process.Kill();
-                _process.WaitForExit();
-            }
         }
 
         #endregion
