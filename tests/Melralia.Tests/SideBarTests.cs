@@ -242,6 +242,28 @@ namespace Melralia.Tests
 			TabControl tabs = (TabControl)Get(UMain, "TabControl");
 			Assert.Contains("http://127.0.0.1:9001/guide/index.html", tabs.TabPages.Cast<TabPage>().Select(t => (string)Get(t, "URL")));
 		}
+
+		[Fact]
+		public void MenuGrant_OfAUserWhoMayNotSave_ShowsInTheMenuInformation_AndThePopOutRefusesSaveAndDelete()
+		{
+			// USER05's group may search, add and print the sample page (YYNNY); the page gets the node as its grant, as MainForm gives it
+			Call(SideBar, "SelectBody", Enum("Controls.BodyType", "BasicMenu"), Call(T("Connect.BrowserDataHelper"), "UserMenu", "1000", "VIEW", "USER05"));
+			using (Form info = (Form)Activator.CreateInstance(T("UserControls.MenuInformation"), "P_CZ_SAMPLE"))
+				Assert.Equal("최종 권한 : YYNNY", Get(info, "_sLastAuth"));
+			object node = Call(OutlookBar, "FindTreeNode", "P_CZ_SAMPLE");
+			PageBase page = new PageBase();
+			page.SetArgs("P_CZ_SAMPLE");
+			page.SetGrant((IGrant)node);
+
+			Call(T("Floating.FloatingUIController"), "Show", page);
+			Form floating = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FloatingUIForm");
+			try
+			{
+				object toolBar = Get(floating, "toolBar");
+				Assert.Equal(new[] { true, true, false, false, true }, new[] { "BtnSearch", "BtnAdd", "BtnSave", "BtnDel", "BtnPrint" }.Select(b => ((Control)Get(toolBar, b)).Enabled));
+			}
+			finally { floating.Close(); }
+		}
 	
 		[Fact]
 		public void TreeUtilities_CopyThePageIdAndName_AndTellTheMenuInformation()

@@ -52,11 +52,13 @@ namespace Melralia.Common.Forms
 		#endregion
 
 		#region 도구 모음
-		public bool ToolBarSearchButtonEnabled { get; set; }
-		public bool ToolBarAddButtonEnabled { get; set; }
-		public bool ToolBarSaveButtonEnabled { get; set; }
-		public bool ToolBarDeleteButtonEnabled { get; set; }
-		public bool ToolBarPrintButtonEnabled { get; set; }
+		// 페이지가 켠 단추라도 권한이 허락해야 켜진다 (탭의 도구 모음도, 떠 있는 창의 도구 모음도 이 값을 읽는다)
+		private bool _search, _add, _save, _delete, _print;
+		public bool ToolBarSearchButtonEnabled { get { return _search && Allowed("CanSearch"); } set { _search = value; } }
+		public bool ToolBarAddButtonEnabled { get { return _add && Allowed("CanAdd"); } set { _add = value; } }
+		public bool ToolBarSaveButtonEnabled { get { return _save && Allowed("CanSave"); } set { _save = value; } }
+		public bool ToolBarDeleteButtonEnabled { get { return _delete && Allowed("CanDelete"); } set { _delete = value; } }
+		public bool ToolBarPrintButtonEnabled { get { return _print && Allowed("CanPrint"); } set { _print = value; } }
 
 		public virtual void OnToolBarSearchButtonClicked(object sender, EventArgs e) { }
 		public virtual void OnToolBarAddButtonClicked(object sender, EventArgs e) { }

@@ -68,9 +68,10 @@ namespace Melralia.Browser.Controls
 					node.MenuType = type.Length == 0 ? MenuTypes.Page : (MenuTypes)Enum.Parse(typeof(MenuTypes), type, true);
 					node.FileName = Text(row, "F");
 					node.Module = Text(row, "M");
-					node.GrantMenuUser = Text(row, "GU");
+					// 사용자 권한이 곧 최종 권한(GrantMenu)이다: 사용자에게 준 권한, 없으면 그룹의 권한
+					node.GrantMenuUser = Text(row, "GU").Length > 0 ? Text(row, "GU") : Text(row, "GG");
 					node.GrantMenuGroup = Text(row, "GG");
-					string grant = (node.GrantMenuUser.Length > 0 ? node.GrantMenuUser : node.GrantMenuGroup).PadRight(5, 'N');
+					string grant = node.GrantMenu.PadRight(5, 'N');
 					node.SetMenuGrant(grant[0] == 'Y', grant[1] == 'Y', grant[2] == 'Y', grant[3] == 'Y', grant[4] == 'Y');
 					all[node.PageID] = node;
 					if (node.MenuType != MenuTypes.Menu) _menuList[node.PageID] = node;
