@@ -149,6 +149,33 @@ namespace Melralia.Tests
         }
 
         /// <summary>
+        /// The configuration form's font button opens the font dialog with the fonts of the language chosen
+        /// in the form (JP: the Japanese list, with MS Gothic).
+        /// </summary>
+        [Fact]
+        public void ConfigurationForm_FontButton_OffersTheChosenLanguagesFonts()
+        {
+            using (Form config = (Form)Activator.CreateInstance(NeoWeb.GetType("Melralia.Browser.Forms.ConfigurationForm"), true))
+            {
+                ((ComboBox)Field(config, "comboLanguage")).SelectedIndex = (int)Language.JPN;
+                string[] offered = null;
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += delegate
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FontDialog");
+                        if (dialog == null) return;
+                        offered = ((System.Drawing.Font[])Field(dialog, "FontCollection")).Select(f => f.OriginalFontName).ToArray();
+                        dialog.DialogResult = DialogResult.Cancel;
+                    };
+                    timer.Start();
+                    Invoke(config, "BtnFont_Click", null, EventArgs.Empty);
+                }
+                Assert.Contains("MS Gothic", offered);
+            }
+        }
+
+        /// <summary>
         /// FindUserForm's own list upkeep: a row added in the grid and saved goes to the server
         /// (UP_CM_BROWSER_USER_INSERT through Global.MainFrame.Save) and is listed the next time the form
         /// opens; removed and saved (UP_CM_BROWSER_USER_DELETE), it is gone.

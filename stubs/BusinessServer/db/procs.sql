@@ -4,9 +4,10 @@
 -- client as ResultData.OutParamsSelect, several result sets as the tables of a DataSet.
 DELIMITER //
 
--- the client sends its language as the enum's name; KO, KR and KOR are all Korean
+-- the client sends its language as the enum's name (KR, US, JP, CH); the tables keep KO, ENG, JPN, CHN
 CREATE FUNCTION FN_LANG(P_LANG VARCHAR(10)) RETURNS VARCHAR(3) DETERMINISTIC
-  RETURN IF(P_LANG IN ('KR', 'KOR'), 'KO', LEFT(P_LANG, 3)) //
+  RETURN CASE WHEN P_LANG IN ('KR', 'KOR') THEN 'KO' WHEN P_LANG = 'US' THEN 'ENG' WHEN P_LANG = 'JP' THEN 'JPN'
+              WHEN P_LANG = 'CH' THEN 'CHN' ELSE LEFT(P_LANG, 3) END //
 
 -- ---------------------------------------------------------------- login (one DataSet of six)
 CREATE PROCEDURE UP_BROWSER_SERVER_INFO(IN P_SERVER_KEY VARCHAR(20))
