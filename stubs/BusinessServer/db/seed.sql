@@ -146,8 +146,8 @@ INSERT INTO MA_MESSAGE VALUES ('KO', 'IK1_002', '저장되었습니다.'), ('KO'
   ('ENG', 'IK1_013', 'Nothing to print.'), ('ENG', 'QY2_001', 'Save the changes?');
 
 -- issue 17: USER05 / user05 of the group VIEW, whose grant on the sample page (the group's, as the
--- user has none of its own) lets it search, add and print but not save or delete
+-- user has none of its own) lets it search, add and print but not save or delete; no notices after login
 INSERT IGNORE INTO MA_GROUP VALUES ('1000', 'VIEW', '조회사용자');
-INSERT IGNORE INTO MA_USER (CD_COMPANY, ID_USER, NM_USER, PASS_WORD, CD_GROUP, NO_EMP, CD_PLANT)
-  VALUES ('1000', 'USER05', '사용자5', 'user05', 'VIEW', 'E0002', 'P100');
+INSERT IGNORE INTO MA_USER (CD_COMPANY, ID_USER, NM_USER, PASS_WORD, CD_GROUP, NO_EMP, CD_PLANT, YN_NTC)
+  VALUES ('1000', 'USER05', '사용자5', 'user05', 'VIEW', 'E0002', 'P100', 'N');
 INSERT IGNORE INTO MA_MENU_GRANT VALUES ('1000', 'VIEW', '', 'P_CZ_SAMPLE', 'YYNNY');
