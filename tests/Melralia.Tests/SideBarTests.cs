@@ -282,5 +282,16 @@ namespace Melralia.Tests
 				Assert.Equal("조회 권한 : True", Get(info, "_sSearch"));
 			}
 		}
+
+		[Fact]
+		public void MenuInformation_LaysItsLastRowInsideItsBox()
+		{
+			// OnLayout places the rows by its two icons' sizes; DrawBorder's box ends at y 230 (9 + 269 - 48)
+			using (Form info = (Form)Activator.CreateInstance(T("UserControls.MenuInformation"), "P_CZ_SAMPLE"))
+			{
+				System.Drawing.Rectangle last = (System.Drawing.Rectangle)Get(info, "_rectLastAuth");
+				Assert.InRange(last.Top + info.Font.Height, 0, 230);
+			}
+		}
 	}
 }
