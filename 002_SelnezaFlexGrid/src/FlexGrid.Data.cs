@@ -104,7 +104,8 @@ namespace Selneza.FlexGrid
 
         #region 초기화 (BeginSetting ~ SetCol ~ EndSetting)
         /// <summary>
-        /// 컬럼 정의 시작: 고정 행/열 수와 그리드 편집 가능 여부
+        /// 컬럼 정의 시작: 고정 행/열 수와 그리드 편집 가능 여부 (CellMove 가 편집 열만 찾는지;
+        /// 칸의 편집은 SetCol 의 열 설정이 정한다)
         /// </summary>
         public void BeginSetting(int fixedRows, int fixedCols, bool allowEditing)
         {
@@ -115,7 +116,6 @@ namespace Selneza.FlexGrid
             Cols.Count = fixedCols;
             Cols.Fixed = fixedCols;
             _gridAllowEditing = allowEditing;
-            AllowEditing = allowEditing;
             _setCols.Clear();
         }
 

@@ -28,7 +28,7 @@ namespace Selneza.FlexGrid
             if (e.Button != MouseButtons.Right || HasMyMenu) return;
             HitTestInfo hit = HitTest(e.X, e.Y);
             if (hit.Type != HitTestTypeEnum.Cell || hit.Row < Rows.Fixed) return;
-            Row = hit.Row;
+            Select(hit.Row, hit.Column);
             CreateGridMenu().Show(this, e.Location);
         }
 
@@ -92,7 +92,8 @@ namespace Selneza.FlexGrid
         }
 
         /// <summary>
-        /// 정렬 목록 창에서 고른 컬럼들로 DataView 를 정렬한다.
+        /// 정렬 목록 창에서 고른 컬럼들로 DataView 를 정렬한다 (창은 머리글 글자를 돌려주므로
+        /// 창이 읽은 머리글 행에서 같은 글자의 보이는 컬럼 이름으로 바꾼다).
         /// </summary>
         private void ShowSortList()
         {
@@ -102,8 +103,11 @@ namespace Selneza.FlexGrid
             SortListStyle = frm.sortStyle;
             if (_dv == null) return;
             List<string> sorts = new List<string>();
+            int header = (SumPosition == SumPositionEnum.Top ? Rows.Fixed - 1 : Rows.Fixed) - 1;
             if (ListSortingColumn != null)
-                foreach (string col in ListSortingColumn) sorts.Add(col + (SortListStyle ? " ASC" : " DESC"));
+                foreach (string caption in ListSortingColumn)
+                    for (int c = Cols.Fixed; c < Cols.Count; c++)
+                        if (Cols[c].Visible && caption == Convert.ToString(this[header, c])) { sorts.Add(Cols[c].Name + (SortListStyle ? " ASC" : " DESC")); break; }
             _dv.Sort = string.Join(", ", sorts.ToArray());
         }
 

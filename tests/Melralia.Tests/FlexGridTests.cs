@@ -79,6 +79,52 @@ namespace Melralia.Tests
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
+        // Runs the job on the named dialog once the grid's menu job has it open (ShowDialog's loop turns the timer).
+        static void OnDialog(string typeName, Action<Form> job)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name == typeName) { timer.Stop(); job(f); return; }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void HiddenDialog_TickTogglesAndApplyHidesTheColumn()
+        {
+            FlexGrid flex = Grid(Table());
+            OnDialog("frmHidden", frm =>
+            {
+                FlexGrid list = Field<FlexGrid>(frm, "_flex");
+                list.Select(2, list.Cols["COLVISIBLE"].Index);
+                Call(list, "OnKeyDown", new KeyEventArgs(Keys.Space));
+                Field<Button>(frm, "_btn적용").PerformClick();
+            });
+            Call(flex, "ShowHidden");
+            Assert.False(flex.Cols["NM"].Visible);
+            Assert.True(flex.Cols["AM"].Visible);
+        }
+
+        [Fact]
+        public void SortListDialog_SortsByTheChosenCaptionsAndDirection()
+        {
+            FlexGrid flex = Grid(Table());
+            OnDialog("frmSortList", frm =>
+            {
+                FlexGrid left = Field<FlexGrid>(frm, "_flexLeft");
+                left.Row = 2;  // 이름
+                Call(frm, "btnAddSortList_Click", null, EventArgs.Empty);
+                left.Row = 3;  // 금액
+                Call(frm, "btnAddSortList_Click", null, EventArgs.Empty);
+                Field<RadioButton>(frm, "rb_DESC").Checked = true;
+                Field<Button>(frm, "btnApply").PerformClick();
+            });
+            Call(flex, "ShowSortList");
+            Assert.Equal(new object[] { "C3", "B2", "A1" }, new[] { flex[1, "CD"], flex[2, "CD"], flex[3, "CD"] });
+        }
+
         [Fact]
         public void BoundGrid_TracksAddedChangedDeletedRowsForSave()
         {
