@@ -64,6 +64,7 @@ namespace cz
 			_flex.Name = "flex";
 			_flex.Dock = DockStyle.Fill;
 			_flex.AutoClipboard = true;
+			_flex.CheckPenInfo.EnabledCheckPen = true;
 
 			mDataArea.Controls.Add(_flex);
 			mDataArea.Controls.Add(_condition);

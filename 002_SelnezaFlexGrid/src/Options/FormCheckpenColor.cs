@@ -19,6 +19,9 @@ namespace Selneza.FlexGrid.Options
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.MaximizeBox = this.MinimizeBox = false;
 			this.ClientSize = new Size(_colors.Length * 30 + 10, 40);
+			// Esc 는 색 없이 닫는다 (체크펜 지우기)
+			this.KeyPreview = true;
+			this.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) Close(); };
 			for (int i = 0; i < _colors.Length; i++)
 			{
 				Button btn = new Button();
