@@ -269,6 +269,7 @@ namespace Melralia.Browser.Forms
         protected override void OnClosing(CancelEventArgs e)
         {
             base.OnClosing(e);
+            if (_isClosing) return; // 아래 Application.Exit() 가 다시 닫는 때: 이미 묻고 답했다
             try
             {
                 _isClosing = true;

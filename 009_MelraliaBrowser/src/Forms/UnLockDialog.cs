@@ -27,7 +27,7 @@ namespace Melralia.Browser.Forms
 			Button ok = new Button();
 			ok.Text = "OK";
 			ok.SetBounds(188, 58, 80, 24);
-			ok.Click += delegate { if (Verify()) DialogResult = DialogResult.OK; else { _message.Text = "암호가 맞지 않습니다."; _password.SelectAll(); } };
+			ok.Click += delegate { if (Verify()) DialogResult = DialogResult.OK; else { _message.Text = "암호가 맞지 않습니다."; _password.SelectAll(); _password.Focus(); } };
 			this.AcceptButton = ok;
 			this.Controls.AddRange(new Control[] { _password, _message, ok });
 		}

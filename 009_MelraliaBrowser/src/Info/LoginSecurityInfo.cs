@@ -56,8 +56,8 @@ namespace Melralia.Browser.Info
 
 		public static void AddRecentFailCount(string company, string user)
 		{
+			// RecentFailCount 는 이번 시도 전의 횟수로 둔다 (LoginForm.FailPassword 가 남은 횟수에서 이번 것을 뺀다)
 			DataHelperManager.ExecSp("UP_MA_LOGIN_FAIL_UPDATE", new object[] { company, user, "Y" });
-			RecentFailCount++;
 		}
 
 		public static bool CheckUppercaseAndNumberFromPassword(string password, out string message)

@@ -812,12 +812,15 @@ DELIMITER ;
 -- ---------------------------------------------------------------- login security (issue 7)
 DELIMITER //
 
--- the company's login security with the user's wrong-password count and password date; no row: off
+-- the company's login security with the user's wrong-password count and password date; no row: off.
+-- YN_USERCONTROL: the company's access control is on, or the user has a row of it (MA_USER_CONTROL)
 CREATE PROCEDURE UP_MA_LOGIN_SECURITY_SELECT(IN P_CD_COMPANY VARCHAR(7), IN P_ID_USER VARCHAR(20))
-  SELECT S.YN_SECURITY, S.CNT_LIMIT, S.DAY_VALID, S.LEN_MIN, S.YN_RECENT, S.TP_MIX, S.YN_USERCONTROL,
+  SELECT S.YN_SECURITY, S.CNT_LIMIT, S.DAY_VALID, S.LEN_MIN, S.YN_RECENT, S.TP_MIX,
+         IF(S.YN_USERCONTROL = 'Y' OR C.ID_USER IS NOT NULL, 'Y', 'N') AS YN_USERCONTROL,
          U.CNT_FAIL, U.DTS_PWD
     FROM MA_LOGIN_SECURITY S
     LEFT JOIN MA_USER U ON U.CD_COMPANY = S.CD_COMPANY AND U.ID_USER = P_ID_USER
+    LEFT JOIN MA_USER_CONTROL C ON C.CD_COMPANY = S.CD_COMPANY AND C.ID_USER = P_ID_USER
    WHERE S.CD_COMPANY = P_CD_COMPANY //
 
 -- P_YN_ADD 'Y': one more wrong password; else the count starts again
@@ -833,3 +836,22 @@ CREATE TRIGGER TR_MA_USER_PASS_WORD BEFORE UPDATE ON MA_USER FOR EACH ROW
 
 DELIMITER ;
 
+-- ---------------------------------------------------------------- user access control (issue 16)
+DELIMITER //
+
+-- a user's access control (ConnectionControlInfo), three tables: the user's row (none: the user is
+-- not in it), YN_CERT 'N' while a temporary password is in use (not set again since DTS_TEMP); the
+-- addresses the user may log in from; the hours of each day of the week
+CREATE OR REPLACE PROCEDURE UP_MA_USER_CONTROL_SELECT(IN P_CD_COMPANY VARCHAR(7), IN P_ID_USER VARCHAR(20))
+BEGIN
+  SELECT C.YN_REGISTER, IF(C.DTS_TEMP IS NOT NULL AND NOT (U.DTS_PWD > C.DTS_TEMP), 'N', 'Y') AS YN_CERT,
+         C.YN_TIMECONTROL
+    FROM MA_USER_CONTROL C
+    LEFT JOIN MA_USER U ON U.CD_COMPANY = C.CD_COMPANY AND U.ID_USER = C.ID_USER
+   WHERE C.CD_COMPANY = P_CD_COMPANY AND C.ID_USER = P_ID_USER;
+  SELECT NO_IP FROM MA_USER_CONTROL_IP WHERE CD_COMPANY = P_CD_COMPANY AND ID_USER = P_ID_USER;
+  SELECT NO_DAY, TM_FROM, TM_TO FROM MA_USER_CONTROL_TIME
+   WHERE CD_COMPANY = P_CD_COMPANY AND ID_USER = P_ID_USER ORDER BY NO_DAY;
+END //
+
+DELIMITER ;

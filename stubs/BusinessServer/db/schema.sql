@@ -178,10 +178,27 @@ CREATE TABLE MA_NOTICE (SEQ INT AUTO_INCREMENT PRIMARY KEY, SERVER_KEY VARCHAR(2
 -- user may type (0 no limit, 1-5); DAY_VALID days a password stays valid (0 always); LEN_MIN the
 -- shortest new password; YN_RECENT a new password may not be a recent one; TP_MIX the characters a
 -- new password mixes (0 any, 1 upper case and digit, 2 upper case and special, 3 lower case and
--- digit); YN_USERCONTROL access control by user, IP and time
+-- digit); YN_USERCONTROL access control by user, IP and time for every user of the company (a user
+-- with a row in MA_USER_CONTROL is under it also when this is off)
 CREATE TABLE MA_LOGIN_SECURITY (CD_COMPANY VARCHAR(7) PRIMARY KEY, YN_SECURITY CHAR(1) DEFAULT 'N',
   CNT_LIMIT INT DEFAULT 0, DAY_VALID INT DEFAULT 0, LEN_MIN INT DEFAULT 0, YN_RECENT CHAR(1) DEFAULT 'N',
   TP_MIX INT DEFAULT 0, YN_USERCONTROL CHAR(1) DEFAULT 'N');
 -- a user's wrong passwords since the last login and when the password was set (a new PASS_WORD
 -- clears the one and sets the other: trigger TR_MA_USER_PASS_WORD in procs.sql)
 ALTER TABLE MA_USER ADD COLUMN CNT_FAIL INT DEFAULT 0, ADD COLUMN DTS_PWD DATETIME DEFAULT CURRENT_TIMESTAMP;
+
+-- ---------------------------------------------------------------- user access control (issue 16)
+-- users under access control (ConnectionControlInfo); with the company's YN_USERCONTROL on, a user
+-- without a row may not log in. YN_REGISTER 'N': the user may not log in; DTS_TEMP when the user was
+-- given a temporary password (refused until the password is set again, DTS_PWD later);
+-- YN_TIMECONTROL 'Y': only in the hours of MA_USER_CONTROL_TIME, and the session ends at their end
+CREATE TABLE IF NOT EXISTS MA_USER_CONTROL (CD_COMPANY VARCHAR(7), ID_USER VARCHAR(20),
+  YN_REGISTER CHAR(1) DEFAULT 'Y', DTS_TEMP DATETIME NULL, YN_TIMECONTROL CHAR(1) DEFAULT 'N',
+  PRIMARY KEY (CD_COMPANY, ID_USER));
+-- the addresses a user under control may log in from (none: any)
+CREATE TABLE IF NOT EXISTS MA_USER_CONTROL_IP (CD_COMPANY VARCHAR(7), ID_USER VARCHAR(20), NO_IP VARCHAR(40),
+  PRIMARY KEY (CD_COMPANY, ID_USER, NO_IP));
+-- the hours a user under time control may log in on a day of the week (NO_DAY 0 Sunday .. 6 Saturday):
+-- from TM_FROM until TM_TO (24:00:00 the midnight at its end); a day without a row: not at all
+CREATE TABLE IF NOT EXISTS MA_USER_CONTROL_TIME (CD_COMPANY VARCHAR(7), ID_USER VARCHAR(20), NO_DAY INT,
+  TM_FROM TIME, TM_TO TIME, PRIMARY KEY (CD_COMPANY, ID_USER, NO_DAY));

@@ -144,3 +144,16 @@ INSERT INTO MA_MESSAGE VALUES ('KO', 'IK1_002', '저장되었습니다.'), ('KO'
   ('KO', 'IK1_013', '인쇄할 목록이 없습니다.'), ('KO', 'QY2_001', '저장하시겠습니까?'),
   ('ENG', 'IK1_002', 'Saved.'), ('ENG', 'IK1_005', 'Nothing was found.'),
   ('ENG', 'IK1_013', 'Nothing to print.'), ('ENG', 'QY2_001', 'Save the changes?');
+
+-- issue 16: USER04 (password user04) is under access control (its own row; the company's YN_USERCONTROL
+-- stays off, so the other users are not): from 127.0.0.1 only, Monday to Friday from 08:00 until 20:00,
+-- when its session ends
+INSERT IGNORE INTO MA_USER (CD_COMPANY, ID_USER, NM_USER, PASS_WORD, CD_GROUP, NO_EMP, CD_PLANT, YN_NTC)
+  VALUES ('1000', 'USER04', '사용자4', 'user04', 'USER', 'E0002', 'P100', 'N');
+INSERT IGNORE INTO MA_USER_CONTROL (CD_COMPANY, ID_USER, YN_REGISTER, DTS_TEMP, YN_TIMECONTROL)
+  VALUES ('1000', 'USER04', 'Y', NULL, 'Y');
+INSERT IGNORE INTO MA_USER_CONTROL_IP (CD_COMPANY, ID_USER, NO_IP) VALUES ('1000', 'USER04', '127.0.0.1');
+INSERT IGNORE INTO MA_USER_CONTROL_TIME (CD_COMPANY, ID_USER, NO_DAY, TM_FROM, TM_TO) VALUES
+  ('1000', 'USER04', 1, '08:00:00', '20:00:00'), ('1000', 'USER04', 2, '08:00:00', '20:00:00'),
+  ('1000', 'USER04', 3, '08:00:00', '20:00:00'), ('1000', 'USER04', 4, '08:00:00', '20:00:00'),
+  ('1000', 'USER04', 5, '08:00:00', '20:00:00');

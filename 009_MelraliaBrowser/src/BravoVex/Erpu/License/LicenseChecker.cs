@@ -1,11 +1,13 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Runtime.InteropServices;
 
 namespace Melralia.BravoVex.Erpu.License
 {
 	/// <summary>
-	/// 동시 사용자 수 확인. 사용자가 권한을 가진 모듈(권한 표 MOD_CD) 가운데 사용권이 있고(AddLicenseInfo), 다른 연결 세션
-	/// (MODULE_CD, 쉼표로 이은 모듈) 의 수가 수량보다 적은 모듈만 이 세션의 것이 된다. 사용권에 없는 모듈은 주지 않는다.
+	/// 동시 사용자 수 확인. 사용자가 권한을 가진 모듈(권한 표 MOD_CD) 가운데 사용권이 있는(AddLicenseInfo) 모듈이 이 세션의 것이
+	/// 된다. 사용권에 없는 모듈은 주지 않는다. 다른 연결 세션(MODULE_CD, 쉼표로 이은 모듈) 의 수가 이미 수량에 이른 모듈이
+	/// 있으면 LicenseManagerCom 의 LICENSE_OUT_OF_RANGE 오류(COMException)로 거부한다 (LicenseAgent.Login 이 받는다).
 	/// </summary>
 	public class LicenseChecker
 	{
@@ -36,7 +38,9 @@ namespace Melralia.BravoVex.Erpu.License
 				string module = row["MOD_CD"].ToString();
 				ushort qty;
 				if (result.Contains(module) || !_licenses.TryGetValue(module, out qty) || !Exists(module)) continue;
-				if (qty == ushort.MaxValue || UsingCount(sessionKey, module) < qty) result.Add(module);
+				if (qty != ushort.MaxValue && UsingCount(sessionKey, module) >= qty)
+					throw new COMException(Melralia.Browser.Resources.StringResource.GetString("접속자 수를 초과하였습니다"), unchecked((int)0x80040014)) { Source = "LicenseManagerCom" };
+				result.Add(module);
 			}
 			return string.Join(",", result.ToArray());
 		}
