@@ -60,7 +60,7 @@ namespace Melralia.Tests
             int limit = int.Parse(security[1]), failed = int.Parse(security[7]);
             Assert.True(security[0] == "Y" && failed + 2 < limit);
             Submit(boxes, "ADMIN", "ADMIN", "wrong");
-            WaitFor(string.Format("패스워드가 일치하지 않습니다.({0})회 남았습니다.", limit - (failed + 1) - 1));
+            WaitFor(string.Format("패스워드가 일치하지 않습니다.({0})회 남았습니다.", limit - failed - 1));      // the tries left before this one, less this one
             Assert.Equal((failed + 1).ToString(), Sql("CALL UP_MA_LOGIN_SECURITY_SELECT('1000', 'ADMIN')")[0][7]);
 
             Submit(boxes, "USER", "USER02", "user02");
@@ -87,16 +87,7 @@ namespace Melralia.Tests
             string[] boxes = StartAtTheLoginForm();
 
             Submit(boxes, "ADMIN", "ADMIN", "admin");
-            string sideBar = null;
-            for (int i = 0; i < 120 && sideBar == null; i++)
-            {
-                Thread.Sleep(500);
-                // after the login, AfterLogin.RegisterCOM reports each COM file regsvr32.exe (absent on Mono) could not register
-                foreach (Tuple<string, string> ok in Windows().Where(w => w.Item2 == "OK" && Viewable(w.Item1)))
-                    Xdo("mousemove", "--window", ok.Item1, "5", "5", "click", "1");
-                sideBar = Windows().Where(w => w.Item2 == "BasicMenu" && Viewable(w.Item1)).Select(w => w.Item1).FirstOrDefault();
-            }
-            Assert.True(sideBar != null, "no side bar; windows: " + string.Join(", ", Windows().Select(w => w.Item2)));
+            string sideBar = WaitForTheSideBar();
             Assert.NotEmpty(Sql("SELECT NO_SEQ FROM MA_LOGIN_SCH WHERE NO_SEQ > " + before + " AND ID_USER = 'ADMIN' AND FG_LOG = '1'"));
             Assert.Equal("0", Sql("CALL UP_MA_LOGIN_SECURITY_SELECT('1000', 'ADMIN')")[0][7]);     // the wrong passwords count again from 0
             // the licence block found SDBCFG (empty in the seed) and the program's own default row in it, once
@@ -139,6 +130,50 @@ namespace Melralia.Tests
             for (int i = 0; i < 40 && Viewable(sideBar); i++) Thread.Sleep(250);
             Assert.False(Viewable(sideBar));
             Assert.NotEmpty(Sql("SELECT NO_SEQ FROM MA_LOGIN_SCH WHERE NO_SEQ > " + before + " AND ID_USER = 'ADMIN' AND FG_LOG = '2'"));
+        }
+
+        /// <summary>
+        /// Issue 16: closing the main window (the header's close button) asks "프로그램을 종료하시겠습니까?"; No keeps
+        /// the program, one Yes ends it, with its logout row in the login log.
+        /// </summary>
+        [Fact]
+        public void Exit_NoKeepsTheProgram_OneYesEndsItWithTheLogoutRow()
+        {
+            int before = int.Parse(Sql("SELECT COALESCE(MAX(NO_SEQ), 0) FROM MA_LOGIN_SCH")[0][0]);
+            Submit(StartAtTheLoginForm(), "ADMIN", "ADMIN", "admin");
+            WaitForTheSideBar();
+            Action<string> closeAndAnswer = answer =>
+            {
+                // GlobalButton (560x47): its close button at 400, as big as its (blank) image
+                string buttons = Windows(true).First(w => w.Item2.StartsWith("560x47+") && Viewable(w.Item1)).Item1;
+                Xdo("mousemove", "--window", buttons, "408", "8", "mousedown", "1");
+                Xdo("mouseup", "1");
+                WaitFor("프로그램을 종료하시겠습니까?");
+                Xdo("mousemove", "--window", WaitFor(answer), "5", "5", "click", "1");
+            };
+
+            closeAndAnswer("No");
+            Thread.Sleep(2000);
+            Assert.False(_program.HasExited);
+            closeAndAnswer("Yes");
+            Assert.True(_program.WaitForExit(20000), "still running; windows: " + string.Join(", ", Windows().Where(w => Viewable(w.Item1)).Select(w => w.Item2)));
+            Assert.Single(Sql("SELECT NO_SEQ FROM MA_LOGIN_SCH WHERE NO_SEQ > " + before + " AND ID_USER = 'ADMIN' AND FG_LOG = '2'"));
+        }
+
+        /// <summary>After the login, clicks away the messages before the main window and waits for its side bar.</summary>
+        private string WaitForTheSideBar()
+        {
+            string sideBar = null;
+            for (int i = 0; i < 120 && sideBar == null; i++)
+            {
+                Thread.Sleep(500);
+                // after the login, AfterLogin.RegisterCOM reports each COM file regsvr32.exe (absent on Mono) could not register
+                foreach (Tuple<string, string> ok in Windows().Where(w => w.Item2 == "OK" && Viewable(w.Item1)))
+                    Xdo("mousemove", "--window", ok.Item1, "5", "5", "click", "1");
+                sideBar = Windows().Where(w => w.Item2 == "BasicMenu" && Viewable(w.Item1)).Select(w => w.Item1).FirstOrDefault();
+            }
+            Assert.True(sideBar != null, "no side bar; windows: " + string.Join(", ", Windows().Select(w => w.Item2)));
+            return sideBar;
         }
 
         /// <summary>Starts NeoWeb.exe and waits for its login form; the company, group and user boxes' windows.</summary>

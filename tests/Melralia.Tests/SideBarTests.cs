@@ -243,6 +243,56 @@ namespace Melralia.Tests
 			Assert.Contains("http://127.0.0.1:9001/guide/index.html", tabs.TabPages.Cast<TabPage>().Select(t => (string)Get(t, "URL")));
 		}
 	
+		/// <summary>
+		/// Issue 16: the login's connection control as LoginForm.CheckUserControl applies it (after
+		/// LoginSecurityInfo.SetSecurityEnv) to USER04 of the seed (from 127.0.0.1, Monday to Friday
+		/// 08:00-20:00): let in inside its hours with the minutes left counted (BrowserManager.StartTimer
+		/// warns under 5, MainForm's timer ends the session at 0), refused with the code's messages at 20:00,
+		/// on a Saturday and from another address (the business server reached over a non-loopback one).
+		/// </summary>
+		[Fact]
+		public void ConnectionControl_LetsUser04InOnlyInItsHoursFromItsAddress_AndCountsDownToTheEnd()
+		{
+			Type control = T("Info.ConnectionControlInfo");
+			Func<object[], bool> checkTime = args => (bool)control.GetMethod("CheckControlTime", BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
+			Call(T("Info.LoginSecurityInfo"), "SetSecurityEnv", "1000", "USER04");
+			Assert.True((bool)Get(T("Info.LoginSecurityInfo"), "UseUserControl"));
+			DateTime friday = new DateTime(2026, 12, 18);
+			using (Form login = (Form)Activator.CreateInstance(T("Forms.LoginForm"), true))
+			{
+				Func<DateTime, bool> check = time => (bool)Call(login, "CheckUserControl", "1000", "USER04", time);
+				Label message = (Label)Get(login, "lblLoginMessage");
+
+				Assert.True(check(friday.AddHours(8)));
+				Assert.True(check(friday.AddHours(19).AddMinutes(57)));
+				Assert.Equal(3, Get(control, "RemainMinutes"));
+				object[] left = { 0 };
+				Assert.True(checkTime(left));
+				Assert.Equal(3, left[0]);
+				Assert.True(check(friday.AddHours(20).AddMilliseconds(-300)));
+				System.Threading.Thread.Sleep(500);
+				Assert.False(checkTime(left));
+
+				Assert.False(check(friday.AddHours(20)));
+				Assert.Equal("로그인 허용시간 아닙니다. 시스템 관리자에게 문의해 주세요.", message.Text);
+				Assert.False(check(friday.AddDays(1).AddHours(10)));
+				Assert.Equal("금일은 시간통제를 받고 있습니다. 허용시간이 아닙니다.", message.Text);
+
+				FieldInfo business = T("WServer").GetField("businessURL", BindingFlags.NonPublic | BindingFlags.Static);
+				object shipped = business.GetValue(null);
+				string other = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces()
+					.SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(a => a.Address)
+					.First(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork && !System.Net.IPAddress.IsLoopback(a)).ToString();
+				try
+				{
+					business.SetValue(null, "tcp://" + other + ":9000");
+					Assert.False(check(friday.AddHours(10)));
+					Assert.Equal("사용 가능한 IP주소가 아닙니다. 시스템 관리자에게 문의 해주세요.", message.Text);
+				}
+				finally { business.SetValue(null, shipped); }
+			}
+		}
+
 		[Fact]
 		public void TreeUtilities_CopyThePageIdAndName_AndTellTheMenuInformation()
 		{
