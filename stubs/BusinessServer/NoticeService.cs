@@ -4,7 +4,7 @@
  *   .../ErpuNoticeService/NoticeChecker.aspx?SERVER_KEY=k      notices in force, as the program
  *       decodes them: Base64 of gzip of a BinaryFormatter DataSet (table 0: SEQ, TITLE, ...)
  *   .../ErpuNoticeService/LastNoticeChecker.aspx?SERVER_KEY=k&DATE=d   "true" if one is newer than d
- *   .../ERPUUpdate2/notice2.aspx?LANG_TYPE=KOR[&SERVER_KEY=k]  the notices as an HTML page
+ *   .../ERPUUpdate2/notice2.aspx?LANG_TYPE=KOR[&SERVER_KEY=k]  the notices as an HTML page (no key: all in force)
  *   .../WebNotice/path.html, .../WebNotice/[SEQ/]notice.html    the latest popup notice (KEY:VALUE lines)
  */
 using System;

@@ -791,10 +791,11 @@ CREATE PROCEDURE UP_CM_BROWSER_USER_DELETE(IN P_CD_COMPANY VARCHAR(7), IN P_ID_U
   DELETE FROM CM_BROWSER_USER WHERE CD_COMPANY = P_CD_COMPANY AND ID_USER = P_ID_USER //
 
 -- ---------------------------------------------------------------- notices (issue 12, over HTTP)
--- the notices in force for a server key (and those for every key), newest first
+-- the notices in force for a server key (and those for every key), newest first; with no key
+-- (the notice page as the notice dialog asks it) all the notices in force
 CREATE PROCEDURE UP_NOTICE_SELECT(IN P_SERVER_KEY VARCHAR(20))
   SELECT SEQ, TITLE, CONTENTS, DTS_NOTICE, DT_END FROM MA_NOTICE
-   WHERE YN_USE = 'Y' AND SERVER_KEY IN ('', IFNULL(P_SERVER_KEY, ''))
+   WHERE YN_USE = 'Y' AND (P_SERVER_KEY IS NULL OR SERVER_KEY IN ('', P_SERVER_KEY))
      AND (DT_END IS NULL OR DT_END >= DATE_FORMAT(NOW(), '%Y%m%d'))
    ORDER BY SEQ DESC //
 -- how many of them came after P_DATE
