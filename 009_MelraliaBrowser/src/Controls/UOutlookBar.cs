@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Melralia.Browser.Controls.Head;
+using Melralia.Browser.Forms.UserTestMenu;
 using Melralia.Browser.Resources;
 
 namespace Melralia.Browser.Controls
@@ -18,6 +20,7 @@ namespace Melralia.Browser.Controls
 	{
 		private UTreeView _tree = new UTreeView();
 		private Dictionary<string, UTreeNode> _menuList = new Dictionary<string, UTreeNode>();
+		private UTreeNode _testMenu;
 
 		public event EventHandler MenuDoubleClick;
 
@@ -85,6 +88,43 @@ namespace Melralia.Browser.Controls
 				else _tree.Nodes.Add(nodes[i]);
 			}
 			_tree.EndUpdate();
+			SetTestMenu();
+		}
+
+		/// <summary>
+		/// 사용자 테스트 메뉴 (ERPU_MENU.xml, UTestMenuConfigDialog 가 저장한다)를 트리 끝의 "테스트메뉴" 아래에 다시 붙인다:
+		/// 메뉴 폴더와 그 안의 화면 (TestMenu 노드, 메뉴 트리에 있는 화면이면 그 노드의 복사본).
+		/// </summary>
+		public void SetTestMenu()
+		{
+			if (_testMenu != null) _testMenu.Remove();
+			_testMenu = null;
+			if (!File.Exists(U.Files.UserTestMenu)) return;
+
+			UserTestMenuSchema menu = new UserTestMenuSchema();
+			menu.ReadXml(U.Files.UserTestMenu);
+			if (menu.TREEMENU.Rows.Count == 0) return;
+
+			_testMenu = new UTreeNode("테스트메뉴", string.Empty, string.Empty);
+			_testMenu.MenuType = MenuTypes.Menu;
+			Dictionary<int, UTreeNode> folders = new Dictionary<int, UTreeNode>();
+			foreach (UserTestMenuSchema.TREEMENURow row in menu.TREEMENU.Rows)
+			{
+				UTreeNode folder = new UTreeNode(row.NAME, string.Empty, row.NAME);
+				folder.MenuType = MenuTypes.Menu;
+				(row.IsNull("PARENTID") ? _testMenu : folders[row.PARENTID]).Nodes.Add(folder);
+				folders[row.ID] = folder;
+			}
+			foreach (UserTestMenuSchema.MENURow row in menu.MENU.Rows)
+			{
+				UserTestMenuSchema.MENULISTRow page = menu.MENULIST.FindByPAGEID(row.PAGEID);
+				UTreeNode found = FindTreeNode(row.PAGEID);
+				UTreeNode node = found != null ? found.Copy() : new UTreeNode(page.PAGENAME, page.PAGEID, page.PAGENAME);
+				if (found == null) node.MenuType = MenuTypes.Page;
+				node.TestMenu = true;
+				folders[row.PARENTID].Nodes.Add(node);
+			}
+			_tree.Nodes.Add(_testMenu);
 		}
 
 		private static string Text(DataRow row, string column)

@@ -144,6 +144,9 @@ namespace Melralia.Browser.Forms
 					return true;
 				case Keys.F12:
                     if (!this.Validate()) return true;
+					// 사용자 테스트 메뉴 구성: 저장하면 메뉴 트리에 다시 붙인다
+					if (new UserTestMenu.UTestMenuConfigDialog().ShowDialog(this) == DialogResult.OK)
+						mUMain.SideBar.OutlookBar.SetTestMenu();
 					return true;
 				case Keys.Control | Keys.Shift | Keys.Q:
 					if (BrowserManager.IsLogOn)

@@ -319,6 +319,7 @@ namespace Melralia.Browser.Forms.UserTestMenu {
         protected override void OnShown(System.EventArgs e) {
             base.OnShown(e);
             ReadXml();
+            AddMenuList();
             BuildListview();
             BuildTreeView();
             treeView.ExpandAll();
@@ -637,6 +638,16 @@ namespace Melralia.Browser.Forms.UserTestMenu {
                 return;
             _userTestMenu.ReadXml(U.Files.UserTestMenu);
             _userTestMenu.AcceptChanges();
+        }
+
+        /// <summary>
+        /// 화면 목록에 메뉴 트리의 화면 중 목록에 없는 것을 더한다.
+        /// </summary>
+        private void AddMenuList() {
+            foreach (UTreeNode page in Helpers.MainBrowser.Manager.UMain.SideBar.OutlookBar.MenuList.Values) {
+                if (page.MenuType == MenuTypes.Page && _userTestMenu.MENULIST.FindByPAGEID(page.PageID) == null)
+                    _userTestMenu.MENULIST.Rows.Add(page.PageID, page.PageName);
+            }
         }
 
         private void BuildTreeView() {
