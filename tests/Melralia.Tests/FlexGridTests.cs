@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
@@ -208,6 +209,33 @@ namespace Melralia.Tests
             Assert.Equal("C3\t\"cherry, \"\"red\"\"\"\t3", File.ReadAllLines(txt)[3]);
             File.Delete(csv);
             File.Delete(txt);
+        }
+
+        [Fact]
+        public void Export_ExcelIsAWorkbookOfDisplayedVisibleCells_TheExceedPathSplitsIntoSheets()
+        {
+            FlexGrid flex = Grid(Table());
+            flex.Cols["DT"].Visible = false;
+            Type book = typeof(FlexGrid).Assembly.GetType("Selneza.FlexGrid.DataController.Engines.XLBookManager");
+            Type exceed = typeof(FlexGrid).Assembly.GetType("Selneza.FlexGrid.DataController.Engines.XLExceedBookManager");
+            string xls = Path.GetTempFileName(), split = Path.GetTempFileName();
+            Call(Activator.CreateInstance(book, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { flex, false, true }, null), "SaveFile", xls);
+            object handler = typeof(FlexGrid).GetProperty("DataControlProcess", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(flex, null);
+            handler.GetType().GetProperty("FileMaxRow", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(handler, "2", null);
+            handler.GetType().GetProperty("FileMaxColumn", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(handler, "2", null);
+            Call(Activator.CreateInstance(exceed, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { flex, true, true, false, false, null }, null), "SaveFile", split);
+
+            NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(File.OpenRead(xls)).GetSheetAt(0);
+            Assert.Equal(new[] { "코드", "이름", "금액" }, sheet.GetRow(0).Cells.Select(c => c.StringCellValue));
+            Assert.Equal("1,234", sheet.GetRow(1).GetCell(2).StringCellValue);
+            Assert.Equal("cherry, \"red\"", sheet.GetRow(3).GetCell(1).StringCellValue);
+            var parts = new NPOI.HSSF.UserModel.HSSFWorkbook(File.OpenRead(split));
+            Assert.Equal(4, parts.NumberOfSheets);  // rows 1-2 and 3, columns 1-2 and 3
+            Assert.Equal(1234.0, parts.GetSheetAt(1).GetRow(1).GetCell(0).NumericCellValue);
+            Assert.Equal("C3", parts.GetSheetAt(2).GetRow(1).GetCell(0).StringCellValue);
+            Assert.Null(parts.GetSheetAt(2).GetRow(2));
+            File.Delete(xls);
+            File.Delete(split);
         }
 
         [Fact]

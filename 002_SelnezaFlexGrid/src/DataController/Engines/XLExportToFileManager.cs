@@ -15,8 +15,9 @@ namespace Selneza.FlexGrid.DataController.Engines
 		internal void MakeFile(string baseName)
 		{
 			DataControlHandler handler = _flex.DataControlProcess;
-			int maxRow;
+			int maxRow, maxColumn;
 			if (!int.TryParse(handler.FileMaxRow, out maxRow) || maxRow <= 0) maxRow = 65000;
+			if (!int.TryParse(handler.FileMaxColumn, out maxColumn) || maxColumn <= 0) maxColumn = 255;
 
 			DataTable dt = GetTable();
 			int count = 0;
@@ -25,7 +26,7 @@ namespace Selneza.FlexGrid.DataController.Engines
 				DataTable part = dt.Clone();
 				for (int i = start; i < dt.Rows.Count && i < start + maxRow; i++) part.ImportRow(dt.Rows[i]);
 				handler.ThisFileCount = ++count;
-				SplitExporter.SaveFromSplitter(baseName + string.Format("_{0}.xls", count), part, "\t");
+				SaveBook(baseName + string.Format("_{0}.xls", count), part, GetColumns(part, null), maxRow, maxColumn);
 			}
 			handler.AllFIleCount = count;
 			handler.ShowXLFileLauncher(_flex, count);
