@@ -403,12 +403,12 @@ namespace Selneza.FlexGrid
             colNames = new string[3];
             if (VerifyNotNull != null && VerifyNotNull.Length > 0 && CheckView_HasNull(VerifyNotNull, out row, out colName, "OR"))
             {
-                colNames[0] = colName;
+                colNames = new string[] { colName };
                 return -1;
             }
             if (VerifyPrimaryKey != null && VerifyPrimaryKey.Length > 0 && CheckView_HasDup(VerifyPrimaryKey, out row))
             {
-                colNames[0] = VerifyPrimaryKey[0];
+                colNames = VerifyPrimaryKey;
                 return -2;
             }
             row = -1;

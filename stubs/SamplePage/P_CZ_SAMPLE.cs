@@ -78,6 +78,8 @@ namespace cz
 			_flex.SetCol("QT", "수량", 80, true, typeof(decimal), FormatTpType.MONEY);
 			_flex.SetCol("DC_RMK", "비고", 200, true);
 			_flex.EndSetting(GridStyleEnum.Green, AllowSortingEnum.SingleColumn, SumPositionEnum.None);
+			_flex.VerifyNotNull = new string[] { "CD_ITEM" };
+			_flex.VerifyPrimaryKey = new string[] { "CD_ITEM" };
 		}
 
 		#region 도구 모음
@@ -209,10 +211,12 @@ namespace cz
 		#endregion
 
 		/// <summary>
-		/// 바뀐 행을 저장한다 (추가 INSERT, 수정 UPDATE, 삭제 DELETE; 값은 열 이름으로).
+		/// 바뀐 행을 검사(MainFrame.VerifyGrid: 품목코드 필수, 중복 불가)하고 저장한다 (추가 INSERT, 수정 UPDATE, 삭제 DELETE; 값은 열 이름으로).
 		/// </summary>
 		private bool Save()
 		{
+			if (!MainFrame.VerifyGrid(_flex)) return false;
+
 			DataTable changes = _flex.GetChanges();
 			if (changes == null) return false;
 

@@ -242,6 +242,52 @@ namespace Melralia.Tests
 			TabControl tabs = (TabControl)Get(UMain, "TabControl");
 			Assert.Contains("http://127.0.0.1:9001/guide/index.html", tabs.TabPages.Cast<TabPage>().Select(t => (string)Get(t, "URL")));
 		}
+
+		/// <summary>
+		/// Issue 15: the sample page's save asks the main window's VerifyGrid first; a new row without
+		/// an item code is refused with WK1_004 naming the column, its cell is selected, nothing is written.
+		/// </summary>
+		[Fact]
+		public void SamplePageSave_AnEmptyItemCode_IsRefusedByVerifyGrid_ItsCellSelected_NothingWritten()
+		{
+			// the message dictionary as the login form keeps it, from the server's rows
+			object messages = Activator.CreateInstance(T("MessageObject"));
+			foreach (DataRow row in ((DataTable)Call(T("Connect.BrowserDataHelper"), "UserMessage")).Rows) Call(messages, "AddMessage", row["C"], row["N"].ToString());
+			T("Forms.LoginForm").GetField("sMessageData", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, messages);
+			PageBase page = (PageBase)Activator.CreateInstance(Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "P_CZ_SAMPLE.dll")).GetType("cz.P_CZ_SAMPLE"));
+			page.SetMainFrameInterface((IMainFrame)_main, "P_CZ_SAMPLE", "샘플 화면");
+			using (Form host = new Form { Width = 900, Height = 600 })
+			{
+				host.Controls.Add(page);
+				host.Show();
+				page.OnToolBarSearchButtonClicked(this, EventArgs.Empty);
+				Selneza.FlexGrid.FlexGrid grid = (Selneza.FlexGrid.FlexGrid)page.Controls.Find("flex", true)[0];
+				int stored = grid.DataTable.Rows.Count;
+				page.OnToolBarAddButtonClicked(this, EventArgs.Empty);
+				grid.Col = grid.Cols["DC_RMK"].Index;
+				string shown = null;
+				Timer ok = new Timer { Interval = 100 };
+				ok.Tick += delegate
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+					if (box == null) return;
+					ok.Stop();
+					Func<Control, IEnumerable<Control>> all = null;
+					all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+					shown = string.Join("|", all(box).Select(c => c.Text));
+					box.Close();
+				};
+				ok.Start();
+				page.OnToolBarSaveButtonClicked(this, EventArgs.Empty);
+				ok.Stop();
+
+				Assert.Contains("품목코드 은(는) 필수 입력 항목입니다.", shown);
+				Assert.Equal(grid.Rows.Count - 1, grid.Row);
+				Assert.Equal(grid.Cols["CD_ITEM"].Index, grid.Col);
+				Assert.NotNull(grid.GetChanges());
+				Assert.Equal(stored, DataHelperManager.GetDataTable("UP_CZ_SAMPLE_SELECT", new object[] { "1000", "" }).Rows.Count);
+			}
+		}
 	
 		[Fact]
 		public void TreeUtilities_CopyThePageIdAndName_AndTellTheMenuInformation()

@@ -95,6 +95,7 @@ namespace Melralia.Tests
         public bool UnLoadPage(string pageID, bool notifyCloseEvent) { throw new NotSupportedException(); }
         public bool IsExistPage(string pageID, bool activate) { throw new NotSupportedException(); }
         public bool CallOtherPageMethod(string pageID, object[] args) { throw new NotSupportedException(); }
+        public bool VerifyGrid(Control flexGrid) { throw new NotSupportedException(); }
         public DateTime GetDateTimeToday() { throw new NotSupportedException(); }
         public DateTime GetDateTimeFirstMonth { get { throw new NotSupportedException(); } }
         public string GetStringToday { get { return DateTime.Today.ToString("yyyyMMdd"); } }

@@ -153,6 +153,11 @@ namespace Melralia.Common.Forms
 
 		bool CallOtherPageMethod(string pageID, object[] args);
 
+		/// <summary>
+		/// 그리드의 필수 입력(VerifyNotNull)과 중복 키(VerifyPrimaryKey)를 검사한다: 틀리면 메세지를 보이고 그 셀을 선택해 false
+		/// </summary>
+		bool VerifyGrid(Control flexGrid);
+
 		#endregion
 
 		#region 날짜/포맷

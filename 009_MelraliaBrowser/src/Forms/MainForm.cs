@@ -2834,12 +2834,10 @@ namespace Melralia.Browser.Forms
 
 				case -1:
 					string strColNameKor;
-					if (grid.SumPosition == Selneza.FlexGrid.SumPositionEnum.Top) strColNameKor = grid[grid.Rows.Fixed - 1, strColName[0]].ToString();
-					else strColNameKor = grid[grid.Rows.Fixed - 2, strColName[0]].ToString();
+					strColNameKor = grid.Cols[strColName[0]].Caption;
 					for (int nCnt = 1; nCnt < strColName.Length; nCnt++)
 					{
-						if (grid.SumPosition == Selneza.FlexGrid.SumPositionEnum.Top) strColNameKor = strColNameKor + " + " + grid[grid.Rows.Fixed - 1, strColName[nCnt]].ToString();
-						else strColNameKor = strColNameKor + " + " + grid[grid.Rows.Fixed - 2, strColName[nCnt]].ToString();
+						strColNameKor = strColNameKor + " + " + grid.Cols[strColName[nCnt]].Caption;
 					}
 					this.ShowMessage("WK1_004", strColNameKor);
 					grid.Select(nRow, strColName[0]);
@@ -2847,12 +2845,10 @@ namespace Melralia.Browser.Forms
 					return false;
 
 				case -2:
-					if (grid.SumPosition == Selneza.FlexGrid.SumPositionEnum.Top) strColNameKor = grid[grid.Rows.Fixed - 1, strColName[0]].ToString();
-					else strColNameKor = grid[grid.Rows.Fixed - 2, strColName[0]].ToString();
+					strColNameKor = grid.Cols[strColName[0]].Caption;
 					for (int nCnt = 1; nCnt < strColName.Length; nCnt++)
 					{
-						if (grid.SumPosition == Selneza.FlexGrid.SumPositionEnum.Top) strColNameKor = strColNameKor + " + " + grid[grid.Rows.Fixed - 1, strColName[nCnt]].ToString();
-						else strColNameKor = strColNameKor + " + " + grid[grid.Rows.Fixed - 2, strColName[nCnt]].ToString();
+						strColNameKor = strColNameKor + " + " + grid.Cols[strColName[nCnt]].Caption;
 					}
 					this.ShowMessage("WK1_001", strColNameKor);
 					grid.Select(nRow, strColName[0]);

@@ -144,3 +144,8 @@ INSERT INTO MA_MESSAGE VALUES ('KO', 'IK1_002', '저장되었습니다.'), ('KO'
   ('KO', 'IK1_013', '인쇄할 목록이 없습니다.'), ('KO', 'QY2_001', '저장하시겠습니까?'),
   ('ENG', 'IK1_002', 'Saved.'), ('ENG', 'IK1_005', 'Nothing was found.'),
   ('ENG', 'IK1_013', 'Nothing to print.'), ('ENG', 'QY2_001', 'Save the changes?');
+
+-- issue 15: the messages of MainForm.VerifyGrid (@: the column's caption) that the sample page's save shows
+INSERT IGNORE INTO MA_MESSAGE VALUES ('KO', 'WK1_004', '@ 은(는) 필수 입력 항목입니다.'), ('KO', 'WK1_001', '@ 이(가) 중복되었습니다.'),
+  ('ENG', 'WK1_004', '@ is required.'), ('ENG', 'WK1_001', '@ is entered more than once.');
+UPDATE MA_CACHE_STAMP SET DTS_UPDATE = '20261218000000' WHERE TP_CACHE = 'MS' AND DTS_UPDATE < '20261218000000';
