@@ -80,6 +80,9 @@ namespace cz
 			_flex.EndSetting(GridStyleEnum.Green, AllowSortingEnum.SingleColumn, SumPositionEnum.None);
 			_flex.VerifyNotNull = new string[] { "CD_ITEM" };
 			_flex.VerifyPrimaryKey = new string[] { "CD_ITEM" };
+			// 메모 이력: 행의 MEMO_CD 가 메모 키, 분류는 메모 목록(ListMemo)이 읽는 ACA0010
+			_flex.CellNoteInfo.EnabledCellNote = true;
+			_flex.CellNoteInfo.CategoryID = "ACA0010";
 		}
 
 		#region 도구 모음
@@ -226,9 +229,9 @@ namespace cz
 			spInfo.UserID = MainFrame.LoginInfo.UserID;
 			spInfo.PageID = PageID;
 			spInfo.SpNameInsert = "UP_CZ_SAMPLE_INSERT";
-			spInfo.SpParamsInsert = new string[] { "CD_COMPANY", "CD_ITEM", "NM_ITEM", "QT", "DC_RMK", "ID_INSERT" };
+			spInfo.SpParamsInsert = new string[] { "CD_COMPANY", "CD_ITEM", "NM_ITEM", "QT", "DC_RMK", "ID_INSERT", "MEMO_CD" };
 			spInfo.SpNameUpdate = "UP_CZ_SAMPLE_UPDATE";
-			spInfo.SpParamsUpdate = new string[] { "CD_COMPANY", "CD_ITEM", "NM_ITEM", "QT", "DC_RMK", "ID_UPDATE" };
+			spInfo.SpParamsUpdate = new string[] { "CD_COMPANY", "CD_ITEM", "NM_ITEM", "QT", "DC_RMK", "ID_UPDATE", "MEMO_CD" };
 			spInfo.SpNameDelete = "UP_CZ_SAMPLE_DELETE";
 			spInfo.SpParamsDelete = new string[] { "CD_COMPANY", "CD_ITEM" };
 

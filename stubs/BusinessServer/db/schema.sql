@@ -128,7 +128,7 @@ CREATE TABLE PRO_MENU_D (CD_COMPANY VARCHAR(7), CD_PROCESS VARCHAR(20), NO_STEP 
 -- ---------------------------------------------------------------- sample page P_CZ_SAMPLE (issue 8)
 CREATE TABLE CZ_SAMPLE (CD_COMPANY VARCHAR(7), CD_ITEM VARCHAR(20), NM_ITEM VARCHAR(100),
   QT DECIMAL(17,4) DEFAULT 0, DC_RMK VARCHAR(200), ID_INSERT VARCHAR(20), DTS_INSERT VARCHAR(14),
-  ID_UPDATE VARCHAR(20), DTS_UPDATE VARCHAR(14), PRIMARY KEY (CD_COMPANY, CD_ITEM));
+  ID_UPDATE VARCHAR(20), DTS_UPDATE VARCHAR(14), MEMO_CD VARCHAR(20), PRIMARY KEY (CD_COMPANY, CD_ITEM));
 
 -- ---------------------------------------------------------------- code help masters (issue 9)
 CREATE TABLE MA_PITEM (CD_COMPANY VARCHAR(7), CD_PLANT VARCHAR(7), CD_ITEM VARCHAR(20),
@@ -185,3 +185,10 @@ CREATE TABLE MA_LOGIN_SECURITY (CD_COMPANY VARCHAR(7) PRIMARY KEY, YN_SECURITY C
 -- a user's wrong passwords since the last login and when the password was set (a new PASS_WORD
 -- clears the one and sets the other: trigger TR_MA_USER_PASS_WORD in procs.sql)
 ALTER TABLE MA_USER ADD COLUMN CNT_FAIL INT DEFAULT 0, ADD COLUMN DTS_PWD DATETIME DEFAULT CURRENT_TIMESTAMP;
+
+-- ---------------------------------------------------------------- history memos of grid cells (issue 15)
+-- the memos 1..n (MEMO_SEQ) of a memo key (kept in the page row's MEMO_CD) in a grid's category (CategoryID);
+-- MEMO_TYPE '1' a text memo; MEMO_FILENAME/MEMO_FILE an attached file
+CREATE TABLE IF NOT EXISTS MA_SMEMO (CATEGORY VARCHAR(20), CO_CD VARCHAR(7), MEMO_KEY VARCHAR(20), MEMO_SEQ INT,
+  MEMO_CONTENT TEXT, MEMO_TYPE VARCHAR(3), INSERT_ID VARCHAR(20), INSERT_DT VARCHAR(14), MEMO_FILENAME VARCHAR(260),
+  MEMO_FILE LONGBLOB, PRIMARY KEY (CATEGORY, CO_CD, MEMO_KEY, MEMO_SEQ));
