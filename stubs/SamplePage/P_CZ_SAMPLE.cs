@@ -79,6 +79,11 @@ namespace cz
 			_flex.SetCol("QT", "수량", 80, true, typeof(decimal), FormatTpType.MONEY);
 			_flex.SetCol("DC_RMK", "비고", 200, true);
 			_flex.EndSetting(GridStyleEnum.Green, AllowSortingEnum.SingleColumn, SumPositionEnum.None);
+			_flex.VerifyNotNull = new string[] { "CD_ITEM" };
+			_flex.VerifyPrimaryKey = new string[] { "CD_ITEM" };
+			// 메모 이력: 행의 MEMO_CD 가 메모 키, 분류는 메모 목록(ListMemo)이 읽는 ACA0010
+			_flex.CellNoteInfo.EnabledCellNote = true;
+			_flex.CellNoteInfo.CategoryID = "ACA0010";
 		}
 
 		#region 도구 모음
@@ -210,10 +215,12 @@ namespace cz
 		#endregion
 
 		/// <summary>
-		/// 바뀐 행을 저장한다 (추가 INSERT, 수정 UPDATE, 삭제 DELETE; 값은 열 이름으로).
+		/// 바뀐 행을 검사(MainFrame.VerifyGrid: 품목코드 필수, 중복 불가)하고 저장한다 (추가 INSERT, 수정 UPDATE, 삭제 DELETE; 값은 열 이름으로).
 		/// </summary>
 		private bool Save()
 		{
+			if (!MainFrame.VerifyGrid(_flex)) return false;
+
 			DataTable changes = _flex.GetChanges();
 			if (changes == null) return false;
 
@@ -223,9 +230,9 @@ namespace cz
 			spInfo.UserID = MainFrame.LoginInfo.UserID;
 			spInfo.PageID = PageID;
 			spInfo.SpNameInsert = "UP_CZ_SAMPLE_INSERT";
-			spInfo.SpParamsInsert = new string[] { "CD_COMPANY", "CD_ITEM", "NM_ITEM", "QT", "DC_RMK", "ID_INSERT" };
+			spInfo.SpParamsInsert = new string[] { "CD_COMPANY", "CD_ITEM", "NM_ITEM", "QT", "DC_RMK", "ID_INSERT", "MEMO_CD" };
 			spInfo.SpNameUpdate = "UP_CZ_SAMPLE_UPDATE";
-			spInfo.SpParamsUpdate = new string[] { "CD_COMPANY", "CD_ITEM", "NM_ITEM", "QT", "DC_RMK", "ID_UPDATE" };
+			spInfo.SpParamsUpdate = new string[] { "CD_COMPANY", "CD_ITEM", "NM_ITEM", "QT", "DC_RMK", "ID_UPDATE", "MEMO_CD" };
 			spInfo.SpNameDelete = "UP_CZ_SAMPLE_DELETE";
 			spInfo.SpParamsDelete = new string[] { "CD_COMPANY", "CD_ITEM" };
 

@@ -164,3 +164,7 @@ INSERT IGNORE INTO MA_USER_CONTROL_TIME (CD_COMPANY, ID_USER, NO_DAY, TM_FROM, T
   ('1000', 'USER04', 1, '08:00:00', '20:00:00'), ('1000', 'USER04', 2, '08:00:00', '20:00:00'),
   ('1000', 'USER04', 3, '08:00:00', '20:00:00'), ('1000', 'USER04', 4, '08:00:00', '20:00:00'),
   ('1000', 'USER04', 5, '08:00:00', '20:00:00');
+-- issue 15: the messages of MainForm.VerifyGrid (@: the column's caption) that the sample page's save shows
+INSERT IGNORE INTO MA_MESSAGE VALUES ('KO', 'WK1_004', '@ 은(는) 필수 입력 항목입니다.'), ('KO', 'WK1_001', '@ 이(가) 중복되었습니다.'),
+  ('ENG', 'WK1_004', '@ is required.'), ('ENG', 'WK1_001', '@ is entered more than once.');
+UPDATE MA_CACHE_STAMP SET DTS_UPDATE = '20261218000000' WHERE TP_CACHE = 'MS' AND DTS_UPDATE < '20261218000000';
