@@ -14,8 +14,8 @@ using Xunit;
 namespace Melralia.Tests
 {
     /// <summary>
-    /// Code help inside the sample page (stubs/SamplePage, P_CZ_SAMPLE.dll loaded from beside the
-    /// tests as the program's TypeLoader loads it): its department code box, its business-area
+    /// Code help inside the sample page (stubs/SamplePage, P_CZ_SAMPLE.dll got through the program's
+    /// TypeLoader, which downloads it from the assembly-server stand-in): its department code box, its business-area
     /// BpComboBox and its item-code grid column, against the seed of the business-server stand-in
     /// (stubs/BusinessServer/start.sh must be running).
     /// </summary>
@@ -44,14 +44,36 @@ namespace Melralia.Tests
             typeof(HelpGenerator).GetField("_helpAssistor", BindingFlags.Static | BindingFlags.NonPublic)
                 .SetValue(null, new RaltaVexAssistor.HelpAssistor());
 
-            Assembly pages = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "P_CZ_SAMPLE.dll"));
-            _page = (PageBase)Activator.CreateInstance(pages.GetType("cz.P_CZ_SAMPLE"));
+            // the program's folder (Application.StartupPath, where TypeLoader puts pages): here a fresh folder of the tests' own
+            FieldInfo appFolder = Assembly.Load("NeoWeb").GetType("Melralia.Browser.U+Folders").GetField("AppFolder", BindingFlags.NonPublic | BindingFlags.Static);
+            if (!((string)appFolder.GetValue(null)).StartsWith(Path.GetTempPath()))
+                appFolder.SetValue(null, Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "PageCodeHelpTests." + System.Diagnostics.Process.GetCurrentProcess().Id)).FullName + "/");
+            _page = (PageBase)Activator.CreateInstance((Type)Loader("GetType", "P_CZ_SAMPLE"));
             _page.SetMainFrameInterface(_frame, "P_CZ_SAMPLE", "샘플 화면");
             _page.Dock = DockStyle.Fill;
             _host = new Form { Width = 900, Height = 600 };
             _host.Controls.Add(_page);
             _host.Show();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The page is downloaded from the assembly server into its module folder cz (not taken from
+        /// beside the program), where the menu information reads its build dates.
+        /// </summary>
+        [Fact]
+        public void Page_IsDownloadedIntoItsModuleFolder_WhereItsBuildDatesAreRead()
+        {
+            Assert.EndsWith("/cz/P_CZ_SAMPLE.dll", _page.GetType().Assembly.Location.Replace('\\', '/'));
+            Assert.Equal(2, ((string[])Loader("GetAssemblyBuildInformation", "P_CZ_SAMPLE")).Length);
+        }
+
+        /// <summary>NeoWeb's TypeLoader (internal): a static method taking the page's assembly name.</summary>
+        private static object Loader(string method, string asmName)
+        {
+            Type loader = Assembly.Load("NeoWeb").GetType("Melralia.Browser.Reflection.TypeLoader", true);
+            return loader.GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(string) }, null)
+                .Invoke(null, new object[] { asmName });
         }
 
         [Fact]

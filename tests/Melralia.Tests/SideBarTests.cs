@@ -243,6 +243,60 @@ namespace Melralia.Tests
 			Assert.Contains("http://127.0.0.1:9001/guide/index.html", tabs.TabPages.Cast<TabPage>().Select(t => (string)Get(t, "URL")));
 		}
 	
+		/// <summary>
+		/// F12 opens the test-menu dialog; a folder added there (its context menu) with the sample page dropped
+		/// into it is saved on OK and shows in the menu tree, where the page is a test-menu node that opens.
+		/// </summary>
+		[Fact]
+		public void TestMenu_MadeInTheDialogOfF12_ShowsInTheTreeAfterSaving_AndItsPageNodeOpens()
+		{
+			// the file is beside the program (Application.StartupPath): here in a folder of the test's own
+			string file = Path.Combine(Path.GetTempPath(), "SideBarTests", "ERPU_MENU.xml");
+			Directory.CreateDirectory(Path.GetDirectoryName(file));
+			T("U+Files").GetField("UserTestMenu", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, file);
+			File.Delete(file);
+			Func<string, Form> open = name => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == name);
+			Timer named = new Timer { Interval = 100 };
+			named.Tick += delegate
+			{
+				Form dialog = open("NodeNameDialog");
+				if (dialog != null) { named.Stop(); ((TextBox)Get(dialog, "_text")).Text = "테스트"; dialog.DialogResult = DialogResult.OK; }
+			};
+			Timer made = new Timer { Interval = 100 };
+			made.Tick += delegate
+			{
+				Form dialog = open("UTestMenuConfigDialog");
+				if (dialog == null || Get(dialog, "_root") == null) return;
+				made.Stop();
+				named.Start();
+				Call(dialog, "OnContextMenuClick", Get(dialog, "_cmsInsert"), EventArgs.Empty);
+				TreeView tree = (TreeView)Get(dialog, "treeView");
+				TreeNode folder = tree.Nodes[0].Nodes[0];
+				ListViewItem page = ((ListView)Get(dialog, "listView")).Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "P_CZ_SAMPLE");
+				object drag = Activator.CreateInstance(dialog.GetType().GetNestedType("TestMenuDragData", BindingFlags.NonPublic), page);
+				System.Drawing.Point at = tree.PointToScreen(new System.Drawing.Point(folder.Bounds.X + 2, folder.Bounds.Y + 2));
+				Call(dialog, "OnTreeViewDragDrop", tree, new DragEventArgs(new DataObject(drag), 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.Move));
+				Call(dialog, "OnOKClick", null, EventArgs.Empty);
+			};
+			try
+			{
+				made.Start();
+				typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_main, new object[] { new Message(), Keys.F12 });
+
+				TreeNode test = All(Tree(OutlookBar).Nodes).SingleOrDefault(n => (bool)Get(n, "TestMenu"));
+				Assert.NotNull(test);
+				Assert.Equal(new[] { "테스트메뉴", "테스트", "P_CZ_SAMPLE" }, new[] { test.Parent.Parent.Text, test.Parent.Text, PageID(test) });
+				Call(Tree(OutlookBar), "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(test, MouseButtons.Left, 2, 0, 0));
+				Assert.Equal(new[] { "P_CZ_SAMPLE" }, _opened);
+			}
+			finally
+			{
+				made.Stop();
+				named.Stop();
+				File.Delete(file);
+			}
+		}
+
 		[Fact]
 		public void TreeUtilities_CopyThePageIdAndName_AndTellTheMenuInformation()
 		{
