@@ -44,7 +44,7 @@ namespace Melralia.Tests
             typeof(HelpGenerator).GetField("_helpAssistor", BindingFlags.Static | BindingFlags.NonPublic)
                 .SetValue(null, new RaltaVexAssistor.HelpAssistor());
 
-            Assembly pages = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "P_CZ_SAMPLE.dll"));
+            Assembly pages = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "BusinessServer", "assemblies", "cz", "P_CZ_SAMPLE.dll"));
             _page = (PageBase)Activator.CreateInstance(pages.GetType("cz.P_CZ_SAMPLE"));
             _page.SetMainFrameInterface(_frame, "P_CZ_SAMPLE", "샘플 화면");
             _page.Dock = DockStyle.Fill;
@@ -197,6 +197,46 @@ namespace Melralia.Tests
         }
 
         /// <summary>
+        /// Issue 15: 메모 추가 on a cell of the page's grid, the page saved and searched again: the memo
+        /// is in the DB under the row's memo key, in the cell's 메모 이력 and in the 메모 목록.
+        /// </summary>
+        [Fact]
+        public void HistoryMemo_AddedOnACell_IsSavedInTheDb_AndShowsInItsHistoryAndTheMemoList()
+        {
+            _frame.Login.UserID = "ADMIN";
+            _page.OnToolBarSearchButtonClicked(this, EventArgs.Empty);
+            Selneza.FlexGrid.FlexGrid grid = Find<Selneza.FlexGrid.FlexGrid>(_page, "flex");
+            grid.Row = grid.Rows.Fixed;
+            string item = grid[grid.Row, "CD_ITEM"].ToString(), text = "memo " + DateTime.Now.Ticks;
+            Func<string, ToolStripItem> menu = caption => ((ContextMenuStrip)typeof(Selneza.FlexGrid.FlexGrid)
+                .GetMethod("CreateGridMenu", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, null)).Items.Cast<ToolStripItem>().Single(i => i.Text == caption);
+
+            RunWithDialog<Selneza.FlexGrid.Note.HistoryMemo.EditMemo>(() => menu("메모 추가").PerformClick(), edit =>
+            {
+                Control panel = (Control)edit.GetType().GetField("_EditPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(edit);
+                ((TextBox)panel.GetType().GetField("_TxtEdit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel)).Text = text;
+                panel.GetType().GetMethod("PerformSaveClick").Invoke(panel, null);
+            });
+            _page.OnToolBarSaveButtonClicked(this, EventArgs.Empty);
+            _page.OnToolBarSearchButtonClicked(this, EventArgs.Empty);
+            grid.Row = grid.FindRow(item, grid.Rows.Fixed, grid.Cols["CD_ITEM"].Index, false);
+
+            string key = grid[grid.Row, "MEMO_CD"].ToString();
+            DataTable stored = DataHelperManager.GetDataTable("UP_COMMON_SYS_SMEMO_S", new object[] { "KO", "ACA0010", "1000", key, "1" });
+            Assert.Equal(new[] { text }, stored.Rows.Cast<DataRow>().Select(r => r["MEMO_CONTENT"].ToString()));
+
+            menu("메모 이력").PerformClick();
+            Form view = Application.OpenForms.OfType<Selneza.FlexGrid.Note.HistoryMemo.ViewMemo>().Single();
+            object history = view.GetType().GetField("_ViewPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            view.Close();
+            Assert.Contains(text, ((System.Collections.IEnumerable)history.GetType().GetField("_items", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(history)).Cast<Selneza.FlexGrid.Note.HistoryMemo.MemoDataItem>().Select(i => i.Content));
+
+            RunWithDialog<Selneza.FlexGrid.Note.HistoryMemo.ListMemo>(() => menu("메모 목록").PerformClick(),
+                list => Assert.Contains(key, Find<ListView>(list).Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text)));
+        }
+
+        /// <summary>
         /// The item image viewer of the item code help fetches the picture named in the row from
         /// HostURL: a local folder, or the stand-in server's HTTP.
         /// </summary>
@@ -238,6 +278,52 @@ namespace Melralia.Tests
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
             return null;
+        }
+
+        /// <summary>
+        /// Runs what the grid does while its modal window of type T is open: inside does what the user
+        /// does there, then the window is closed; any other modal window (a message) fails the test.
+        /// </summary>
+        private static void RunWithDialog<T>(Action call, Action<T> inside) where T : Form
+        {
+            Exception failure = null;
+            bool seen = false;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form other = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is T));
+                if (other != null)
+                {
+                    failure = failure ?? new Exception("a window opened: " + other.Text);
+                    other.Close();
+                    return;
+                }
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form == null || seen)
+                    return;
+                seen = true;
+                // after this tick, so that the timer can close a message that opens inside
+                form.BeginInvoke((Action)delegate
+                {
+                    try { inside(form); }
+                    catch (Exception ex) { failure = ex; }
+                    if (form.Visible) form.Close();
+                });
+            };
+            timer.Start();
+            try
+            {
+                call();
+                if (failure != null)
+                    throw new Exception("in the window", failure);
+                if (!seen)
+                    throw new Exception("no window opened: " + typeof(T).Name);
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
         }
 
         /// <summary>
@@ -331,7 +417,7 @@ namespace Melralia.Tests
 
         /// <summary>
         /// The main frame as a page in a tab sees it: toolbar states are taken, HostURL is the
-        /// server address the test names.
+        /// server address the test names, the grid checks before a save let the rows through.
         /// </summary>
         private class PageFrame : TestMainFrame, IMainFrame
         {
@@ -340,6 +426,8 @@ namespace Melralia.Tests
             string IMainFrame.HostURL { get { return Host; } }
 
             void IMainFrame.SetToolBarButtonState(string toolBarID, bool enabled) { }
+
+            bool IMainFrame.VerifyGrid(Control flexGrid) { return true; }
         }
     }
 }
