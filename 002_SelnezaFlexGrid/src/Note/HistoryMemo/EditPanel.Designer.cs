@@ -105,8 +105,6 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
 			this.Controls.Add(this._BtnFile);
 			this.Controls.Add(this._BtnSave);
 			this.Controls.Add(this._BtnClose);
-			this._BtnSave.BringToFront();
-			this._BtnClose.BringToFront();
 			
 			this._BtnFile.ResumeLayout(false);
 			this._BtnSave.ResumeLayout(false);
