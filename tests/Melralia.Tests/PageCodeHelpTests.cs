@@ -237,7 +237,9 @@ namespace Melralia.Tests
             {
                 Control panel = (Control)edit.GetType().GetField("_EditPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(edit);
                 ((TextBox)panel.GetType().GetField("_TxtEdit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel)).Text = text;
-                panel.GetType().GetMethod("PerformSaveClick").Invoke(panel, null);
+                // the control under the save button's place takes the click (not the memo text box over it)
+                Control save = panel.GetChildAtPoint(new System.Drawing.Point(panel.Width - 82, panel.Height - 19));
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(save, new object[] { EventArgs.Empty });
             });
             _page.OnToolBarSaveButtonClicked(this, EventArgs.Empty);
             _page.OnToolBarSearchButtonClicked(this, EventArgs.Empty);

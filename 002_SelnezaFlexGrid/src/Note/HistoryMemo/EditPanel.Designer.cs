@@ -127,6 +127,8 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
 			if(_BtnSave != null) this._BtnSave.Location = new Point(this.Width - 107, this.Height - 30);
 			if(_BtnClose != null) this._BtnClose.Location = new Point(this.Width - 53, this.Height - 30);
 			base.OnLayout(e);
+			// Mono gives a multiline TextBox back its explicitly set height when its handle is created: make the anchored height the explicit one
+			if(_TxtEdit != null) this._TxtEdit.Height = this._TxtEdit.Height;
 			this.ResumeLayout(false);
 		}
 
