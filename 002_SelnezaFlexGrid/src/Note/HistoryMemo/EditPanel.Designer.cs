@@ -127,7 +127,7 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
 			if(_BtnSave != null) this._BtnSave.Location = new Point(this.Width - 107, this.Height - 30);
 			if(_BtnClose != null) this._BtnClose.Location = new Point(this.Width - 53, this.Height - 30);
 			base.OnLayout(e);
-			// Mono gives a multiline TextBox back its explicitly set height when its handle is created: make the anchored height the explicit one
+			// Mono 는 여러 줄 TextBox 의 핸들을 만들 때 처음 지정한 높이로 되돌린다: 앵커로 맞춘 높이를 지정한 높이로 둔다 (저장/닫기 단추를 덮지 않게)
 			if(_TxtEdit != null) this._TxtEdit.Height = this._TxtEdit.Height;
 			this.ResumeLayout(false);
 		}
