@@ -263,27 +263,44 @@ namespace Melralia.Common.Util
 				stru._boolResult = p_rd.Result;
 
 				// Output parameters are packed as tables in the fixed order Select, Insert,
-				// Update, Delete, and any that are null are skipped.
+				// Update, Delete. A null one is packed as an empty table, because they are read
+				// back by position and a skipped slot would shift the later ones.
 				DataSet ds_Params = new DataSet();
 				if(p_rd.OutParamsSelect != null)
 				{
 					DataTable dt_param = p_rd.GetDataTable(p_rd.OutParamsSelect);
 					ds_Params.Tables.Add(dt_param);
 				}
+				else
+				{
+					ds_Params.Tables.Add(new DataTable());
+				}
 				if(p_rd.OutParamsInsert != null)
 				{
 					DataTable dt_param = p_rd.GetDataTable(p_rd.OutParamsInsert);
 					ds_Params.Tables.Add(dt_param);
+				}
+				else
+				{
+					ds_Params.Tables.Add(new DataTable());
 				}
 				if(p_rd.OutParamsUpdate != null)
 				{
 					DataTable dt_param = p_rd.GetDataTable(p_rd.OutParamsUpdate);
 					ds_Params.Tables.Add(dt_param);
 				}
+				else
+				{
+					ds_Params.Tables.Add(new DataTable());
+				}
 				if(p_rd.OutParamsDelete != null)
 				{
 					DataTable dt_param = p_rd.GetDataTable(p_rd.OutParamsDelete);
 					ds_Params.Tables.Add(dt_param);
+				}
+				else
+				{
+					ds_Params.Tables.Add(new DataTable());
 				}
 				// These two strings are always assigned, even when no parameter table was added.
 				stru._strXmlSchema_Params = ds_Params.GetXmlSchema();
