@@ -80,7 +80,7 @@ namespace Melralia.Common.Util
                     strDateTime = ConvertTime(time.Second);
                     break;
                 default:
-                    time.ToLongTimeString();
+                    strDateTime = time.ToLongTimeString();
                     break;
             }
             return strDateTime;
