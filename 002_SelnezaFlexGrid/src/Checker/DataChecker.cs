@@ -265,9 +265,8 @@ namespace Selneza.FlexGrid.Checker
                     if (value.Length != 8)
                         return false;
 
-                    year = int.Parse(value.Substring(0, 4));
-                    month = int.Parse(value.Substring(4, 2));
-                    day = int.Parse(value.Substring(6, 2));
+                    if (!int.TryParse(value.Substring(0, 4), out year) || !int.TryParse(value.Substring(4, 2), out month) || !int.TryParse(value.Substring(6, 2), out day))
+                        return false;
                     checkDate = true;
                     break;
                 case "####/##":
@@ -277,8 +276,8 @@ namespace Selneza.FlexGrid.Checker
                     if (value.Length != 6)
                         return false;
 
-                    year = int.Parse(value.Substring(0, 4));
-                    month = int.Parse(value.Substring(4, 2));
+                    if (!int.TryParse(value.Substring(0, 4), out year) || !int.TryParse(value.Substring(4, 2), out month))
+                        return false;
                     checkDate = true;
                     break;
                 default:
@@ -347,29 +346,31 @@ namespace Selneza.FlexGrid.Checker
                     }
                     else if (value.Length == 6)
                     {
-                        if (int.Parse(value.Substring(4, 2)) <= 12 && int.Parse(value.Substring(4, 2)) >= 1)
+                        int parsedMonth;
+                        if (int.TryParse(value.Substring(4, 2), out parsedMonth) && parsedMonth <= 12 && parsedMonth >= 1)
                             return true;
                         else
                             return false;
                     }
                     else if (value.Length == 7)
                     {
-                        int tempMonth = int.Parse(value.Substring(4, 2));
+                        int tempMonth, dayTens;
+                        if (!int.TryParse(value.Substring(4, 2), out tempMonth) || !int.TryParse(value.Substring(6, 1), out dayTens))
+                            return false;
                         if (tempMonth == 2)
                         {
-                            if (int.Parse(value.Substring(6, 1)) <= 2) return true;
+                            if (dayTens <= 2) return true;
                             else return false;
                         }
                         else
                         {
-                            if (int.Parse(value.Substring(6, 1)) <= 3) return true;
+                            if (dayTens <= 3) return true;
                             else return false;
                         }
                     }
 
-                    year = int.Parse(value.Substring(0, 4));
-                    month = int.Parse(value.Substring(4, 2));
-                    day = int.Parse(value.Substring(6, 2));
+                    if (!int.TryParse(value.Substring(0, 4), out year) || !int.TryParse(value.Substring(4, 2), out month) || !int.TryParse(value.Substring(6, 2), out day))
+                        return false;
                     checkDate = true;
                     break;
                 case "####/##":
@@ -386,8 +387,8 @@ namespace Selneza.FlexGrid.Checker
                         if (value.Substring(4).Equals("0") || value.Substring(4).Equals("1")) return true;
                         else return false;
                     }
-                    year = int.Parse(value.Substring(0, 4));
-                    month = int.Parse(value.Substring(4, 2));
+                    if (!int.TryParse(value.Substring(0, 4), out year) || !int.TryParse(value.Substring(4, 2), out month))
+                        return false;
                     checkDate = true;
                     break;
                 default:
