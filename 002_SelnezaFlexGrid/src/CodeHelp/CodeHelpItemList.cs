@@ -146,7 +146,7 @@ namespace Selneza.FlexGrid.CodeHelp
 		public bool Contains(string colName)
 		{
 			// True only if an Add has registered this exact column name.
-			return this.list.ContainsKey(colName);
+			return this.list != null && this.list.ContainsKey(colName);
 		}
 
 		#endregion
