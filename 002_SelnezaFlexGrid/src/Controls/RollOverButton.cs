@@ -125,6 +125,7 @@ namespace Selneza.FlexGrid.Controls
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             if (State != States.Disabled)
                 State = States.Normal;
         }
@@ -146,6 +147,8 @@ namespace Selneza.FlexGrid.Controls
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
+            base.OnMouseUp(e);
+
             if (State == States.Disabled)
                 return;
 
@@ -166,16 +169,26 @@ namespace Selneza.FlexGrid.Controls
         {
             if (State == States.Pushed)
             {
-                base.OnClick(e);
+                RaiseClick(e);
             }
+        }
+
+        private void RaiseClick(EventArgs e)
+        {
+            Form form = FindForm();
+            if (form != null && _DialogResult != DialogResult.None)
+                form.DialogResult = _DialogResult;
+            base.OnClick(e);
         }
 
         #endregion
 
         private void CreateAndPaintCachedImage(Image image, ClientPaintMethod paintMethod, Graphics g)
         {
+            bool created = false;
             if (image == null)
             {
+                created = true;
                 image = new Bitmap(this.Width, this.Height);
                 Graphics g2 = Graphics.FromImage(image);
                 paintMethod(g2);
@@ -183,6 +196,8 @@ namespace Selneza.FlexGrid.Controls
             }
 
             g.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height));
+            if (created)
+                image.Dispose();
         }
 
         protected virtual void PaintNormal(Graphics g)
@@ -332,7 +347,8 @@ namespace Selneza.FlexGrid.Controls
 
         public void PerformClick()
         {
-            OnClick(EventArgs.Empty);
+            if (State != States.Disabled)
+                RaiseClick(EventArgs.Empty);
         }
         #endregion
 
