@@ -73,7 +73,7 @@ namespace Selneza.FlexGrid
 			foreach (DictionaryEntry de in _ht)
 			{
 				if(de.Value==null|| de.Value==DBNull.Value) continue;
-				if ((string)de.Value == findvalue)
+				if (de.Value.ToString() == findvalue)
 				{
 					return de.Key.ToString();
 				}
@@ -86,9 +86,9 @@ namespace Selneza.FlexGrid
 			foreach (DictionaryEntry de in _ht)
 			{
 				// Compares by string value and returns an empty string when no key matches.
-				if ((string)de.Key==findKey)
+				if (de.Key.ToString()==findKey)
 				{
-					return (string)de.Value;
+					return Convert.ToString(de.Value);
 				}
 			}
 			return "";
