@@ -48,7 +48,7 @@ namespace Selneza.FlexGrid.Engine
 				TextBox tb = this.FlexGrid.Editor as TextBox;
 
 				//Mask 처리 Editor가 발생할 경우
-				if (this.FlexGrid.Cols[e.Col].Format == "0#####-#######")
+				if (tb != null && this.FlexGrid[e.Row, e.Col] != null && this.FlexGrid.Cols[e.Col].Format == "0#####-#######")
 					tb.Text = DataConvertor.FormatEditor("0#####-#######", this.FlexGrid[e.Row, e.Col].ToString());
 
 				// Editor is null or not a TextBox for other editor types, such as a ComboBox, so
