@@ -63,7 +63,7 @@ namespace Selneza.FlexGrid
             {
                 if (_dv != null && (this.RowState(_row) == DataRowState.Unchanged || this.RowState(_row) == DataRowState.Deleted || this.RowState(_row) == DataRowState.Detached)) continue;
                 key = "";
-                for (int i = 0; i < arrColName.Length; i++) key += this[_row, arrColName[i]].ToString();
+                for (int i = 0; i < arrColName.Length; i++) key += Convert.ToString(this[_row, arrColName[i]]) + "\u001F";
                 if (dic.ContainsKey(key.ToUpper()))
                 {
                     row = (int)dic[key.ToUpper()];
@@ -124,7 +124,7 @@ namespace Selneza.FlexGrid
 
                 for (int i = 0; i < arrColName.Length; i++)
                 {
-                    if (this[idx, arrColName[i]].ToString().Trim() == "")
+                    if (Convert.ToString(this[idx, arrColName[i]]).Trim() == "")
                     {
                         if (OrAnd.ToUpper() == "OR")
                         {
@@ -267,13 +267,13 @@ namespace Selneza.FlexGrid
             int i = 0;
             for (; i < arrColName.Length; i++)
             {
-                key += this[this.Row, arrColName[i]].ToString();
+                key += Convert.ToString(this[this.Row, arrColName[i]]) + "\u001F";
             }
             for (int _row = this.Rows.Fixed; _row <= Rows.Count - 1; _row++)
             {
                 if (_row == this.Row) continue;
                 strValue = "";
-                for (i = 0; i < arrColName.Length; i++) strValue += this[_row, arrColName[i]].ToString();
+                for (i = 0; i < arrColName.Length; i++) strValue += Convert.ToString(this[_row, arrColName[i]]) + "\u001F";
                 if (key.ToUpper() == strValue.ToUpper())
                 {
 
@@ -293,7 +293,7 @@ namespace Selneza.FlexGrid
             int i = 0;
             for (; i < arrColName.Length; i++)
             {
-                stVal = this[Row, arrColName[i]].ToString();
+                stVal = Convert.ToString(this[Row, arrColName[i]]);
                 if (stVal == "")
                 {
                     if (OrAnd.ToUpper() == "OR")
@@ -326,7 +326,7 @@ namespace Selneza.FlexGrid
             int i = 0;
             for (; i < arrColName.Length; i++)
             {
-                stVal = this[Row, arrColName[i]].ToString();
+                stVal = Convert.ToString(this[Row, arrColName[i]]);
                 if (stVal == "")
                 {
                     if (OrAnd.ToUpper() == "OR")
@@ -465,7 +465,7 @@ namespace Selneza.FlexGrid
                     {
                         flag = false;
                     }
-                    else if (newRows[i][column] != oldRows[i][column])
+                    else if (!object.Equals(newRows[i][column], newRows[i][column, System.Data.DataRowVersion.Original]))
                     {
                         flag = true;
                         break;
@@ -495,7 +495,8 @@ namespace Selneza.FlexGrid
             System.Data.DataView dw = dt.DefaultView;
             if (_dv.RowFilter != "") dw.RowFilter = _dv.RowFilter;
             if (_dv.Sort != "") dw.Sort = _dv.Sort;
-            string oldValue = dw[DataIndex(row)][colName].ToString();
+            System.Data.DataRow dr = _dv[DataIndex(row)].Row;
+            string oldValue = dr.HasVersion(System.Data.DataRowVersion.Original) ? dr[colName, System.Data.DataRowVersion.Original].ToString() : null;
             if (oldValue != compareValue)
                 return true;
             else
@@ -891,7 +892,7 @@ namespace Selneza.FlexGrid
                                 {
                                     if (!_alEditExceptCol.Contains(base.Cols[j].Name))
                                     {
-                                        flag = true;
+                                        _flag = true;
                                         break;
                                     }
                                 }
