@@ -250,7 +250,7 @@ namespace Selneza.FlexGrid.Forms
                         }
                         else if (_flex.Rows.Fixed == 2)
                         {
-                            if (_flex[0, columnName] == _flex[1, columnName])
+                            if (object.Equals(_flex[0, columnName], _flex[1, columnName]))
                                 f0[index, "Caption"] = _flex[1, columnName];
                             else
                                 f0[index, "Caption"] = _flex[0, columnName] + " " + _flex[1, columnName];
@@ -264,7 +264,7 @@ namespace Selneza.FlexGrid.Forms
                         }
                         else if (_flex.Rows.Fixed == 3)
                         {
-                            if (_flex[0, columnName] == _flex[1, columnName])
+                            if (object.Equals(_flex[0, columnName], _flex[1, columnName]))
                                 f0[index, "Caption"] = _flex[1, columnName];
                             else
                                 f0[index, "Caption"] = _flex[0, columnName] + " " + _flex[1, columnName];
@@ -324,7 +324,7 @@ namespace Selneza.FlexGrid.Forms
                         }
                         else if (_flex.Rows.Fixed == 2)
                         {
-                            if (_flex[0, columnName] == _flex[1, columnName])
+                            if (object.Equals(_flex[0, columnName], _flex[1, columnName]))
                                 f0[index, "Caption"] = _flex[1, columnName];
                             else
                                 f0[index, "Caption"] = _flex[0, columnName] + " " + _flex[1, columnName];
@@ -338,7 +338,7 @@ namespace Selneza.FlexGrid.Forms
                         }
                         else if (_flex.Rows.Fixed == 3)
                         {
-                            if (_flex[0, columnName] == _flex[1, columnName])
+                            if (object.Equals(_flex[0, columnName], _flex[1, columnName]))
                                 f0[index, "Caption"] = _flex[1, columnName];
                             else
                                 f0[index, "Caption"] = _flex[0, columnName] + " " + _flex[1, columnName];
