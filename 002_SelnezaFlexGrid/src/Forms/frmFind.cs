@@ -186,6 +186,9 @@ namespace Selneza.FlexGrid.Forms
 			{
 				for (int colIndex = startCol; colIndex < _flex.Cols.Count; ++colIndex)
 				{
+					if (_flex.Cols[colIndex].Visible == false)
+						continue;
+
 					string colValue = string.Empty;
 					if (_chkMask.Checked)
 					{
@@ -214,7 +217,7 @@ namespace Selneza.FlexGrid.Forms
 					{
 						RegexOptions options = ((this.chkUpper.Checked) ? RegexOptions.None : RegexOptions.IgnoreCase);
 
-						if (Regex.IsMatch(colValue, searchString.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)"), options))
+						if (Regex.IsMatch(colValue, Regex.Escape(searchString), options))
 						{
 							this._selectedCol = colIndex;
 							return i;
@@ -269,7 +272,7 @@ namespace Selneza.FlexGrid.Forms
 				{
 					RegexOptions options = ((this.chkUpper.Checked) ? RegexOptions.None : RegexOptions.IgnoreCase);
 
-					if (Regex.IsMatch(colValue, searchString, options))
+					if (Regex.IsMatch(colValue, Regex.Escape(searchString), options))
 						return i;
 				}
 			}
