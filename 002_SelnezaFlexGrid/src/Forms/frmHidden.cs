@@ -160,7 +160,7 @@ namespace Selneza.FlexGrid.Forms
             // caption.
             int range = (flex.SumPosition == SumPositionEnum.Top ? flex.Rows.Fixed - 1 : flex.Rows.Fixed);
 
-            // Walks the header rows top to bottom. Row 0 starts the caption as "[text]", and each
+            // Walks the header rows top to bottom. The first non-blank row starts the caption as "[text]", and each
             // later non-blank row whose text differs from the previous non-blank one appends " -
             // [text]". Rows "Sales", "Sales", "Qty" give "[Sales] - [Qty]". All-blank rows give an
             // empty string.
@@ -173,7 +173,7 @@ namespace Selneza.FlexGrid.Forms
                 {
                     continue;
                 }
-                else if (k == 0)
+                else if (zTitle == string.Empty)
                 {
                     zTitle1 = zTitle2;
                     zTitle = "[" + zTitle2 + "]";
