@@ -309,6 +309,7 @@ namespace Selneza.FlexGrid.Note.Base
                 }
 
                 e.Graphics.FillPath(brush, gpath);
+                gpath.Dispose();
             }
 
             // Design 모드에서 컨트롤 추가시
