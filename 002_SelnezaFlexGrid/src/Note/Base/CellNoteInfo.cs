@@ -41,7 +41,7 @@ public class CellNoteInfo : IDisposable {
       _CategoryID = null;
       _DBColumnNameForDefaultNote = null;
       _DisplayColumnForDefaultNote = null;
-      _IconBrushForDefefaultNote.Dispose();
+      if (_IconBrushForDefefaultNote != null) _IconBrushForDefefaultNote.Dispose();
       _IconBrushForDefefaultNote = null;
       _UserItems = null;
     }
@@ -119,6 +119,7 @@ public class CellNoteInfo : IDisposable {
       if (_UserItems != null) _UserItems.Clear();
 
       _EnabledCellNote = false;
+      if (_IconBrushForDefefaultNote != null) _IconBrushForDefefaultNote.Dispose();
       _IconBrushForDefefaultNote = new System.Drawing.SolidBrush(System.Drawing.Color.Red);
     }
   }
