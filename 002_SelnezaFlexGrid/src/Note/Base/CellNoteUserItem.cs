@@ -22,6 +22,7 @@ namespace Selneza.FlexGrid.Note.Base
 		public CellNoteUserItem(string displayColumn, SD.Color color)
 		{
 			this._DisplayColumn = displayColumn;
+			this._IconBrush.Dispose();
 			this._IconBrush = new SD.SolidBrush(color);
 		}
 
@@ -54,6 +55,7 @@ namespace Selneza.FlexGrid.Note.Base
 			{
 				// Replaces the brush instead of changing the old one. IconColor is always read
 				// back from the current brush.
+				_IconBrush.Dispose();
 				_IconBrush = new SD.SolidBrush(value);
 			}
 		}
