@@ -135,7 +135,8 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			Rectangle rect = new Rectangle(this._TxtEdit.Left - 2, this._TxtEdit.Top - 4, this._TxtEdit.Width + 3, this._TxtEdit.Height + 4);
-			e.Graphics.DrawRectangle(new Pen(Color.FromArgb(236, 210, 124)), rect);
+			using (Pen pen = new Pen(Color.FromArgb(236, 210, 124)))
+				e.Graphics.DrawRectangle(pen, rect);
 		}
 
 
@@ -172,6 +173,8 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
 					}
 					
 					OnClickSave(ea);
+					if (ea.Cancel)
+						return;
 					OnClose(DialogResult.OK);
 				}
 				else
@@ -245,6 +248,7 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
 				else
 					this._TxtFile.Text = file.FileName;
 			}
+			file.Dispose();
 		}
 
 		private void OnTxtFile_TextChanged(object sender, EventArgs e)
