@@ -27,6 +27,7 @@ namespace Selneza.FlexGrid.Note.HistoryMemo.Forms
         {
             this.InitializeComponent();
 
+            _TextBrush.Dispose();
             _TextBrush = new System.Drawing.SolidBrush(Color.White);
         }
 
@@ -44,6 +45,7 @@ namespace Selneza.FlexGrid.Note.HistoryMemo.Forms
 
             if (disposing)
             {
+                _TextBrush.Dispose();
             }
             base.Dispose(disposing);
         }
