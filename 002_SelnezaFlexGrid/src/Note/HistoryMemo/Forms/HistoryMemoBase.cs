@@ -87,7 +87,8 @@ namespace Selneza.FlexGrid.Note.HistoryMemo.Forms
             base.OnPaint(e);
 
             Rectangle rect = new Rectangle(20, 0 + 1, this.Width - 80, this.Height - 20);
-            e.Graphics.FillRectangle(new SolidBrush(Color.White), rect);
+            using (SolidBrush backBrush = new SolidBrush(Color.White))
+                e.Graphics.FillRectangle(backBrush, rect);
 
             #region Image 다시만들기.
             int height = this.Height;
@@ -114,7 +115,9 @@ namespace Selneza.FlexGrid.Note.HistoryMemo.Forms
                                                       this._imageTopPattern.Height));
             }
 
-            e.Graphics.DrawString("메모", new Font("돋움", 9, FontStyle.Bold), new SolidBrush(Color.White), 55, 10);
+            using (Font titleFont = new Font("돋움", 9, FontStyle.Bold))
+            using (SolidBrush titleBrush = new SolidBrush(Color.White))
+                e.Graphics.DrawString("메모", titleFont, titleBrush, 55, 10);
 
             // 컨트롤 밑에 보라색선.
 
