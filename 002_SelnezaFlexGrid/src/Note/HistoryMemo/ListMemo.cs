@@ -102,6 +102,7 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
                 ViewMemoOpenParameter param = new ViewMemoOpenParameter(category, CompanyID, memoKey, false);
                 frm.SetParameter(param);
                 frm.ShowDialog();
+                frm.Dispose();
             }            
         }
 
@@ -121,6 +122,7 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
                 ViewMemoOpenParameter param = new ViewMemoOpenParameter(category, CompanyID, memoKey, true);
                 frm.SetParameter(param);
                 frm.ShowDialog();
+                frm.Dispose();
             }     
         }
 
@@ -143,6 +145,7 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
                 EditMemoOpenParameter param = new EditMemoOpenParameter(category, CompanyID, memoKey,-1,"");
                 frm.SetParameter(param);
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
@@ -161,6 +164,7 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
                 frm.SetParameter(param);
 
                 frm.ShowDialog();
+                frm.Dispose();
 
                 SelectMemoList();
             }
