@@ -370,6 +370,9 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
                 dr["CATEGORY"] = o[0];
                 dr["CO_CD"] = o[1]; 
                 object m = dt.Compute("MAX(MEMO_SEQ) + 1", "CO_CD = '" + e.Company + "' AND MEMO_KEY = '" +  e.MemoKey + "'");
+                if (m == null || m == DBNull.Value)
+                    m = 1;
+                seq = Convert.ToInt32(m);
                 dr["MEMO_KEY"] = o[2];
 
                 dr["MEMO_SEQ"] = m;
@@ -445,6 +448,7 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
                 edit.Location = this.Location;
 
                 DialogResult rtnDialog = edit.ShowDialog();
+                edit.Dispose();
 
                 if (rtnDialog == DialogResult.OK)
                 {
@@ -529,9 +533,13 @@ namespace Selneza.FlexGrid.Note.HistoryMemo
                 fbd.SelectedPath = "C:\\";
                 fbd.ShowNewFolderButton = true;
 
-                if (fbd.ShowDialog() == DialogResult.OK)
+                bool selected = fbd.ShowDialog() == DialogResult.OK;
+                string selectedPath = fbd.SelectedPath;
+                fbd.Dispose();
+
+                if (selected)
                 {
-                    path = fbd.SelectedPath;
+                    path = selectedPath;
 
                     if (dt != null && dt.Rows.Count == 1)
                     {
