@@ -30,11 +30,12 @@ namespace Selneza.FlexGrid.Options
 					string[] words = strRGB.Split(',');
 					Color c = Color.FromArgb(int.Parse(words[0].Trim()), int.Parse(words[1].Trim()), int.Parse(words[2].Trim()));
 					// 그림판에서 보이는 선 색상
-					e.Graphics.FillRectangle(new SolidBrush(c),
+					using (SolidBrush brush = new SolidBrush(c))
+						e.Graphics.FillRectangle(brush,
 						 new Rectangle(e.Bounds.X, e.Bounds.Y + e.Bounds.Height / 2 + 6,
 							e.Bounds.Width, e.Bounds.Height / 2 - 6));
 					// 출력에서 보이는 선 색상
-					e.Graphics.FillRectangle(new SolidBrush(Color.Black),
+					e.Graphics.FillRectangle(Brushes.Black,
 						 new Rectangle(e.Bounds.X, e.Bounds.Bottom - 2, e.Bounds.Width, 2));
 				}
 			}
@@ -53,10 +54,12 @@ namespace Selneza.FlexGrid.Options
 			{
 				string rgbText = string.Empty;
 				FormCheckpenColor frmColor = new FormCheckpenColor();
-				if (frmColor.ShowDialog() == DialogResult.OK)
+				DialogResult result = frmColor.ShowDialog();
+				if (result == DialogResult.OK)
 				{
 					rgbText = frmColor.CheckColor.R + "," + frmColor.CheckColor.G + "," + frmColor.CheckColor.B;
 				}
+				frmColor.Dispose();
 				if (!grid._isUnbinding)
 				{
 					DataRow dRow = grid.GetDataRow(row);
