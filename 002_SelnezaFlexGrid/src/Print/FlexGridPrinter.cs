@@ -257,6 +257,7 @@ namespace Selneza.FlexGrid.Print {
                 // Cell text and captions print in the repository font's family at 8 points, not in
                 // the grid's own fonts.
                 Font fnt = new Font(Utils.RepositoryFont.Font.Name, 8, FontStyle.Regular);//font used to print text
+                RowHeaderHeight = fnt.GetHeight(g);
                 TheDataGridViewWidth = 0;//width of the view.
                 float width, height;//size of the current inspected col and row
 
@@ -362,8 +363,9 @@ namespace Selneza.FlexGrid.Print {
                 RectangleF ClientRectangle = new RectangleF(LeftMargin, CurrentY,
                     PageWidth - RightMargin * 4 - LeftMargin, g.MeasureString(PageNumberText, TextFont).Height);
                 //draw the page number
-                g.DrawString(PageNumberText, TextFont, new SolidBrush(Color.Black),
+                g.DrawString(PageNumberText, TextFont, Brushes.Black,
                     ClientRectangle, PageStringformat);
+                PageStringformat.Dispose();
                 //update the y position
                 CurrentY = CurrentY + g.MeasureString(PageNumberText, TextFont).Height;
             }
@@ -385,8 +387,10 @@ namespace Selneza.FlexGrid.Print {
                 RectangleF ClientRectangle = new RectangleF(LeftMargin, CurrentY,
                     PageWidth - RightMargin - LeftMargin, g.MeasureString(TheTitleText, TheTitleFont).Height);
                 //draw the title
-                g.DrawString(TheTitleText, TheTitleFont, new SolidBrush(TheTitleColor),
-                    ClientRectangle, TitleStringformat);
+                using (SolidBrush TitleBrush = new SolidBrush(TheTitleColor))
+                    g.DrawString(TheTitleText, TheTitleFont, TitleBrush,
+                        ClientRectangle, TitleStringformat);
+                TitleStringformat.Dispose();
                 //update the y position
                 CurrentY = CurrentY + g.MeasureString(TheTitleText, TheTitleFont).Height;
             }
@@ -474,6 +478,11 @@ namespace Selneza.FlexGrid.Print {
                 startPoint = startPoint + width;
             }//for i
 
+            ForeBrush.Dispose();
+            BackBrush.Dispose();
+            BlackPen.Dispose();
+            fnt.Dispose();
+            Stringformat.Dispose();
             //update the y position
             CurrentY = CurrentY + RowHeaderHeight;
         }
@@ -574,22 +583,30 @@ namespace Selneza.FlexGrid.Print {
                         startPoint = startPoint + width;
                     }//for cols
 
+                    fnt.Dispose();
+                    ForeBrush.Dispose();
+                    EvenBackBrush.Dispose();
+                    OddBackBrush.Dispose();
+                    Stringformat.Dispose();
+
                     //update the y point of the bottom of the current row
                     CurrentY = CurrentY + RowsHeight[CurrentRow];
 
                     //if the current y point is at the end of the page stop printing
-                    if ((int)CurrentY > PageHeight - TopMargin - BottomMargin) {
+                    if ((int)CurrentY > PageHeight - TopMargin - BottomMargin && CurrentRow + 1 < flex.Rows.Count) {
                         // The page break is checked after a row is drawn, so the row that crosses
                         // the limit PageHeight - TopMargin - BottomMargin still prints on this
                         // page. For example, with PageHeight 827 and margins of 20 and 20 the
                         // limit is 787, so a row ending at 790 is the last one here. CurrentRow is
                         // advanced before returning, so the next page does not repeat it.
                         CurrentRow++;
+                        mPen.Dispose();
                         return true;
                     }
                 }
                 CurrentRow++;
             }//for rows
+            mPen.Dispose();
 
             // All rows are done for this band, so the next page starts the next band from row 0,
             // and fixed rows print again with it.
@@ -651,6 +668,8 @@ namespace Selneza.FlexGrid.Print {
 
             //show the print preview
             pdialog.ShowDialog();
+            pdialog.Dispose();
+            pd.Dispose();
         }
 
         /// <summary>
@@ -712,6 +731,8 @@ namespace Selneza.FlexGrid.Print {
 
             //show the print preview
             pdialog.ShowDialog();
+            pdialog.Dispose();
+            pd.Dispose();
         }
 
 
