@@ -52,7 +52,7 @@ namespace Selneza.FlexGrid
 
             _gruopFlex.BeginSetting(1, 1, false);
             _gruopFlex.SetCol("COLNAME", "", 0);
-            _gruopFlex.SetCol("COLNAME", "컬럼명", 100);
+            _gruopFlex.SetCol("COLCAPTION", "컬럼명", 100);
             _gruopFlex.EndSetting(GridStyleEnum.Blue, AllowSortingEnum.None, SumPositionEnum.None);
             _gruopFlex.DragMode = DragModeEnum.Manual;
             _gruopFlex.DropMode = DropModeEnum.Manual;
@@ -63,7 +63,7 @@ namespace Selneza.FlexGrid
 
             _subTotalFlex.BeginSetting(1, 1, false);
             _subTotalFlex.SetCol("COLNAME", "", 0);
-            _subTotalFlex.SetCol("COLNAME", "컬럼명", 100);
+            _subTotalFlex.SetCol("COLCAPTION", "컬럼명", 100);
             _subTotalFlex.SetCol("ISSUB", "소계", 50, true, typeof(bool));
             _subTotalFlex.SetCol("ISACC", "누계", 50, true, typeof(bool));
             _subTotalFlex.EndSetting(GridStyleEnum.Blue, AllowSortingEnum.None, SumPositionEnum.None);
