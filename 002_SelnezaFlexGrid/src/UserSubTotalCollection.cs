@@ -37,7 +37,7 @@ namespace Selneza.FlexGrid
 
         public void Add(string gridName, UserSubTotal total)
         {
-            this.Add(gridName, "기본설정", total);
+            this.Add(gridName, this.defaultStyleName, total);
         }
 
         public void Add(string gridName, string styleName, UserSubTotal total)
