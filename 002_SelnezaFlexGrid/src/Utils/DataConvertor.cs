@@ -69,7 +69,7 @@ namespace Selneza.FlexGrid.Utils
 					}
 					else
 					{
-						if (decimalPoint.Substring((int)scale).StartsWith("0"))
+						if (decimalPoint.Substring((int)scale).TrimEnd('0').Length == 0)
 							returnValue = decimal.Parse(string.Format("{0}", decimalPosition + "." + decimalPoint.Substring(0, (int)scale)));
 						else
 							returnValue = decimal.Parse(string.Format("{0}",
