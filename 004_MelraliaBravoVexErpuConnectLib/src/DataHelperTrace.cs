@@ -194,6 +194,7 @@ namespace Melralia.BravoVex.Erpu.ConnectLib
                                         Debug.WriteLine(string.Format("┃sp.SpParamsInsert[{0}] = {1}", c.ToString(), spInfo.UserID));
                                     else
                                     {
+                                        val = null;
                                         if (dt.Columns[spInfo.SpParamsInsert[c]] != null)
                                             val = dt.Rows[r][spInfo.SpParamsInsert[c]];
                                         else
@@ -232,6 +233,7 @@ namespace Melralia.BravoVex.Erpu.ConnectLib
                                         Debug.WriteLine(string.Format("┃sp.SpParamsUpdate[{0}] = {1}", c.ToString(), spInfo.UserID));
                                     else
                                     {
+                                        val = null;
                                         if (dt.Columns[spInfo.SpParamsUpdate[c]] != null)
                                             val = dt.Rows[r][spInfo.SpParamsUpdate[c]];
                                         else
@@ -282,6 +284,7 @@ namespace Melralia.BravoVex.Erpu.ConnectLib
                                         Debug.WriteLine(string.Format("┃sp.SpParamsDelete[{0}] = {1}", c.ToString(), spInfo.UserID));
                                     else
                                     {
+                                        val = null;
                                         if (changedDt.Columns[spInfo.SpParamsDelete[c]] != null)
                                             val = changedDt.Rows[r][spInfo.SpParamsDelete[c]];
                                         else
