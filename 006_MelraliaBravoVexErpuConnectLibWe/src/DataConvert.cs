@@ -627,6 +627,15 @@ namespace Melralia.BravoVex.Erpu.ConnectLib.WebService
 
                         if (columnValue == "null")
                             dr[columnName] = DBNull.Value;
+                        else if (columnValue == "CDATA")
+                        {
+                            XmlNode cdataNode = element.FirstChild;
+
+                            if (cdataNode == null)
+                                dr[columnName] = columnValue;
+                            else if (cdataNode.NodeType == XmlNodeType.CDATA)
+                                dr[columnName] = cdataNode.InnerText;
+                        }
                         else
                             dr[columnName] = columnValue;
                     }
