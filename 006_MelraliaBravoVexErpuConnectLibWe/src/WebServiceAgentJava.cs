@@ -442,10 +442,13 @@ namespace Melralia.BravoVex.Erpu.ConnectLib.WebService
             _webService.Url = string.Format("http://{0}/{1}/EfisService", ip, context);
             _webService.Credentials = CredentialCache.DefaultCredentials;
 
-            ServicePointManager.ServerCertificateValidationCallback += (object sender, X509Certificate certificate, X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) =>
-            {
-                return sslPolicyErrors == SslPolicyErrors.None;
-            };
+            ServicePointManager.ServerCertificateValidationCallback -= ValidateServerCertificate;
+            ServicePointManager.ServerCertificateValidationCallback += ValidateServerCertificate;
+        }
+
+        private static bool ValidateServerCertificate(object sender, X509Certificate certificate, X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors)
+        {
+            return sslPolicyErrors == SslPolicyErrors.None;
         }
 
         public void InitConnectionDBProxy(string dbType, string connectionString)
