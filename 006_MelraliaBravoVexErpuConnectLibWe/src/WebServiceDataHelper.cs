@@ -61,7 +61,7 @@ namespace Melralia.BravoVex.Erpu.ConnectLib.WebService
                     break;
 
                 default:
-                    break;
+                    throw new Exception("WebServiceType is not valid!");
             }
 
             // INIT CONNCETION
