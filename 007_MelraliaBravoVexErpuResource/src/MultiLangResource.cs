@@ -3,8 +3,8 @@
  * buttons and sidebar as static properties, each reading one named bitmap through the private
  * GetBitmap helper from a single ResourceManager kept in a static field. The static constructor
  * fills that field from Global.CurLanguage on first use of the class. SetResourceManager replaces
- * it, and GetBitmap may itself swap it for the Language.KO manager when a name is missing, so
- * three places write the same shared state. The two home-screen colors never touch the manager:
+ * it, and GetBitmap reads a missing name from the Language.KO manager without storing it, so
+ * two places write the same shared state. The two home-screen colors never touch the manager:
  * they call ReflectionAssembly.GetColor with their key, the class name and a Color built in place.
  */
 using System.Drawing;
@@ -39,12 +39,10 @@ namespace Melralia.BravoVex.Erpu.Resource
 
         /// <summary>
         /// Looks a bitmap up by resource name in the current manager. When that manager returns
-        /// null for the name, it switches the shared field to the Language.KO manager and looks the
-        /// same name up there. Example: the field holds another language's manager that lacks
-        /// "bg_home". Reading HOME_BG gets null from the first lookup, the field becomes the
-        /// Language.KO manager, and the bitmap comes from there. A later LOGIN_BG read then goes
-        /// straight to the Language.KO manager, even if the first manager has LOGIN_BG, until
-        /// SetResourceManager is called again.
+        /// null for the name, it looks the same name up in the Language.KO manager without changing
+        /// the shared field. Example: the field holds another language's manager that lacks
+        /// "bg_home". Reading HOME_BG gets null from the first lookup, and the bitmap comes from
+        /// the Language.KO manager. A later LOGIN_BG read still tries the first manager first.
         /// </summary>
         private static Bitmap GetBitmap(string name)
         {
@@ -60,24 +58,21 @@ namespace Melralia.BravoVex.Erpu.Resource
             // InvalidCastException, without trying the Language.KO manager.
             if (image == null)
             {
-                // Assigning the shared field, not a local, makes the switch to the Language.KO
-                // manager last for every later property read across the whole class, not just this
-                // one. Only SetResourceManager moves the field away again. A second miss while the
-                // field already holds the Language.KO manager just builds that manager again and
-                // repeats the lookup in it.
-                _resource = ReflectionAssembly.SetResourceManager(Language.KO);
+                // The Language.KO manager is held in a local, so it serves this lookup only and the
+                // shared field keeps the chosen language's manager for later property reads.
+                ResourceManager fallback = ReflectionAssembly.SetResourceManager(Language.KO);
                 // If the Language.KO manager lacks the name too, GetObject returns null, and
                 // casting null to Bitmap yields null. The property then returns null with no
                 // exception, so a caller gets null for a name found in neither manager and must
                 // handle it before drawing.
-                return (Bitmap)_resource.GetObject(name);
+                return (Bitmap)fallback.GetObject(name);
             }
             else return (Bitmap)image;
         }
 
         /// <summary>
-        /// Shared by every bitmap property of the class. It is written by the static constructor,
-        /// by SetResourceManager and by the fallback in GetBitmap, and read only by GetBitmap.
+        /// Shared by every bitmap property of the class. It is written by the static constructor
+        /// and by SetResourceManager, and read only by GetBitmap.
         /// Because it has no initializer, declaring it after the static constructor changes
         /// nothing: the constructor's assignment is the first value it holds. The two color
         /// properties never read it.
@@ -90,8 +85,7 @@ namespace Melralia.BravoVex.Erpu.Resource
         /// <param name="language">국적</param>
         public static void SetResourceManager(Language language)
         {
-            // Replaces the shared manager for all later property reads. This is also the only way
-            // back from the Language.KO manager once GetBitmap has fallen back to it. Bitmaps
+            // Replaces the shared manager for all later property reads. Bitmaps
             // already handed out keep the references they were given, so controls show the new
             // language only after they read the properties again.
             _resource = ReflectionAssembly.SetResourceManager(language);
