@@ -208,6 +208,7 @@ namespace Melralia.Common.BpControls
 						dt.Rows.Add(row);
 
                         _ComboBox.DataSource = dt;
+						dt.PrimaryKey = new DataColumn[] { dt.Columns["CD_DEPT"] };
 						_ComboBox.DisplayMember = "NM_DEPT";
                         _ComboBox.ValueMember = "CD_DEPT";
                         break;
@@ -237,6 +238,7 @@ namespace Melralia.Common.BpControls
                         dt.Rows.Add(row);
 
                         _ComboBox.DataSource = dt;
+                        dt.PrimaryKey = new DataColumn[] { dt.Columns["CD_BIZAREA"] };
                         _ComboBox.DisplayMember = "NM_BIZAREA";
                         _ComboBox.ValueMember = "CD_BIZAREA";
                         break;
