@@ -101,6 +101,7 @@ namespace Melralia.Common.BpControls.Component
 		}
 		protected override void OnMouseLeave(EventArgs e)
 		{
+			base.OnMouseLeave(e);
 			if(this.State == States.Disabled)
 				return;
 				
@@ -122,6 +123,7 @@ namespace Melralia.Common.BpControls.Component
 		}
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
+			base.OnMouseUp(e);
 			if(this.State == States.Disabled)
 				return;
 			
@@ -142,22 +144,33 @@ namespace Melralia.Common.BpControls.Component
 		{
 			if(State == States.Pushed)
 			{
-				base.OnClick (e);
+				this.RaiseClick(e);
 			}
 		}
 		#endregion
 
 		#region 비공개
+		void RaiseClick(EventArgs e)
+		{
+			Form form = this.FindForm();
+			if(form != null && this._DialogResult != DialogResult.None)
+				form.DialogResult = this._DialogResult;
+			base.OnClick(e);
+		}
 		void CreateAndPaintCachedImage(Image image, ClientPaintMethod paintMethod, Graphics g)
 		{
+			bool created = false;
 			if (image == null)
 			{
 				image = new Bitmap(Width, Height);
+				created = true;
 				Graphics clientDc = Graphics.FromImage(image);
 				paintMethod(clientDc);
 				clientDc.Dispose();
 			}
 			g.DrawImage (image, new Rectangle(0,0,image.Width, image.Height));
+			if (created)
+				image.Dispose();
 		}
 		#endregion
 
@@ -320,7 +333,8 @@ namespace Melralia.Common.BpControls.Component
 		}
 		public void PerformClick()
 		{
-			OnClick(EventArgs.Empty);
+			if(State != States.Disabled)
+				this.RaiseClick(EventArgs.Empty);
 		} 
 		#endregion
 		#endregion
