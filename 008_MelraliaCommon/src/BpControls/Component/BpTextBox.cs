@@ -71,27 +71,20 @@ namespace Melralia.Common.BpControls.Component {
                 if (keyCode == (int)Keys.Enter) { // Enter키를 누르면 ProcessKey로 TAB 처리 되어 Control이 Close
                 } else {
                     isKeyProcessing = true;
-                    // 일반 이벤트 인자를 생성하고 OnKeyPress() 메서드 호출
-                    pe = new KeyPressEventArgs((char)(int)m.WParam);
-                    OnKeyPress(pe);
-                    OnTextChanged(new EventArgs());
+                    // 기본 키 처리에서 KeyPress 이벤트 발생
+                    bool handled = base.ProcessKeyMessage(ref m);
+                    if (!handled) _modified = true;
                     isKeyProcessing = false;
+                    return handled;
                 }
             } else if (m.Msg == WM_KEYDOWN) {
                 if (_modKeyState != 0x00010000) {
                     switch (keyCode & 0xFFFF) {
                         case 0x008: // VK_BACK
-                            isKeyProcessing = true;
-                            OnTextChanged(new EventArgs());
-                            isKeyProcessing = false;
+                            _modified = true;
                             return base.ProcessKeyEventArgs(ref m);
                         case 0x02E: // VK_DELETE
-                            isKeyProcessing = true;
-                            // 키 다운 이벤트 인자 생성 후 OnKeyDown() 메서드 호출
-                            ke = new KeyEventArgs(((Keys)(Int32)m.WParam | ModifierKeys));
-                            OnKeyDown(ke);
-                            OnTextChanged(new EventArgs());
-                            isKeyProcessing = false;
+                            _modified = true;
                             break;
                         case 0x56:	// VK_V
                         case 0x58:	// VK_X
@@ -139,7 +132,7 @@ namespace Melralia.Common.BpControls.Component {
             }
         }
 
-        [DefaultValue(BorderStyle.Fixed3D)]
+        [DefaultValue(BorderStyle.FixedSingle)]
         public new System.Windows.Forms.BorderStyle BorderStyle {
             get {
                 return base.BorderStyle;
