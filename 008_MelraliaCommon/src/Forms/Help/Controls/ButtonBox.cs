@@ -110,7 +110,7 @@ namespace Melralia.Common.Forms.Help.Controls
                 _ButtonCancel.DisabledImage = HelpMultiLangResource.POP_CANCEL_D;
                 _ButtonCancel.Margin = new Padding(0);
                 _ButtonCancel.MouseOverImage = HelpMultiLangResource.POP_CANCEL_O;
-                _ButtonCancel.Name = "_ButtonOK";
+                _ButtonCancel.Name = "_ButtonCancel";
                 _ButtonCancel.NormalImage = HelpMultiLangResource.POP_CANCEL_N;
                 _ButtonCancel.PushedImage = HelpMultiLangResource.POP_CANCEL_C;
                 _ButtonCancel.Size = new Size(64, 22);
@@ -123,6 +123,8 @@ namespace Melralia.Common.Forms.Help.Controls
 
         protected override void OnLayout(LayoutEventArgs e)
         {
+            base.OnLayout(e);
+
             int width = this.Width;
             int height = this.Height;
 
@@ -250,6 +252,7 @@ namespace Melralia.Common.Forms.Help.Controls
             set
             {
                 _ButtonType = value;
+                while (this.Controls.Count > 0) this.Controls[0].Dispose();
                 this.Controls.Clear();
                 InitializeButton();
                 this.Invalidate();
@@ -275,13 +278,13 @@ namespace Melralia.Common.Forms.Help.Controls
         /// </summary>
         public void SetButtonState(Help_ButtonType buttonType, bool enabled)
         {
-            if ((buttonType & Help_ButtonType.IMAGE) == Help_ButtonType.IMAGE)
+            if ((buttonType & Help_ButtonType.IMAGE) == Help_ButtonType.IMAGE && _ButtonImage != null)
                 _ButtonImage.Enabled = enabled;
-            if ((buttonType & Help_ButtonType.OK) == Help_ButtonType.OK)
+            if ((buttonType & Help_ButtonType.OK) == Help_ButtonType.OK && _ButtonOK != null)
                 _ButtonOK.Enabled = enabled;
-            if ((buttonType & Help_ButtonType.CANCEL) == Help_ButtonType.CANCEL)
+            if ((buttonType & Help_ButtonType.CANCEL) == Help_ButtonType.CANCEL && _ButtonCancel != null)
                 _ButtonCancel.Enabled = enabled;
-            if ((buttonType & Help_ButtonType.SEARCH) == Help_ButtonType.SEARCH)
+            if ((buttonType & Help_ButtonType.SEARCH) == Help_ButtonType.SEARCH && _ButtonSearch != null)
                 _ButtonSearch.Enabled = enabled;
         }
 
