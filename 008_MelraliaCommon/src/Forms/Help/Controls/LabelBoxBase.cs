@@ -77,6 +77,7 @@ namespace Melralia.Common.Forms.Help.Controls
 		{
 			int height = Height;
 			if (_SubjectLabel != null) _SubjectLabel.Height = height;
+			base.OnLayout(e);
 		}
 
 		[Description("타이틀 라벨의 텍스트를 설정하거나 가져옵니다."), Browsable(true)]
