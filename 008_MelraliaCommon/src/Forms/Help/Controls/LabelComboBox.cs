@@ -109,9 +109,10 @@ namespace Melralia.Common.Forms.Help.Controls
 
         void _ComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if(!OnSetting && (gubun == "양식구분" ||gubun == "계정구분"))
+            ValChanged handler = OnValChanged;
+            if(!OnSetting && (gubun == "양식구분" ||gubun == "계정구분") && handler != null && _ComboBox.SelectedValue != null)
 
-                OnValChanged(_ComboBox.SelectedValue.ToString());
+                handler(_ComboBox.SelectedValue.ToString());
         }
 		#endregion
 		#region Layout
