@@ -150,7 +150,7 @@ namespace Melralia.Common.Forms.Help.Controls
 				sel_val = "3";
 			else if (this.radioButton4.Checked)
 				sel_val = "4";
-			if (sel_val != null) this.OnValChanged(this, sel_val);
+			if (sel_val != null && this.OnValChanged != null) this.OnValChanged(this, sel_val);
 		}
 
 		/// <summary>
@@ -224,6 +224,7 @@ namespace Melralia.Common.Forms.Help.Controls
             // three or four options turn the others back on.
             radioButton3.Visible = false;
             radioButton4.Visible = false;
+            radioButton2.Enabled = true;
             switch (val)
             {
                 case "계정구분":
