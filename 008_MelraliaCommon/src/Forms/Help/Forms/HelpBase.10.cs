@@ -191,7 +191,8 @@ namespace Melralia.Common.Forms.Help.Forms
             }
             catch // [flat V6.0-54011] 도움에서 사이즈 정보 관련해서 문제가 발생할 경우 Cache파일을 삭제 처리... Exception 처리 Logic 이상으로 Cache 파일 Error가 있음
             {
-                if (File.Exists(filePath)) File.Delete(filePath);
+                try { if (File.Exists(filePath)) File.Delete(filePath); }
+                catch { }
             }
         }
 
