@@ -421,10 +421,10 @@ namespace Melralia.Common.Forms.Help.Forms
         {
             switch (m.Msg)
             {
-                // Message 0xA1 carrying WParam 0x8 is dropped here and never reaches base.WndProc;
+                // Message 0xA1 carrying WParam 0x2 or 0x8 is dropped here and never reaches base.WndProc;
                 // every other message, including 0xA1 with another WParam, is handled normally.
                 case 0xA1:
-                    if (m.WParam == (IntPtr)0x8)
+                    if (m.WParam == (IntPtr)0x2 || m.WParam == (IntPtr)0x8)
                         return;
                     break;
             }
@@ -469,7 +469,10 @@ namespace Melralia.Common.Forms.Help.Forms
                 foreach (Control cont in Controls)
                 {
                     if (cont.Name.Equals("view"))
+                    {
                         Controls.Remove(cont);
+                        cont.Dispose();
+                    }
                 }
             }
 
@@ -492,7 +495,10 @@ namespace Melralia.Common.Forms.Help.Forms
             foreach (Control cont in Controls)
             {
                 if (cont.Name.Equals(((Control)sender).Name))
+                {
                     Controls.Remove(cont);
+                    cont.Dispose();
+                }
             }
 
             CenterToParent();
@@ -751,8 +757,8 @@ namespace Melralia.Common.Forms.Help.Forms
                     // is shown modally with this form as owner.
                     DataRow dr = dv[_flex.DataIndex(_flex.Row)].Row;
 
-                    var viewer = new ImageViewer(dr);
-                    viewer.ShowDialog(this);
+                    using (var viewer = new ImageViewer(dr))
+                        viewer.ShowDialog(this);
                     break;
             }
         }
