@@ -65,10 +65,10 @@ namespace Melralia.Common.Forms.Help.Forms
                             if (objCompType == System.Type.GetType("System.String"))
                             {
                                 // Single quotes are doubled so the text stays inside the quoted
-                                // literal of the filter expression, and * is put in brackets
-                                // because in a DataView LIKE pattern it is a wildcard; brackets
-                                // make it match a literal asterisk.
-                                StrFilter = (StrFilter + _flex.Cols[i].Name + " LIKE '%" + SearchText.Replace("'", "''").Replace("*", "[*]") + "%' ");
+                                // literal of the filter expression, and *, %, [ and ] are put in
+                                // brackets because in a DataView LIKE pattern they are wildcards
+                                // or bracket syntax; brackets make each match literally.
+                                StrFilter = (StrFilter + _flex.Cols[i].Name + " LIKE '%" + EscapeLikeValue(SearchText) + "%' ");
                                 // The separator is skipped only when i is the last grid column, so
                                 // a non-string last column leaves a dangling OR for the trim below
                                 // to remove.
@@ -98,7 +98,7 @@ namespace Melralia.Common.Forms.Help.Forms
 
                                 if (objCompType == System.Type.GetType("System.String"))
                                 {
-                                    StrFilter = (StrFilter + _flex.Cols[i].Name + " LIKE '%" + SearchText.Replace("'", "''").Replace("*", "[*]") + "%' ");
+                                    StrFilter = (StrFilter + _flex.Cols[i].Name + " LIKE '%" + EscapeLikeValue(SearchText) + "%' ");
                                     if (i + 1 != _flex.Cols.Count)
                                         StrFilter += " OR ";
                                 }
@@ -159,7 +159,7 @@ namespace Melralia.Common.Forms.Help.Forms
                                         if (StrFilter != null && StrFilter.Length > 0)
                                             StrFilter = "(" + StrFilter + ") AND (YN_USE = 'Y' or YN_USE <> 'Y')";
                                         else
-                                            StrFilter = "YN_USE = 'Y' or YN_USE <> 'Y'";
+                                            StrFilter = "(YN_USE = 'Y' or YN_USE <> 'Y')";
                                         break;
                                 }
 
@@ -425,6 +425,21 @@ namespace Melralia.Common.Forms.Help.Forms
                 _flex.Focus();
             else
                 SetFocus("검색");
+        }
+
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                    sb.Append('[').Append(c).Append(']');
+                else if (c == '\'')
+                    sb.Append("''");
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         #endregion
