@@ -575,6 +575,12 @@ namespace Melralia.Common.Forms.Help.Forms
                 // Key column count. It decides both how the primary key is built and which form of
                 // Find is called; for example, { "CD_DEPT", "CD_COMPANY" } gives 2.
                 int dlen = chkText.Length;					// 키 칼럼 갯수
+
+                // Three- and four-column keys are set only when the result holds every key column;
+                // otherwise the rows stay unchecked, as before, instead of the key assignment
+                // throwing.
+                if ( dlen > 2 && !Array.TrueForAll ( chkText, table.Columns.Contains ) )
+                    return;
                                 
                 switch ( dlen)
                 {
@@ -591,6 +597,14 @@ namespace Melralia.Common.Forms.Help.Forms
                         // companies.
                         table.PrimaryKey = new DataColumn[] { table.Columns[ chkText[0] ] , table.Columns[ chkText[1] ]};
                         break;
+
+                    case 3 :
+                        table.PrimaryKey = new DataColumn[] { table.Columns[ chkText[0] ] , table.Columns[ chkText[1] ] , table.Columns[ chkText[2] ]};
+                        break;
+
+                    case 4 :
+                        table.PrimaryKey = new DataColumn[] { table.Columns[ chkText[0] ] , table.Columns[ chkText[1] ] , table.Columns[ chkText[2] ] , table.Columns[ chkText[3] ]};
+                        break;
                 }
                 
                 // MultiRow carries the rows chosen earlier; when it is null nothing is checked
@@ -602,6 +616,11 @@ namespace Melralia.Common.Forms.Help.Forms
                     // current result is skipped.
                     for ( int i = 0 ; i < _HelpParam.MultiRow.Length ; i++ )
                     {
+                        // An earlier pick that lacks a column of a three- or four-column key (for
+                        // example one given by SetPrevData) is skipped.
+                        if ( dlen > 2 && !Array.TrueForAll ( chkText, _HelpParam.MultiRow[i].Table.Columns.Contains ) )
+                            continue;
+
                         // The key values are read from the earlier pick by the same column names
                         // and turned into strings before the lookup, so each earlier pick must
                         // contain every key column. With key CD_ITEM and earlier picks "A01" and
@@ -612,6 +631,13 @@ namespace Melralia.Common.Forms.Help.Forms
                         else if ( dlen == 2 )
                             currow = table.Rows.Find ( new string[] { _HelpParam.MultiRow[i][chkText[0]].ToString(), 
                                 _HelpParam.MultiRow[i][chkText[1]].ToString() } );
+                        else if ( dlen == 3 )
+                            currow = table.Rows.Find ( new string[] { _HelpParam.MultiRow[i][chkText[0]].ToString(), 
+                                _HelpParam.MultiRow[i][chkText[1]].ToString(), _HelpParam.MultiRow[i][chkText[2]].ToString() } );
+                        else if ( dlen == 4 )
+                            currow = table.Rows.Find ( new string[] { _HelpParam.MultiRow[i][chkText[0]].ToString(), 
+                                _HelpParam.MultiRow[i][chkText[1]].ToString(), _HelpParam.MultiRow[i][chkText[2]].ToString(), 
+                                _HelpParam.MultiRow[i][chkText[3]].ToString() } );
 
                         // Only matched rows are set to true; rows that no earlier pick names keep
                         // the false written when the column was added.
