@@ -203,7 +203,7 @@ namespace Melralia.Common.Forms.Help.Forms
                     dt = oSearchHelp.SearchRefresh(_HelpParam);
 
 
-                    // Only the account and file lookups get the English column swap in a refresh,
+                    // The same lookups as in Search get the English column swap in a refresh,
                     // using the same remove-then-rename order as Search.
                     if (_HelpParam.HelpID == HelpID.P_CA_ACCTCODE_SUB || _HelpParam.HelpID == HelpID.P_CA_ACCTCODE_SUB1)
                     {
@@ -240,6 +240,29 @@ namespace Melralia.Common.Forms.Help.Forms
 
                             dt.Columns["FILE_US_NAME"].Caption = "FILE_KR_NAME";
                             dt.Columns["FILE_US_NAME"].ColumnName = "FILE_KR_NAME";
+                        }
+                    }
+                    else if (_HelpParam.HelpID == HelpID.P_CA_ACCTCOMP_SUB || _HelpParam.HelpID == HelpID.P_CA_ACCTCOMP_SUB1)
+                    {
+                        if (Global.CurLanguage != Language.KR)
+                        {
+                            dt.Columns.Remove(dt.Columns["NM_ACTYPE"]);
+                            dt.Columns.Remove(dt.Columns["NM_DRCR"]);
+
+                            dt.Columns["NM_ACTYPE_US"].Caption = "NM_ACTYPE";
+                            dt.Columns["NM_ACTYPE_US"].ColumnName = "NM_ACTYPE";
+                            dt.Columns["NM_DRCR_US"].Caption = "NM_DRCR";
+                            dt.Columns["NM_DRCR_US"].ColumnName = "NM_DRCR";
+                        }
+                    }
+                    else if (_HelpParam.HelpID == HelpID.P_CA_PC_SUB || _HelpParam.HelpID == HelpID.P_CA_PC_SUB1)
+                    {
+                        if (Global.CurLanguage != Language.KR)
+                        {
+                            dt.Columns.Remove(dt.Columns["NM_ADS_D"]);
+
+                            dt.Columns["NM_ADS_D_US"].Caption = "NM_ADS_D";
+                            dt.Columns["NM_ADS_D_US"].ColumnName = "NM_ADS_D";
                         }
                     }
 
