@@ -1302,7 +1302,7 @@ namespace Melralia.Common.Forms.Help.Forms
                                                 this._HelpParam.P92_DETAIL_SEARCH_CODE = _Return[i]["CD_SPITEM"].ToString();
                                             break;
                                         case HelpID.P_FI_SBUSINESS_SUB:
-                                            this._HelpParam.P92_DETAIL_SEARCH_CODE = _Return[i]["BUSINESS_CD`"].ToString();
+                                            this._HelpParam.P92_DETAIL_SEARCH_CODE = _Return[i]["BUSINESS_CD"].ToString();
                                             break;
                                         //XII. co - 건설
                                         case HelpID.P_WC_S_CONST_SUB:
