@@ -287,7 +287,7 @@ namespace Melralia.Common.Forms.Help.Forms
 
                     case HelpID.P_HR_WTBIZ_SUB:     //사업소득자도움창 
                     case HelpID.P_HR_WTBIZ_SUB1:    //사업소득자도움창 
-                        stcCol.Add(new Object[] { "CD_BIZ", "기타소득자코드", 70 });
+                        stcCol.Add(new Object[] { "CD_BIZ", "사업소득자코드", 70 });
                         stcCol.Add(new Object[] { "NM_BIZ", "사업소득자명", 160 });
                         stcCol.Add(new Object[] { "NO_RES", "주민등록번호", 120 });
                         break;
@@ -547,10 +547,10 @@ namespace Melralia.Common.Forms.Help.Forms
                     case HelpID.P_HR_WTETC_SUB1:     //기타소득자도움창
                     case HelpID.P_HR_WTBIZ_SUB:     //사업소득자도움창
                     case HelpID.P_HR_WTBIZ_SUB1:     //사업소득자도움창
-                        _flex.Cols[3].DataType = typeof(string);
-                        _flex.Cols[3].TextAlign = TextAlignEnum.CenterCenter;
-                        _flex.Cols[3].EditMask = "######-#######";
-                        _flex.Cols[3].Format = _flex.Cols[3].EditMask;
+                        _flex.Cols["NO_RES"].DataType = typeof(string);
+                        _flex.Cols["NO_RES"].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols["NO_RES"].EditMask = "######-#######";
+                        _flex.Cols["NO_RES"].Format = _flex.Cols["NO_RES"].EditMask;
                         _flex.SetStringFormatCol("NO_RES");
                         _flex.SetNoMaskSaveCol("NO_RES");
                         break;
