@@ -766,7 +766,7 @@ namespace Melralia.Common.Forms.Help.Forms
                 #region ◆ 창고 ◆ SubHelp
                 case HelpID.P_MA_SL_SUB:
                 case HelpID.P_MA_SL_SUB1:
-                    if (!String.IsNullOrEmpty(_HelpParam.P20_CD_WH))
+                    if (!String.IsNullOrEmpty(_HelpParam.P20_CD_WH) && GetControl("W/H") != null)
                         ((LabelComboBox)GetControl("W/H")).SelectedValue = _HelpParam.P20_CD_WH;
                     break;
                 #endregion
