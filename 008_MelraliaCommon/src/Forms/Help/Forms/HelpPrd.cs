@@ -336,6 +336,8 @@ namespace Melralia.Common.Forms.Help.Forms
 
                 InitGrid(rows);
 
+                int offset = this._HelpParam.MultiHelp ? 1 : 0;
+
                 /*
                  *  Format, EditMask, TextAlign 지정
                  */
@@ -343,107 +345,107 @@ namespace Melralia.Common.Forms.Help.Forms
                 {
                     #region 생산계획
                     case HelpID.P_PR_CFG_PLANT_SUB:     //조정, 운영현황(근무조정)
-                        _flex.Cols[3].DataType = typeof(string);
-                        _flex.Cols[3].TextAlign = TextAlignEnum.CenterCenter;
-                        _flex.Cols[3].EditMask = "99\\:99\\:99";
-                        _flex.Cols[3].Format = "##\\:##\\:##";
+                        _flex.Cols[3 + offset].DataType = typeof(string);
+                        _flex.Cols[3 + offset].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols[3 + offset].EditMask = "99\\:99\\:99";
+                        _flex.Cols[3 + offset].Format = "##\\:##\\:##";
                         _flex.SetStringFormatCol("TM_START");
                         _flex.SetNoMaskSaveCol("TM_START");
 
-                        _flex.Cols[4].DataType = typeof(string);
-                        _flex.Cols[4].TextAlign = TextAlignEnum.CenterCenter;
-                        _flex.Cols[4].EditMask = "99\\:99\\:99";
-                        _flex.Cols[4].Format = "##\\:##\\:##";
+                        _flex.Cols[4 + offset].DataType = typeof(string);
+                        _flex.Cols[4 + offset].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols[4 + offset].EditMask = "99\\:99\\:99";
+                        _flex.Cols[4 + offset].Format = "##\\:##\\:##";
                         _flex.SetStringFormatCol("TM_END");
                         _flex.SetNoMaskSaveCol("TM_END");
 
-                        _flex.Cols[5].DataType = typeof(string);
-                        _flex.Cols[5].TextAlign = TextAlignEnum.CenterCenter;
-                        _flex.Cols[5].EditMask = "99\\:99\\:99";
-                        _flex.Cols[5].Format = "##\\:##\\:##";
+                        _flex.Cols[5 + offset].DataType = typeof(string);
+                        _flex.Cols[5 + offset].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols[5 + offset].EditMask = "99\\:99\\:99";
+                        _flex.Cols[5 + offset].Format = "##\\:##\\:##";
                         _flex.SetStringFormatCol("TM_STOP");
                         _flex.SetNoMaskSaveCol("TM_STOP");
 
-                        _flex.Cols[6].DataType = typeof(string);
-                        _flex.Cols[6].TextAlign = TextAlignEnum.CenterCenter;
-                        _flex.Cols[6].EditMask = "99\\:99\\:99";
-                        _flex.Cols[6].Format = "##\\:##\\:##";
+                        _flex.Cols[6 + offset].DataType = typeof(string);
+                        _flex.Cols[6 + offset].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols[6 + offset].EditMask = "99\\:99\\:99";
+                        _flex.Cols[6 + offset].Format = "##\\:##\\:##";
                         _flex.SetStringFormatCol("TM_SFT");
                         _flex.SetNoMaskSaveCol("TM_SFT");
                         break;
                     #endregion
                     #region 생산관리
                     case HelpID.P_PR_WO_REG_SUB:         //작업지시등록
-                        _flex.Cols[6].DataType = typeof(string);
-                        _flex.Cols[6].TextAlign = TextAlignEnum.RightCenter;
-                        _flex.Cols[6].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.QU, FormatTpType.QTUNIT, FormatFgType.MASK);
-                        _flex.Cols[6].Format = _flex.Cols[6].EditMask;
+                        _flex.Cols[7 + offset].DataType = typeof(string);
+                        _flex.Cols[7 + offset].TextAlign = TextAlignEnum.RightCenter;
+                        _flex.Cols[7 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.QU, FormatTpType.QTUNIT, FormatFgType.MASK);
+                        _flex.Cols[7 + offset].Format = _flex.Cols[7 + offset].EditMask;
                         _flex.SetStringFormatCol("QT_ITEM");
                         _flex.SetNoMaskSaveCol("QT_ITEM");
 
-                        _flex.Cols[7].DataType = typeof(string);
-                        _flex.Cols[7].TextAlign = TextAlignEnum.CenterCenter;
-                        _flex.Cols[7].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.QU, FormatTpType.DATE, FormatFgType.MASK);
-                        _flex.Cols[7].Format = _flex.Cols[7].EditMask;
+                        _flex.Cols[8 + offset].DataType = typeof(string);
+                        _flex.Cols[8 + offset].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols[8 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.QU, FormatTpType.DATE, FormatFgType.MASK);
+                        _flex.Cols[8 + offset].Format = _flex.Cols[8 + offset].EditMask;
                         _flex.SetStringFormatCol("DT_REL");
                         _flex.SetNoMaskSaveCol("DT_REL");
 
-                        _flex.Cols[8].DataType = typeof(string);
-                        _flex.Cols[8].TextAlign = TextAlignEnum.CenterCenter;
-                        _flex.Cols[8].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.QU, FormatTpType.DATE, FormatFgType.MASK);
-                        _flex.Cols[8].Format = _flex.Cols[8].EditMask;
+                        _flex.Cols[9 + offset].DataType = typeof(string);
+                        _flex.Cols[9 + offset].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols[9 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.QU, FormatTpType.DATE, FormatFgType.MASK);
+                        _flex.Cols[9 + offset].Format = _flex.Cols[9 + offset].EditMask;
                         _flex.SetStringFormatCol("DT_DUE");
                         _flex.SetNoMaskSaveCol("DT_DUE");
                         break;
          			case HelpID.P_PR_MPS_SUB:       //MPS도움창
-                        _flex.Cols[2].DataType = typeof(string);
-                        _flex.Cols[2].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols[2 + offset].DataType = typeof(string);
+                        _flex.Cols[2 + offset].TextAlign = TextAlignEnum.CenterCenter;
                         if (_HelpParam.P41_CD_FIELD1.ToString() == "M")
-                            _flex.Cols[2].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.MONTH, FormatFgType.MASK);
+                            _flex.Cols[2 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.MONTH, FormatFgType.MASK);
                         else
-                            _flex.Cols[2].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.DATE, FormatFgType.MASK);
-                        _flex.Cols[2].Format = _flex.Cols[2].EditMask;
+                            _flex.Cols[2 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.DATE, FormatFgType.MASK);
+                        _flex.Cols[2 + offset].Format = _flex.Cols[2 + offset].EditMask;
                         _flex.SetStringFormatCol("DT_START");
                         _flex.SetNoMaskSaveCol("DT_START");
 
-                        _flex.Cols[3].DataType = typeof(string);
-                        _flex.Cols[3].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols[3 + offset].DataType = typeof(string);
+                        _flex.Cols[3 + offset].TextAlign = TextAlignEnum.CenterCenter;
                         if (_HelpParam.P41_CD_FIELD1.ToString() == "M")
-                             _flex.Cols[3].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.MONTH, FormatFgType.MASK);
+                             _flex.Cols[3 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.MONTH, FormatFgType.MASK);
                         else
-                            _flex.Cols[3].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.DATE, FormatFgType.MASK);
-                        _flex.Cols[3].Format = _flex.Cols[3].EditMask;
+                            _flex.Cols[3 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.DATE, FormatFgType.MASK);
+                        _flex.Cols[3 + offset].Format = _flex.Cols[3 + offset].EditMask;
                         _flex.SetStringFormatCol("DT_HORIZON");
                         _flex.SetNoMaskSaveCol("DT_HORIZON");
                         break;  
                     case HelpID.P_PR_MRP_SUB:       //MRP도움창
-                        _flex.Cols[3].DataType = typeof(string);
-                        _flex.Cols[3].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols[3 + offset].DataType = typeof(string);
+                        _flex.Cols[3 + offset].TextAlign = TextAlignEnum.CenterCenter;
                         if (_HelpParam.P41_CD_FIELD1.ToString() == "M")
-                            _flex.Cols[3].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.MONTH, FormatFgType.MASK);
+                            _flex.Cols[3 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.MONTH, FormatFgType.MASK);
                         else
-                            _flex.Cols[3].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.DATE, FormatFgType.MASK);
-                        _flex.Cols[3].Format = _flex.Cols[3].EditMask;
+                            _flex.Cols[3 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.DATE, FormatFgType.MASK);
+                        _flex.Cols[3 + offset].Format = _flex.Cols[3 + offset].EditMask;
                         _flex.SetStringFormatCol("DT_START");
                         _flex.SetNoMaskSaveCol("DT_START");
 
-                        _flex.Cols[4].DataType = typeof(string);
-                        _flex.Cols[4].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols[4 + offset].DataType = typeof(string);
+                        _flex.Cols[4 + offset].TextAlign = TextAlignEnum.CenterCenter;
                         if (_HelpParam.P41_CD_FIELD1.ToString() == "M")
-                            _flex.Cols[4].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.MONTH, FormatFgType.MASK);
+                            _flex.Cols[4 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.MONTH, FormatFgType.MASK);
                         else
-                            _flex.Cols[4].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.DATE, FormatFgType.MASK);
-                        _flex.Cols[4].Format = _flex.Cols[4].EditMask;
+                            _flex.Cols[4 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.DATE, FormatFgType.MASK);
+                        _flex.Cols[4 + offset].Format = _flex.Cols[4 + offset].EditMask;
                         _flex.SetStringFormatCol("DT_END");
                         _flex.SetNoMaskSaveCol("DT_END");
 
-                        _flex.Cols[5].DataType = typeof(string);
-                        _flex.Cols[5].TextAlign = TextAlignEnum.CenterCenter;
+                        _flex.Cols[5 + offset].DataType = typeof(string);
+                        _flex.Cols[5 + offset].TextAlign = TextAlignEnum.CenterCenter;
                         if (_HelpParam.P41_CD_FIELD1.ToString() == "M")
-                            _flex.Cols[5].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.MONTH, FormatFgType.MASK);
+                            _flex.Cols[5 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.MONTH, FormatFgType.MASK);
                         else
-                            _flex.Cols[5].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.DATE, FormatFgType.MASK);
-                        _flex.Cols[5].Format = _flex.Cols[5].EditMask;
+                            _flex.Cols[5 + offset].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.PR, FormatTpType.DATE, FormatFgType.MASK);
+                        _flex.Cols[5 + offset].Format = _flex.Cols[5 + offset].EditMask;
                         _flex.SetStringFormatCol("DT_MRP");
                         _flex.SetNoMaskSaveCol("DT_MRP");
                         break;  
