@@ -332,21 +332,21 @@ namespace Melralia.Common.Forms.Help.Forms
 
 				case HelpID.P_SA_PJT_SUB:        // 프로젝트
 					// 일자 포맷형식이 변경되어 다시 적용해줌.
-					this._flex.Cols[6].DataType = typeof(System.String);
-					this._flex.Cols[6].TextAlign = TextAlignEnum.CenterCenter;
-					this._flex.Cols[6].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.SA, FormatTpType.YEAR, FormatFgType.MONTH);
-					this._flex.Cols[6].Format = this._flex.Cols[6].EditMask;
+					this._flex.Cols["SD_PROJECT"].DataType = typeof(System.String);
+					this._flex.Cols["SD_PROJECT"].TextAlign = TextAlignEnum.CenterCenter;
+					this._flex.Cols["SD_PROJECT"].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.SA, FormatTpType.YEAR, FormatFgType.MONTH);
+					this._flex.Cols["SD_PROJECT"].Format = this._flex.Cols["SD_PROJECT"].EditMask;
 					this._flex.SetStringFormatCol("SD_PROJECT");
 					this._flex.SetNoMaskSaveCol("SD_PROJECT");
 
-					this._flex.Cols[7].DataType = typeof(System.String);
-					this._flex.Cols[7].TextAlign = TextAlignEnum.CenterCenter;
-					this._flex.Cols[7].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.SA, FormatTpType.YEAR, FormatFgType.MONTH);
-					this._flex.Cols[7].Format = this._flex.Cols[7].EditMask;
+					this._flex.Cols["ED_PROJECT"].DataType = typeof(System.String);
+					this._flex.Cols["ED_PROJECT"].TextAlign = TextAlignEnum.CenterCenter;
+					this._flex.Cols["ED_PROJECT"].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.SA, FormatTpType.YEAR, FormatFgType.MONTH);
+					this._flex.Cols["ED_PROJECT"].Format = this._flex.Cols["ED_PROJECT"].EditMask;
 					this._flex.SetStringFormatCol("ED_PROJECT");
 					this._flex.SetNoMaskSaveCol("ED_PROJECT");
 
-					this._flex.Cols[8].TextAlign = TextAlignEnum.CenterCenter;
+					this._flex.Cols["NMSTA_PROJECT"].TextAlign = TextAlignEnum.CenterCenter;
 
 					break;
             }
