@@ -326,7 +326,7 @@ namespace Melralia.Common.Forms.Help.Forms
                         break;
                     case HelpID.P_WH_S_HOUS_SUB1: //창고2
                         #region 주민주택단지
-                        this._flex.Cols[6].Visible = false;
+                        this._flex.Cols["CD_HM00001"].Visible = false;
                         #endregion
                         break;
                     case HelpID.P_WH_P_PYONG_INFO_SUB: //평형도움창
