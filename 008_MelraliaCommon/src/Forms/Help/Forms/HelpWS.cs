@@ -179,22 +179,24 @@ namespace Melralia.Common.Forms.Help.Forms
                 }
                 InitGrid(list);
 
+                int c = _HelpParam.MultiHelp ? 1 : 0;	// 다중선택 컬럼 보정
+
                 switch (_HelpParam.HelpID)
                 {
                     case HelpID.P_WS_C_CONTR_SUB1: // 계약등록(공사형)
-                        _flex.Cols[1].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
-                        _flex.Cols[2].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
-                        _flex.Cols[3].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
-                        _flex.Cols[4].DataType = typeof(string);
-                        _flex.Cols[4].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
-                        _flex.Cols[4].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.CZ, FormatTpType.ADD_DT, FormatFgType.ENGLISH);
-                        _flex.Cols[4].Format = _flex.Cols[4].EditMask;
+                        _flex.Cols[1 + c].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
+                        _flex.Cols[2 + c].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
+                        _flex.Cols[3 + c].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
+                        _flex.Cols[4 + c].DataType = typeof(string);
+                        _flex.Cols[4 + c].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.CenterCenter;
+                        _flex.Cols[4 + c].EditMask = Global.MainFrame.GetFormatDescription(DataDictionaryTypes.CZ, FormatTpType.ADD_DT, FormatFgType.ENGLISH);
+                        _flex.Cols[4 + c].Format = _flex.Cols[4 + c].EditMask;
                         _flex.SetStringFormatCol("DT_FM_CNTR");
                         _flex.SetNoMaskSaveCol("DT_FM_CNTR");
-                        _flex.Cols[5].DataType = typeof(decimal);
-                        _flex.Cols[5].Format = "#,##0";
-                        _flex.Cols[6].DataType = typeof(decimal);
-                        _flex.Cols[6].Format = "#,##0";
+                        _flex.Cols[5 + c].DataType = typeof(decimal);
+                        _flex.Cols[5 + c].Format = "#,##0";
+                        _flex.Cols[6 + c].DataType = typeof(decimal);
+                        _flex.Cols[6 + c].Format = "#,##0";
                         
                         break;
                 }
