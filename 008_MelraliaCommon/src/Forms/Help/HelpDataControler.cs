@@ -453,8 +453,8 @@ namespace Melralia.Common.Forms.Help
 						strArray[1] = row["NM_LEND"].ToString();
 						break;
 					case HelpID.P_HR_WBTP_DSEC_SUB:
-						strArray[0] = row["CD_LEND"].ToString();
-						strArray[1] = row["NM_LEND"].ToString();
+						strArray[0] = row["CD_TIME"].ToString();
+						strArray[1] = row["NM_TIME"].ToString();
 						break;
 					case HelpID.P_HR_HUDSE_SUB:
 					case HelpID.P_HR_HUDSE_SUB1:
