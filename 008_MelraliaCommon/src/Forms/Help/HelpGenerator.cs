@@ -392,6 +392,8 @@ namespace Melralia.Common.Forms.Help {
 				if( param.HelpID == HelpID.P_USER )
 				{
 					HelpUser helpUser = ( HelpUser )CreateUserHelpInstance( param.UserHelpID, param );
+					if( helpUser == null )
+						throw new Exception( param.UserHelpID + " 가 있는지 확인하세요" );
 					dt = helpUser.CodeSearch( param.P92_DETAIL_SEARCH_CODE );
 				}
 				else
@@ -667,6 +669,8 @@ namespace Melralia.Common.Forms.Help {
                     break;
                 case "US":
                     IHelpUser user = CreateUserHelpInstance(param.UserHelpID, param);
+                    if (user == null)
+                        throw new Exception(param.UserHelpID + " 가 있는지 확인하세요");
                     helpreturn.DialogResult = user.ShowDialog(Global.MainFrame as IWin32Window);
                     if (helpreturn.DialogResult == DialogResult.OK)
                         helpreturn.Rows = user.ReturnValue;
