@@ -729,7 +729,6 @@ namespace Melralia.Common.Forms.Help
 				case Melralia.Common.Forms.Help.HelpID.P_FI_MNGLOCA_SUB1:
 
 				case Melralia.Common.Forms.Help.HelpID.P_HR_EMP_SUB1:
-				case Melralia.Common.Forms.Help.HelpID.P_HR_WTBIZ_SUB:
 				case Melralia.Common.Forms.Help.HelpID.P_HR_HUEDUCODE_SUB1:
 
 				case Melralia.Common.Forms.Help.HelpID.P_HR_HUANCODE_SUB1:
