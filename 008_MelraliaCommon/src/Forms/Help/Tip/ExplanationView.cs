@@ -188,28 +188,33 @@ namespace Melralia.Common.Forms.Help.Tip
 
             #region Title Pattern
 
-            g.DrawLine(new Pen(Color.FromArgb(81,106,154)),  new Point(_rect.Left, _rect.Top), new Point(_rect.Left, _rect.Bottom));
+            using (Pen penBorder = new Pen(Color.FromArgb(81,106,154)))
+                g.DrawLine(penBorder,  new Point(_rect.Left, _rect.Top), new Point(_rect.Left, _rect.Bottom));
 
             g.DrawImage(_titlePattern, _rectSearchPattern, 0, 0, _titlePattern.Width, _titlePattern.Height, GraphicsUnit.Pixel, Attr);
 
-            g.DrawLine(new Pen(Color.FromArgb(182, 193, 215)), new Point(_rect.Left + 1, _rectButtonPattern.Top - 1), new Point(_rect.Right - 1, _rectButtonPattern.Top - 1));
+            Pen penLine = new Pen(Color.FromArgb(182, 193, 215));
+            g.DrawLine(penLine, new Point(_rect.Left + 1, _rectButtonPattern.Top - 1), new Point(_rect.Right - 1, _rectButtonPattern.Top - 1));
             g.DrawImage(_titlePattern, _rectButtonPattern, 0, 0, _titlePattern.Width, _titlePattern.Height, GraphicsUnit.Pixel, Attr);
 
-            g.DrawLine(new Pen(Color.FromArgb(182, 193, 215)), new Point(_rect.Left + 1, _rectColumnPattern.Top - 1), new Point(_rect.Right - 1, _rectColumnPattern.Top - 1));
+            g.DrawLine(penLine, new Point(_rect.Left + 1, _rectColumnPattern.Top - 1), new Point(_rect.Right - 1, _rectColumnPattern.Top - 1));
             g.DrawImage(_titlePattern, _rectColumnPattern, 0, 0, _titlePattern.Width, _titlePattern.Height, GraphicsUnit.Pixel, Attr);
 
-            g.DrawLine(new Pen(Color.FromArgb(182, 193, 215)), new Point(_rect.Left + 1, _rectPositionPattern.Top - 1), new Point(_rect.Right - 1, _rectPositionPattern.Top - 1));
+            g.DrawLine(penLine, new Point(_rect.Left + 1, _rectPositionPattern.Top - 1), new Point(_rect.Right - 1, _rectPositionPattern.Top - 1));
             g.DrawImage(_titlePattern, _rectPositionPattern, 0, 0, _titlePattern.Width, _titlePattern.Height, GraphicsUnit.Pixel, Attr);
+            penLine.Dispose();
+            Attr.Dispose();
 
             #endregion
 
             #region Title Text
             using (Brush brushTitle = new SolidBrush(Color.FromArgb(80, 105, 153)))
+            using (Font fontTitle = new Font(this.Font.FontFamily, 10, FontStyle.Bold))
             {
-                g.DrawString(_sSearch, new Font(this.Font.FontFamily, 10, FontStyle.Bold), brushTitle, new Point(_rect.Left + 10, _rectSearchPattern.Top + 1 + (int)Math.Round((double)g.MeasureString(_sSearch, this.Font).Height / 2)));
-                g.DrawString(_sButton, new Font(this.Font.FontFamily, 10, FontStyle.Bold), brushTitle, new Point(_rect.Left + 10, _rectButtonPattern.Top + (int)Math.Round((double)g.MeasureString(_sButton, this.Font).Height / 2)));
-                g.DrawString(_sColumn, new Font(this.Font.FontFamily, 10, FontStyle.Bold), brushTitle, new Point(_rect.Left + 10, _rectColumnPattern.Top + (int)Math.Round((double)g.MeasureString(_sColumn, this.Font).Height / 2)));
-                g.DrawString(_sPosition, new Font(this.Font.FontFamily, 10, FontStyle.Bold), brushTitle, new Point(_rect.Left + 10, _rectPositionPattern.Top + (int)Math.Round((double)g.MeasureString(_sPosition, this.Font).Height / 2)));
+                g.DrawString(_sSearch, fontTitle, brushTitle, new Point(_rect.Left + 10, _rectSearchPattern.Top + 1 + (int)Math.Round((double)g.MeasureString(_sSearch, this.Font).Height / 2)));
+                g.DrawString(_sButton, fontTitle, brushTitle, new Point(_rect.Left + 10, _rectButtonPattern.Top + (int)Math.Round((double)g.MeasureString(_sButton, this.Font).Height / 2)));
+                g.DrawString(_sColumn, fontTitle, brushTitle, new Point(_rect.Left + 10, _rectColumnPattern.Top + (int)Math.Round((double)g.MeasureString(_sColumn, this.Font).Height / 2)));
+                g.DrawString(_sPosition, fontTitle, brushTitle, new Point(_rect.Left + 10, _rectPositionPattern.Top + (int)Math.Round((double)g.MeasureString(_sPosition, this.Font).Height / 2)));
             }
             #endregion
 
