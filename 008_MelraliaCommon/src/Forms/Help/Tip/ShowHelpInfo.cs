@@ -223,7 +223,8 @@ namespace Melralia.Common.Forms.Help.Tip
 			using(SolidBrush brush = new SolidBrush(Melralia.BravoVex.Erpu.Resource.HelpFormResource.HelpFormTitleColor))
 			{
 				Point pointFormTitle = new Point(this.ClientRectangle.X + _infoIcon.Width + 37, (_infoIcon.Height - (int)e.Graphics.MeasureString("도움창 일반 정보", this.Font).Height) / 2 + _rectTitleIcon.Top);
-				e.Graphics.DrawString("도움창 일반 정보", new Font(this.Font.FontFamily, 11, FontStyle.Bold), brush , pointFormTitle);
+				using(Font titleFont = new Font(this.Font.FontFamily, 11, FontStyle.Bold))
+					e.Graphics.DrawString("도움창 일반 정보", titleFont, brush , pointFormTitle);
 			}
 
 			e.Graphics.DrawImage(_titleIcon, _rectHelpType);
@@ -287,7 +288,8 @@ namespace Melralia.Common.Forms.Help.Tip
 			Rectangle bodyRect = new Rectangle(x, y, width, height);
 
 			//배경
-			gp.FillRectangle(new SolidBrush(background),
+			using(SolidBrush backBrush = new SolidBrush(background))
+			gp.FillRectangle(backBrush,
 				bodyRect.Left + 2,
 				bodyRect.Top + 2,
 				bodyRect.Width - 4,
@@ -299,42 +301,44 @@ namespace Melralia.Common.Forms.Help.Tip
 			System.Drawing.Drawing2D.GraphicsPath rectBorderPath = CreateGraphicsPath(bodyRect, 3);			
 			gp.DrawPath(pen, rectBorderPath);
 
-			pen = new Pen(Color.FromArgb(110, borderColor));
+			pen.Dispose(); pen = new Pen(Color.FromArgb(110, borderColor));
 			gp.DrawLine(pen, new Point(bodyRect.Left + 1, bodyRect.Top + 1), new Point(bodyRect.Right - 2, bodyRect.Top + 1));
 
-			pen = new Pen(Color.FromArgb(60, borderColor));
+			pen.Dispose(); pen = new Pen(Color.FromArgb(60, borderColor));
 			gp.DrawLine(pen, new Point(bodyRect.Left + 1, bodyRect.Top + 2), new Point(bodyRect.Right - 1, bodyRect.Top + 2));
 
-			pen = new Pen(Color.FromArgb(30, borderColor));
+			pen.Dispose(); pen = new Pen(Color.FromArgb(30, borderColor));
 			gp.DrawLine(pen, new Point(bodyRect.Left + 1, bodyRect.Top + 3), new Point(bodyRect.Right - 1, bodyRect.Top + 3));
 
-			pen = new Pen(Color.FromArgb(50, borderColor));
+			pen.Dispose(); pen = new Pen(Color.FromArgb(50, borderColor));
 			gp.DrawLine(pen, new Point(bodyRect.Left + 1, bodyRect.Bottom - 1), new Point(bodyRect.Right - 1, bodyRect.Bottom - 1));
 
-			pen = new Pen(Color.FromArgb(60, borderColor));
+			pen.Dispose(); pen = new Pen(Color.FromArgb(60, borderColor));
 			gp.DrawLine(pen, new Point(bodyRect.Left + 1, bodyRect.Bottom + 1), new Point(bodyRect.Right - 1, bodyRect.Bottom + 1));
 
-			pen = new Pen(Color.FromArgb(30, borderColor));
+			pen.Dispose(); pen = new Pen(Color.FromArgb(30, borderColor));
 			gp.DrawLine(pen, new Point(bodyRect.Left + 2, bodyRect.Bottom + 2), new Point(bodyRect.Right - 2, bodyRect.Bottom + 2));
 
-			pen = new Pen(Color.FromArgb(50, borderColor));
+			pen.Dispose(); pen = new Pen(Color.FromArgb(50, borderColor));
 			gp.DrawLine(pen, new Point(bodyRect.Left - 1, bodyRect.Top + 2), new Point(bodyRect.Left - 1, bodyRect.Bottom - 2));
 
-			pen = new Pen(Color.FromArgb(70, borderColor));
+			pen.Dispose(); pen = new Pen(Color.FromArgb(70, borderColor));
 			gp.DrawLine(pen, new Point(bodyRect.Left + 1, bodyRect.Top + 2), new Point(bodyRect.Left + 1, bodyRect.Bottom - 2));
 
-			pen = new Pen(Color.FromArgb(40, borderColor));
+			pen.Dispose(); pen = new Pen(Color.FromArgb(40, borderColor));
 			gp.DrawLine(pen, new Point(bodyRect.Left + 2, bodyRect.Top + 2), new Point(bodyRect.Left + 2, bodyRect.Bottom - 2));
 
-			pen = new Pen(Color.FromArgb(50, borderColor));
+			pen.Dispose(); pen = new Pen(Color.FromArgb(50, borderColor));
 			gp.DrawLine(pen, new Point(bodyRect.Right + 1, bodyRect.Top + 2), new Point(bodyRect.Right + 1, bodyRect.Bottom - 2));
 
-			pen = new Pen(Color.FromArgb(70, borderColor));
+			pen.Dispose(); pen = new Pen(Color.FromArgb(70, borderColor));
 			gp.DrawLine(pen, new Point(bodyRect.Right - 1, bodyRect.Top + 2), new Point(bodyRect.Right - 1, bodyRect.Bottom - 2));
 
 			// title 밑에 줄
-			pen = new Pen(borderColor);
+			pen.Dispose(); pen = new Pen(borderColor);
 			gp.DrawLine(pen, new Point(bodyRect.Left + 10, _rectTitleIcon.Bottom + 10), new Point(bodyRect.Right - 10, _rectTitleIcon.Bottom + 10));
+			pen.Dispose();
+			rectBorderPath.Dispose();
 		}
 
 		private System.Drawing.Drawing2D.GraphicsPath CreateGraphicsPath( Rectangle rect, int roundDepth)
