@@ -129,8 +129,9 @@ namespace Melralia.Common.Forms
                     _listBox.DataSource     = bs;
                 }
             }
-            catch 
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -164,8 +165,9 @@ namespace Melralia.Common.Forms
                                         _dic[key]);
 
                     using (Stream stream   = _client.OpenRead(path))
+                    using (Image src = Image.FromStream(stream))
                     {
-                        Image img  = Image.FromStream(stream);
+                        Image img  = new Bitmap(src);
                         _imagedic[key]  = img;
                     }
 
@@ -201,6 +203,29 @@ namespace Melralia.Common.Forms
             if( disposing && (components != null) )
             {
                 components.Dispose();
+            }
+            if( disposing )
+            {
+                if (_pictureBox != null)
+                {
+                    _pictureBox.Image = null;
+                }
+                if (_imagedic != null)
+                {
+                    foreach (Image img in _imagedic.Values)
+                    {
+                        if (img != null)
+                        {
+                            img.Dispose();
+                        }
+                    }
+                    _imagedic.Clear();
+                }
+                if (_client != null)
+                {
+                    _client.Dispose();
+                    _client = null;
+                }
             }
             base.Dispose( disposing );
         }
