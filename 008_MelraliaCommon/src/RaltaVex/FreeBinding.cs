@@ -42,7 +42,7 @@ namespace RaltaVex
         public JobModeEnum JobMode
         {
             get { return _jobMode; }
-            set { _jobMode = value; this.OnJobModeChanged(new FreeBindingArgs(_dt.Rows[0], _jobMode)); }
+            set { _jobMode = value; if (_dt == null || _dt.Rows.Count == 0) return; this.OnJobModeChanged(new FreeBindingArgs(_dt.Rows[0], _jobMode)); }
         }
         /// <summary>
         /// 최초셋팅시  : (JobMode) 조회후수정
@@ -101,10 +101,7 @@ namespace RaltaVex
             // container 가 TableLayoutPanel 인 경우 색출하여 컨트롤 바인딩
             if (container is TableLayoutPanel)
             {
-                foreach (Control ctrl in container.Controls)
-                {
-                    if (ctrl is PanelExt || ctrl is TabControlExt || ctrl is TableLayoutPanel) this.InitControls(ctrl) ;
-                }
+                this.InitControls(container) ;
             }
             else this.InitControls(container) ;
             
@@ -120,7 +117,7 @@ namespace RaltaVex
             string message = string.Empty ;
             foreach (Control ctrl in container.Controls)
             {
-                if (ctrl is PanelExt || ctrl is TabControlExt || ctrl is TabPage)
+                if (ctrl is PanelExt || ctrl is TabControlExt || ctrl is TabPage || ctrl is TableLayoutPanel)
                 {
                     this.InitControls(ctrl) ;
                 }
