@@ -174,6 +174,8 @@ namespace Melralia.Browser
             AuthBizareaName = string.Empty;
             AuthDept = string.Empty;
             AuthDeptName = string.Empty;
+            AuthPJT = string.Empty;
+            AuthPJTName = string.Empty;
             Password = Main["PASS_WORD"].ToString();
             EmployeeName = Main["NM_KOR"].ToString();
             YnUnifyOrg = Main["YN_UNIFYORG"].ToString();
@@ -307,7 +309,7 @@ namespace Melralia.Browser
             }
 
           
-            if ((EmployeeNo == null) || (EmployeeName == ""))  EmployeeArr = null;
+            if ((EmployeeNo == null) || (EmployeeNo == ""))  EmployeeArr = null;
             else
             {
                 EmployeeArr = new String[1, 2];
@@ -338,13 +340,13 @@ namespace Melralia.Browser
                 AuthBizareaName = "'" + BizAreaName + "'";
 
                 AuthBizareaArr = new String[1, 2];
-                AuthBizareaArr[0, 0] = AuthBizarea;
-                AuthBizareaArr[0, 1] = AuthBizareaName;
+                AuthBizareaArr[0, 0] = BizAreaCode;
+                AuthBizareaArr[0, 1] = BizAreaName;
             }
             else
             {
-                temp = AuthBizarea.Split(new char[] { ',', ' ' });
-                temp2 = AuthBizareaName.Split(new char[] { ',', ' ' });
+                temp = AuthBizarea.Split(new char[] { ',' });
+                temp2 = AuthBizareaName.Split(new char[] { ',' });
 
                 AuthBizareaArr = new String[temp.Length, 2];
                 for (int i = 0; i < temp.Length; i++)
@@ -360,13 +362,13 @@ namespace Melralia.Browser
                 AuthDeptName = "'" + DeptName + "'";
 
                 AuthDeptArr = new String[1, 2];
-                AuthDeptArr[0, 0] = AuthDept;
-                AuthDeptArr[0, 1] = AuthDeptName;
+                AuthDeptArr[0, 0] = DeptCode;
+                AuthDeptArr[0, 1] = DeptName;
             }
             else
             {
-                temp = AuthDept.Split(new char[] { ',', ' ' });
-                temp2 = AuthDeptName.Split(new char[] { ',', ' ' });
+                temp = AuthDept.Split(new char[] { ',' });
+                temp2 = AuthDeptName.Split(new char[] { ',' });
 
                 AuthDeptArr = new String[temp.Length, 2];
                 for (int i = 0; i < temp.Length; i++)
@@ -379,8 +381,8 @@ namespace Melralia.Browser
             if ((AuthPJT==null) || (AuthPJT==""))  AuthPJTArr=null;    
             else
             {
-                temp = AuthPJT.Split(new char[] { ',', ' ' });
-                temp2 = AuthPJTName.Split(new char[] { ',', ' ' });
+                temp = AuthPJT.Split(new char[] { ',' });
+                temp2 = AuthPJTName.Split(new char[] { ',' });
 
                 AuthPJTArr = new String[temp.Length, 2];
                 for (int i = 0; i < temp.Length; i++)
