@@ -27,6 +27,7 @@ namespace Melralia.Browser
         {
             if (caption == null)
                 caption = HelpFormResource.HelpTitle;
+            this.Text = caption;
 
             this.DisplayMsg(ex);
             this._exception = ex;
@@ -38,6 +39,7 @@ namespace Melralia.Browser
         {
             if (caption == null)
                 caption = HelpFormResource.HelpTitle;
+            this.Text = caption;
 
             if (ex is coDbException)
                 this.DisplayMsg((coDbException)ex, nullName, primaryKeyName, customName, mainFrame);
@@ -101,7 +103,7 @@ namespace Melralia.Browser
                 msg = msg.Replace("@", customName);
             }
 
-            if (!mainFrame.Contains_MessageDictionaryItem(ex.Message))
+            if ((customCode == null || customCode == "") && !mainFrame.Contains_MessageDictionaryItem(ex.Message))
             {
                 msg = mainFrame.GetMessageDictionaryItem("CM_M100010");
                 msg = msg + "\n" + ex.Message;                    
@@ -216,12 +218,15 @@ namespace Melralia.Browser
             {
                 if (Global.MainFrame.ServerKey != "RENVENOR")
                 {
-                    Socket socket = new Socket(System.Net.Sockets.AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                    socket.Connect("203.0.113.10", 80);
+                    using (Socket socket = new Socket(System.Net.Sockets.AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                    {
+                        socket.Connect("203.0.113.10", 80);
+                    }
                 }
             }
             catch
             {
+                MessageBox.Show(StringResource.GetString("전송에 실패하였습니다."));
                 return;
             }
 
@@ -234,7 +239,7 @@ namespace Melralia.Browser
 SELECT B.NO_TEL, B.NO_TEL_EMER, B.NO_EMAIL 
 FROM MA_USER A 
      INNER JOIN MA_EMP B ON A.CD_COMPANY = B.CD_COMPANY AND A.NO_EMP = B.NO_EMP 
-WHERE ID_USER = 'USER01'";
+WHERE ID_USER = '" + Global.MainFrame.LoginInfo.UserID.Replace("'", "''") + "'";
                     System.Data.DataTable dt = Melralia.BravoVex.Erpu.ConnectLib.DataHelperManager.GetDataTable(strSQL);
                     if (dt != null && dt.Rows.Count == 1)
                     {
