@@ -180,6 +180,8 @@ namespace Melralia.Browser.Controls.Head
         }
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
+
             if (this.State == States.Disabled)
                 return;
 
@@ -202,6 +204,8 @@ namespace Melralia.Browser.Controls.Head
         }
         protected override void OnMouseUp(MouseEventArgs e)
         {
+            base.OnMouseUp(e);
+
             if (this.State == States.Disabled)
                 return;
 
@@ -230,11 +234,13 @@ namespace Melralia.Browser.Controls.Head
                         break;
                     case States.Normal:
                         this.PaintNormal(e.Graphics);
+                        PaintUserIcon(e.Graphics, _NormalImage);
                         DrawString(e.Graphics, _NormalColor);
                         break;
                     case States.MouseOver:
                     case States.Pushed:
                         this.PaintMouseOver(e.Graphics);
+                        PaintUserIcon(e.Graphics, _OverImage);
                         DrawString(e.Graphics, _OverColor);
                         break;
                 }
@@ -268,7 +274,8 @@ namespace Melralia.Browser.Controls.Head
         {
             if (this._NormalImage == null) return false;
 
-            return (X < this._NormalImage.Width + 10)
+            return (X >= 0 && Y >= 0)
+                && (X < this._NormalImage.Width + 10)
                 && (Y < this._NormalImage.Height + 2);
         }
 
@@ -297,6 +304,14 @@ namespace Melralia.Browser.Controls.Head
                 if (this._NormalImage != null)
                     g.DrawImage(this._NormalImage,
                         new Rectangle(0, 0, this._NormalImage.Width, this._NormalImage.Height));
+        }
+
+        private void PaintUserIcon(Graphics g, Image image)
+        {
+            if (this.YnUserItem)
+                g.DrawImage(
+                this.Icon,
+                new Rectangle((image.Width - this.Icon.Width) / 2, (image.Height - this.Icon.Height) / 2, this.Icon.Width, this.Icon.Height));
         }
 
         private void CreateAndPaintCachedImage(
@@ -402,6 +417,7 @@ namespace Melralia.Browser.Controls.Head
                     i += 11;
                 }
                 sf.Dispose();
+                font.Dispose();
             }
         }
 
@@ -471,7 +487,7 @@ namespace Melralia.Browser.Controls.Head
 
         public void PerformClick()
         {
-            this.OnClick(EventArgs.Empty);
+            base.OnClick(EventArgs.Empty);
         }
 
         #endregion
