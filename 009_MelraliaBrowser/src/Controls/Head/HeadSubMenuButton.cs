@@ -295,8 +295,8 @@ namespace Melralia.Browser.Controls.Head
         /// <param name="e"></param>
         protected override void OnClick(EventArgs e)
 		{
-			// Click is raised only from Pushed; PerformClick also goes through this check, so
-			// calling it while Normal or MouseOver raises nothing.
+			// Click is raised only from Pushed; PerformClick raises Click through base.OnClick
+			// instead, so it works while Normal or MouseOver.
 			if (this.State == States.Pushed)
 				base.OnClick(e);
         }
@@ -311,11 +311,11 @@ namespace Melralia.Browser.Controls.Head
         /// <returns></returns>
         protected virtual bool HitTest(int X, int Y)
 		{
-			// A point hits when X < NormalImage.Width + 10 and Y < NormalImage.Height + 2; for
-			// example, a 20 by 30 image accepts X up to 29 and Y up to 31.
+			// A point hits when 0 <= X < NormalImage.Width + 10 and 0 <= Y < NormalImage.Height + 2;
+			// for example, a 20 by 30 image accepts X from 0 to 29 and Y from 0 to 31.
 			if (this._NormalImage == null) return false;
 			else
-				return X < this._NormalImage.Width + 10 && Y < this._NormalImage.Height + 2;
+				return X >= 0 && Y >= 0 && X < this._NormalImage.Width + 10 && Y < this._NormalImage.Height + 2;
         }
         #endregion
 
@@ -404,7 +404,8 @@ namespace Melralia.Browser.Controls.Head
             if (this._NormalImage != null)
             {
                 g.DrawImageUnscaled(this._NormalImage, new Point(0, 0));
-                g.DrawImageUnscaled(Icon, new Point(9, 0));
+                if (Icon != null)
+                    g.DrawImageUnscaled(Icon, new Point(9, 0));
                 TextureBrush tBrush = new TextureBrush(this._NormalImage);
                 g.FillRectangle(tBrush, new Rectangle(35, 0, Width - 35, Height));
                 tBrush.Dispose();
@@ -501,6 +502,7 @@ namespace Melralia.Browser.Controls.Head
                 g.DrawString(Title, font, brush, layoutrectangle, stringFormat);
 
                 stringFormat.Dispose();
+                font.Dispose();
             }
         }
         #endregion
@@ -637,7 +639,7 @@ namespace Melralia.Browser.Controls.Head
         #region PerformClick 메소스
         public void PerformClick()
 		{
-			this.OnClick(EventArgs.Empty);
+			base.OnClick(EventArgs.Empty);
         }
         #endregion
 
