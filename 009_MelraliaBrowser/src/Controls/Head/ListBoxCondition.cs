@@ -27,11 +27,11 @@ namespace Melralia.Browser.Controls.Head
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
+			Brush br1 = new SolidBrush(Color.White);
+			Brush br1_1 = new SolidBrush(Color.FromArgb(254, 255, 235));
+			Brush br2 = new SolidBrush(Color.FromArgb(239, 239, 239));
+			SolidBrush br3 = new SolidBrush(Color.Black);
 			try {
-				Brush br1 = new SolidBrush(Color.White);
-				Brush br1_1 = new SolidBrush(Color.FromArgb(254, 255, 235));
-				Brush br2 = new SolidBrush(Color.FromArgb(239, 239, 239));
-				SolidBrush br3 = new SolidBrush(Color.Black);
 
 				if (this.Items.Count > 0 && e.Index > -1) {
 					string[] transInfo = this.Items[e.Index] as string[];
@@ -59,6 +59,11 @@ namespace Melralia.Browser.Controls.Head
 				}
 			} catch (Exception ex) {
                 MessageBox.Show(ex.ToString());
+			} finally {
+				br1.Dispose();
+				br1_1.Dispose();
+				br2.Dispose();
+				br3.Dispose();
 			}
         }
     }
