@@ -23,10 +23,11 @@ namespace Melralia.Browser.Controls.Head
         {
             try
             {
-                Brush WhiteBrush = new SolidBrush(Color.White);
-                Brush bluebrush = new SolidBrush(Color.FromArgb(254, 255, 235));
-                Brush bluebrush2 = new SolidBrush(Color.FromArgb(227, 255, 221));
-                SolidBrush solidBrushBlack = new SolidBrush(Color.Black);
+                using (Brush WhiteBrush = new SolidBrush(Color.White))
+                using (Brush bluebrush = new SolidBrush(Color.FromArgb(254, 255, 235)))
+                using (Brush bluebrush2 = new SolidBrush(Color.FromArgb(227, 255, 221)))
+                using (SolidBrush solidBrushBlack = new SolidBrush(Color.Black))
+                {
 
                 if (this.Items.Count > 0 && e.Index > -1)
                 {
@@ -73,6 +74,7 @@ namespace Melralia.Browser.Controls.Head
                     e.DrawFocusRectangle();
                     CheckBoxRenderer.RenderMatchingApplicationState = true;
                     base.OnDrawItem(e);
+                }
                 }
             }
             catch (Exception ex)
