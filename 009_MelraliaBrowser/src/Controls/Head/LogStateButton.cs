@@ -195,10 +195,14 @@ namespace Melralia.Browser.Controls.Head
                             }
                             objPage.Page.Dispose();
                             MainBrowser.Manager.UMain.TabControl.TabPages.Remove(objPage);
+                            objPage.Dispose();
                         }
                     }
                     if (objPage.PageType == PageTypes.NEOC3Page || objPage.PageType == PageTypes.WebPage)
+                    {
                         MainBrowser.Manager.UMain.TabControl.TabPages.Remove(objPage);
+                        objPage.Dispose();
+                    }
                     Application.DoEvents();
                 }
             }
