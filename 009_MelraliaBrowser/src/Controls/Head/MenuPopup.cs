@@ -162,6 +162,7 @@ namespace Melralia.Browser.Controls.Head
 			attr.SetWrapMode(WrapMode.Tile);
 
 			g.DrawImage(_imagePattern, new Rectangle(0, 0, _imagePattern.Width, this.ClientSize.Height), 0, 0, _imagePattern.Width, _imagePattern.Height, GraphicsUnit.Pixel, attr);
+			attr.Dispose();
 			g.DrawImage(_imageTop, new Rectangle(0, 0, _imageTop.Width, _imageTop.Height));
 			g.DrawImage(_imageTitle, new Rectangle(7, 7, _imageTitle.Width, _imageTitle.Height));
 			g.DrawImage(_imageCloseN, _RectClose);
