@@ -23,13 +23,12 @@ namespace Melralia.Browser.Controls.Head
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
+            Brush selectedBrush = new SolidBrush(Color.White);
+            Brush unselectedBrush = new SolidBrush(Color.FromArgb(239, 239, 239));
+            SolidBrush forematBrush = new SolidBrush(Color.Black);
+            SolidBrush lightFormatBrush = new SolidBrush(Color.FromArgb(175, 175, 175));
             try
             {
-                Brush selectedBrush = new SolidBrush(Color.White);
-                Brush unselectedBrush = new SolidBrush(Color.FromArgb(239, 239, 239));
-                SolidBrush forematBrush = new SolidBrush(Color.Black);
-                SolidBrush lightFormatBrush = new SolidBrush(Color.FromArgb(175, 175, 175));
-
                 if (this.Items.Count > 0 && e.Index > -1)
                 {
                     // Draw Back 
@@ -88,6 +87,7 @@ namespace Melralia.Browser.Controls.Head
 
                         // 세번째
                         e.Graphics.DrawString( s2, e.Font, forematBrush, startPos, e.Bounds.Y + ( (ItemHeight - e.Font.Size) / 2 - 1.5f) );
+                        boldFont.Dispose();
                     }
 
                     // End Work
@@ -105,6 +105,13 @@ namespace Melralia.Browser.Controls.Head
             catch(Exception ex)
             {
                 MessageBox.Show(ex.ToString()); 
+            }
+            finally
+            {
+                selectedBrush.Dispose();
+                unselectedBrush.Dispose();
+                forematBrush.Dispose();
+                lightFormatBrush.Dispose();
             }
         }
 
@@ -249,6 +256,8 @@ namespace Melralia.Browser.Controls.Head
             this.Region = new Region(_LayoutPath);
 
             rect = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
+            if (_BorderPath != null)
+                _BorderPath.Dispose();
             _BorderPath = GetRoundRectanglePath(rect, 10);
         }
 
