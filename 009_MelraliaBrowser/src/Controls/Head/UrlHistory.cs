@@ -37,10 +37,17 @@ namespace Melralia.Browser.Controls.Head
             object defaultValue = string.Empty;
             this.urls = new List<string>();
             object obj;
-            while ((obj = mRUKey.GetValue(string.Format(str, num), defaultValue)) != defaultValue)
+            try
             {
-                this.urls.Add((string)obj);
-                ++num;
+                while ((obj = mRUKey.GetValue(string.Format(str, num), defaultValue)) != defaultValue)
+                {
+                    this.urls.Add((string)obj);
+                    ++num;
+                }
+            }
+            finally
+            {
+                mRUKey.Close();
             }
         }
 
