@@ -29,7 +29,7 @@ namespace Melralia.Browser.Controls
                 if (!string.IsNullOrEmpty(URL))
                 {
                     NavigateDelegate nv = new NavigateDelegate(((UWebBrowser)Page).Navigate);
-                    nv.BeginInvoke(URL, target, null, null);
+                    ((UWebBrowser)Page).BeginInvoke(nv, new object[] { URL, target });
                 }
             }
         }
@@ -42,7 +42,7 @@ namespace Melralia.Browser.Controls
                 {
                     object url = (object)URL;
                     NavigateDelegate2 nv = new NavigateDelegate2(((UWebBrowser)Page).Navigate2);
-                    nv.BeginInvoke(ref url, null, null);
+                    ((UWebBrowser)Page).BeginInvoke(nv, new object[] { url });
                 }
             }
         }
