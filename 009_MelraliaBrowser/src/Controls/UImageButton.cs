@@ -101,6 +101,8 @@ namespace Melralia.Browser.Controls
 		}
 		protected override void OnMouseLeave(EventArgs e)
 		{
+			base.OnMouseLeave(e);
+
 			if (State != States.Disabled)
 				State			= States.Normal;
 		}
@@ -118,6 +120,8 @@ namespace Melralia.Browser.Controls
 		}
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
+			base.OnMouseUp(e);
+
 			if (State == States.Disabled)
 				return;
 
@@ -164,7 +168,7 @@ namespace Melralia.Browser.Controls
 		#region Protected virtuals
 		protected virtual bool HitTest(int X, int Y)
 		{
-			return X < Size.Width && Y < Size.Height;
+			return X >= 0 && Y >= 0 && X < Size.Width && Y < Size.Height;
 		}
 		#endregion
 
@@ -180,6 +184,7 @@ namespace Melralia.Browser.Controls
 
 			g.DrawImage(imagePattern, boundsPattern, 0, 0, imagePattern.Width, imagePattern.Height
 				, GraphicsUnit.Pixel, attr);
+			attr.Dispose();
 			g.DrawImage(imageLeft, bounds.X, bounds.Y, imageLeft.Width, imageLeft.Height);
 			g.DrawImage(imageRight, bounds.Width - imageRight.Width, bounds.Y, imageRight.Width
 				, imageRight.Height);
@@ -207,6 +212,8 @@ namespace Melralia.Browser.Controls
 					, (bounds.Width - g.MeasureString(Text.Replace("&", ""), font).Width) / 2 + bounds.X
 					, (bounds.Height - g.MeasureString(Text, font).Height) / 2 + bounds.Y + 1
 					, format);
+			format.Dispose();
+			font.Dispose();
 		}
 		#endregion
 
@@ -270,7 +277,7 @@ namespace Melralia.Browser.Controls
 
 		public void PerformClick()
 		{
-			OnClick(EventArgs.Empty);
+			base.OnClick(EventArgs.Empty);
 		}
 
 		#endregion
