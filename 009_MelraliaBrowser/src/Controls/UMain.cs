@@ -221,6 +221,7 @@ namespace Melralia.Browser.Controls
 			if (mSideBar != null)
 			{
 				mSplitContainer.Panel1.Controls.Remove(mSideBar);
+				mSideBar.Dispose();
 				mSideBar = null;
 				mSplitContainer.Enabled = false;
 			}
