@@ -70,6 +70,8 @@ namespace Melralia.Browser.Controls
 
         protected override void OnResize(System.EventArgs e)
         {
+            base.OnResize(e);
+
             int w = this.Width;
             int h = this.Height;
 
@@ -188,6 +190,8 @@ namespace Melralia.Browser.Controls
             if (state == OutlookActionState.Open)
             {
                 _head.ActionState = OutlookActionState.Open;
+                if (_autoClosing)
+                    _actionState = OutlookActionState.Close;
                 OnHead_Click(null, null);
             }
             else
