@@ -95,6 +95,8 @@ namespace Melralia.Browser.Controls
 
 		protected override void OnMouseLeave(EventArgs e)
 		{
+			base.OnMouseLeave(e);
+
 			if (State == StateType.Disabled)
 				return;
 
@@ -118,6 +120,8 @@ namespace Melralia.Browser.Controls
 
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
+			base.OnMouseUp(e);
+
 			if (State == StateType.Disabled)
 				return;
 
@@ -185,8 +189,10 @@ namespace Melralia.Browser.Controls
 
 		private void DrawLine(System.Drawing.Graphics g)
 		{
-            g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.FromArgb(211, 219, 227), 1), 0, 0, this.Width, 0);
-            g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, 255, 255), 1), 0, this.Height, this.Width, this.Height);
+            using (System.Drawing.Pen topPen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(211, 219, 227), 1))
+                g.DrawLine(topPen, 0, 0, this.Width, 0);
+            using (System.Drawing.Pen bottomPen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, 255, 255), 1))
+                g.DrawLine(bottomPen, 0, this.Height, this.Width, this.Height);
 		}
 
 		private void DrawString(Graphics g, Color forecolor, Font font)
