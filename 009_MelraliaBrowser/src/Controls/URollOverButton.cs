@@ -79,6 +79,8 @@ namespace Melralia.Browser.Controls
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
+
             if(State != States.Disabled)
                 State = States.Normal;
         }
@@ -99,6 +101,8 @@ namespace Melralia.Browser.Controls
         
         protected override void OnMouseUp(MouseEventArgs e)
         {
+            base.OnMouseUp(e);
+
             if(State == States.Disabled) return;
 
             if(!Focused)
@@ -168,7 +172,7 @@ namespace Melralia.Browser.Controls
         protected virtual bool HitTest(int X, int Y)
         {
             if(_NormalImage==null) return false;
-            return (X<_NormalImage.Width + 10 && Y< _NormalImage.Height + 2);
+            return (X >= 0 && Y >= 0 && X<_NormalImage.Width + 10 && Y< _NormalImage.Height + 2);
         }
 
         private void CreateAndPaintCachedImage(Image image, ClientPaintMethod paintMethod, System.Drawing.Graphics g)
@@ -179,6 +183,9 @@ namespace Melralia.Browser.Controls
                 Graphics clientG = Graphics.FromImage(image);
                 paintMethod(clientG);
                 clientG.Dispose();
+                g.DrawImage(image, new Rectangle(0,0, image.Width, image.Height));
+                image.Dispose();
+                return;
             }
 
             g.DrawImage(image, new Rectangle(0,0, image.Width, image.Height));
@@ -330,7 +337,7 @@ namespace Melralia.Browser.Controls
 
         public void PerformClick()
         {
-            this.OnClick(EventArgs.Empty);
+            base.OnClick(EventArgs.Empty);
         }
     }
 }
