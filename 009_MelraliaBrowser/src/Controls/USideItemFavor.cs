@@ -90,9 +90,9 @@ namespace Melralia.Browser.Controls
 			for (int index = 0; index < files.Length; index++)
 			{
 				fileInfo = new FileInfo(files[index]);
-				// EndsWith(string) is case-sensitive and uses the current culture, so a name
-				// ending in ".URL" is skipped.
-				if (fileInfo.Name.EndsWith(".url"))
+				// The extension test is ordinal and ignores case, so a name
+				// ending in ".URL" is included as well.
+				if (fileInfo.Name.EndsWith(".url", StringComparison.OrdinalIgnoreCase))
 				{
 
 					// The caption drops the 4-character extension, so "News.url" shows as "News".
@@ -131,7 +131,7 @@ namespace Melralia.Browser.Controls
                     while (readStream.Peek() > -1)
                     {
                         readLine = readStream.ReadLine();
-                        if(readLine.StartsWith("URL=") )
+                        if(readLine.StartsWith("URL=", StringComparison.OrdinalIgnoreCase) )
                         {
                             if (WebNodeDoubleClick != null)
                                 this.WebNodeDoubleClick(readLine.Substring(4), null);
