@@ -172,8 +172,10 @@ namespace Melralia.Browser.Controls
 
                 if (blnCntrl  && blnShift)
                 {
-                    DebugSettingForm debugForm = new DebugSettingForm();
-                    debugForm.ShowDialog();
+                    using (DebugSettingForm debugForm = new DebugSettingForm())
+                    {
+                        debugForm.ShowDialog();
+                    }
                 }
             }
             else if (e.Button == MouseButtons.Left)
@@ -201,12 +203,14 @@ namespace Melralia.Browser.Controls
                 using (Graphics g = this.CreateGraphics())
                 {
                     //이미지 타일링 
-                    ImageAttributes imgAttribute = new ImageAttributes();
-                    imgAttribute.SetWrapMode(WrapMode.Tile);
+                    using (ImageAttributes imgAttribute = new ImageAttributes())
+                    {
+                        imgAttribute.SetWrapMode(WrapMode.Tile);
 
-                    //배경이미지 생성
-                    g.DrawImage(_imageProgressPattern, _rectProgressPattern,
-                             0, 0, _imageProgressPattern.Width, _imageProgressPattern.Height, GraphicsUnit.Pixel, imgAttribute);
+                        //배경이미지 생성
+                        g.DrawImage(_imageProgressPattern, _rectProgressPattern,
+                                 0, 0, _imageProgressPattern.Width, _imageProgressPattern.Height, GraphicsUnit.Pixel, imgAttribute);
+                    }
 
                     //프로그래스바 달리는 왼쪽 배경그리기
                     g.DrawImage(_imageProgressLeft, _rectProgressLeft);
