@@ -175,6 +175,7 @@ namespace Melralia.Browser.Controls
 		protected override void OnMouseLeave(EventArgs e)
 		{
 			this.Cursor = Cursors.Default;
+			base.OnMouseLeave(e);
 		}
 		protected override void OnCreateControl()
 		{
@@ -338,7 +339,8 @@ namespace Melralia.Browser.Controls
 			Rectangle rect = this.ClientRectangle;
 			Rectangle r = new Rectangle();
 			Win32.GetClientRect(this.subclass.Handle, ref r);
-			g.FillRectangle(new SolidBrush(Color.FromArgb(246,246,246)), r);
+			using (SolidBrush fillBrush = new SolidBrush(Color.FromArgb(246,246,246)))
+				g.FillRectangle(fillBrush, r);
 
 			if (TabCount > 0)
 			{
@@ -375,6 +377,7 @@ namespace Melralia.Browser.Controls
 
             SolidBrush gray1 = new SolidBrush(Color.White);   // Control background / 흰 바탕 
             g.FillRectangle(gray1, r_c);
+            gray1.Dispose();
 			
 			// Control background
 			g.FillRectangle(this.bgBrush, r_tab);
@@ -474,6 +477,7 @@ namespace Melralia.Browser.Controls
             Pen inpen = new Pen(Color.FromArgb(212, 222, 229));
 
             g.DrawLine(inpen, new Point(realRect.Right, realRect.Top) , new Point(realRect.Right, realRect.Bottom-2));
+            inpen.Dispose();
 
 			// draw string
 			Color textColor = Color.Empty;
