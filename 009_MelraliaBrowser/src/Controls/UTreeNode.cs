@@ -71,6 +71,7 @@ namespace Melralia.Browser.Controls
 			_GrantGroup    = info.GetString("GrantGroup");
 			_Module        = info.GetString("Module");
 			_MLocation     = info.GetString("MLocation");
+			_fileName      = info.GetString("FileName");
 
 			_prid          = string.Empty;
 			_testMenu      = false;
@@ -347,6 +348,9 @@ namespace Melralia.Browser.Controls
 			node.GrantMenuUser = _GrantMenuUser;
 			node.GrantMenuGroup= _GrantMenuGroup;
 			node.Module        = _Module;
+			node._GrantGroup   = _GrantGroup;
+			node._HelpMenu     = _HelpMenu;
+			node._GroupObject  = _GroupObject;
 
 			node.ImageIndex    = this.ImageIndex;
 			node.SelectedImageIndex = this.SelectedImageIndex;
@@ -356,6 +360,8 @@ namespace Melralia.Browser.Controls
 
 			node.YnRedirect    = _YnRedirect;
 			node.FileName      = _fileName;
+			node.PRID          = _prid;
+			node.OpenNewWindow = _newWindow;
 
 			return node;
 		}
