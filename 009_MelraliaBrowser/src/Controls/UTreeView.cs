@@ -84,6 +84,7 @@ namespace Melralia.Browser.Controls
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            base.OnMouseDown(e);
             try
             {
                 bool isCtrl = ((ModifierKeys & System.Windows.Forms.Keys.Control) != 0);
@@ -100,8 +101,10 @@ namespace Melralia.Browser.Controls
 
                     if (node.ForeColor == Color.FromArgb(125, 125, 125)) return;
 
-                    Melralia.Browser.UserControls.MenuInformation dlg = new Melralia.Browser.UserControls.MenuInformation(node.PageID); //메뉴 화면정보를 보여준다.    
-                    dlg.ShowDialog();
+                    using (Melralia.Browser.UserControls.MenuInformation dlg = new Melralia.Browser.UserControls.MenuInformation(node.PageID)) //메뉴 화면정보를 보여준다.    
+                    {
+                        dlg.ShowDialog();
+                    }
 
                 }
             }
@@ -109,8 +112,6 @@ namespace Melralia.Browser.Controls
             {
                 Trace.WriteLine(ex.ToString());
             }
-
-            base.OnMouseDown(e);
         }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)
