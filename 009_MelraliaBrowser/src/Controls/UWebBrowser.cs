@@ -694,7 +694,7 @@ namespace Melralia.Browser.Controls
             public void NewWindow3(ref object ppDisp, ref bool Cancel, uint dwFlags, string bstrUrlContext, string bstrUrl)
             {
                 WebBrowserNewWindow3EventArgs e
-                    = new WebBrowserNewWindow3EventArgs(ppDisp, dwFlags, bstrUrl, bstrUrl);
+                    = new WebBrowserNewWindow3EventArgs(ppDisp, dwFlags, bstrUrlContext, bstrUrl);
                 this.parent.OnNewWindow3(e);
                 ppDisp = e.ppDisp; 
                 Cancel = e.Cancel; 
@@ -910,7 +910,7 @@ namespace Melralia.Browser.Controls
 						// Navigate2 runs through BeginInvoke, so WndProc returns without waiting
 						// for the navigation call.
 						UWebBrowser.NavigateDelegate navigateDelegate = new NavigateDelegate(this.Navigate2);
-						navigateDelegate.BeginInvoke(ref uRL, null, null);
+						this.BeginInvoke(navigateDelegate, new object[] { uRL });
 					}
 					catch{}
 					break;
