@@ -114,10 +114,18 @@ namespace Melralia.Browser
 					caption = Melralia.BravoVex.Erpu.Util.DF.GetString(row["D"]);
 					formatObject.AddFormatItem(code, sysID, ft, fc, type, caption);
 				}
-				Hashtable hash = new Hashtable();
-				hash.Add("LASTTIME", updatetime);
-				hash.Add("USERDATA", formatObject);
-				FileManager.Write(hash, filePath);
+				// 캐쉬 파일을 쓰지 못해도 서버에서 받은 데이터는 돌려준다.
+				try
+				{
+					Hashtable hash = new Hashtable();
+					hash.Add("LASTTIME", updatetime);
+					hash.Add("USERDATA", formatObject);
+					FileManager.Write(hash, filePath);
+				}
+				catch (Exception ex)
+				{
+					Trace.WriteLine(ex.ToString());
+				}
 				return formatObject;
 			}
 			catch (Exception ex)
@@ -163,10 +171,18 @@ namespace Melralia.Browser
 				DDObject dic = new DDObject();
 				foreach (DataRow row in table.Rows)
 					dic.AddDD((string)row["C"], row["N"].ToString());
-				Hashtable hash = new Hashtable();
-				hash.Add("LASTTIME", updatetime);
-				hash.Add("USERDATA", dic);
-				FileManager.Write(hash, filePath);
+				// 캐쉬 파일을 쓰지 못해도 서버에서 받은 데이터는 돌려준다.
+				try
+				{
+					Hashtable hash = new Hashtable();
+					hash.Add("LASTTIME", updatetime);
+					hash.Add("USERDATA", dic);
+					FileManager.Write(hash, filePath);
+				}
+				catch (Exception ex)
+				{
+					Trace.WriteLine(ex.ToString());
+				}
 				return dic;
 			}
 			catch (Exception ex)
@@ -211,10 +227,18 @@ namespace Melralia.Browser
 				MessageObject messageObject = new MessageObject();
 				foreach (DataRow row in table.Rows)
 					messageObject.AddMessage((string)row["C"], row["N"].ToString());
-				Hashtable hash = new Hashtable();
-				hash.Add("LASTTIME", updatetime);
-				hash.Add("USERDATA", messageObject);
-				FileManager.Write(hash, filePath);
+				// 캐쉬 파일을 쓰지 못해도 서버에서 받은 데이터는 돌려준다.
+				try
+				{
+					Hashtable hash = new Hashtable();
+					hash.Add("LASTTIME", updatetime);
+					hash.Add("USERDATA", messageObject);
+					FileManager.Write(hash, filePath);
+				}
+				catch (Exception ex)
+				{
+					Trace.WriteLine(ex.ToString());
+				}
 				return messageObject;
 			}
 			catch (Exception ex)
@@ -254,10 +278,18 @@ namespace Melralia.Browser
 					else
 						items.Add(row["C"].ToString(), new string[] { row["H"].ToString(), row["E"].ToString(), row["R"].ToString(), row["Y"].ToString(), row["I"].ToString() });
 				}
-				Hashtable hash = new Hashtable();
-				hash.Add("LASTTIME", updatetime);
-				hash.Add("USERDATA", items);
-				FileManager.Write(hash, filePath);
+				// 캐쉬 파일을 쓰지 못해도 서버에서 받은 데이터는 돌려준다.
+				try
+				{
+					Hashtable hash = new Hashtable();
+					hash.Add("LASTTIME", updatetime);
+					hash.Add("USERDATA", items);
+					FileManager.Write(hash, filePath);
+				}
+				catch (Exception ex)
+				{
+					Trace.WriteLine(ex.ToString());
+				}
 				return items;
 			}
 			catch (Exception ex)
