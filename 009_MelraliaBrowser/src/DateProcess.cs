@@ -52,9 +52,11 @@ namespace Melralia.Browser
 		{
 			get
 			{
-				// Uses the stored server time without adding the elapsed span, so the month is the
-				// one current at the last SetDateTime call.
-				return new DateTime(_serverDateTime.Year, _serverDateTime.Month, 1);
+				// Adds the elapsed span to the stored server time, like the other getters, so the
+				// month is the current one.
+				TimeSpan span1 = System.DateTime.Now - _clientDateTime;
+				DateTime today = _serverDateTime.Add(span1);
+				return new DateTime(today.Year, today.Month, 1);
 			}
 		}
 
