@@ -94,7 +94,7 @@ namespace Melralia.Browser
             {
                 if (File.Exists(filePath))
                 {
-                    fileStream = File.Open(filePath, FileMode.Open);
+                    fileStream = File.Open(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                     return formatter.Deserialize(fileStream);
                 }
                 else
@@ -211,9 +211,13 @@ namespace Melralia.Browser
             {
                 if (File.Exists(filePath))
                 {
-                    File.Delete(filePath);
-                    fileStream = File.Open(filePath, FileMode.Create);
+                    string tempPath = filePath + ".tmp";
+                    fileStream = File.Open(tempPath, FileMode.Create);
                     formatter.Serialize(fileStream, objData);
+                    fileStream.Close();
+                    fileStream = null;
+                    File.Delete(filePath);
+                    File.Move(tempPath, filePath);
                 }
                 else
                 {
