@@ -227,19 +227,20 @@ namespace Melralia.Browser.Floating
         /// <returns></returns>
         public static void CloseFloatingUI(string pageCode)
         {
-            // The entry is removed and the method returns at once. Continuing to enumerate List
-            // after Remove would throw InvalidOperationException.
+            // The window is closed and the method returns at once. Continuing to enumerate List
+            // after its entry is removed would throw InvalidOperationException.
             foreach (KeyValuePair<string, FloatingUIForm> keyValue in List)
             {
                 if (keyValue.Value.ClientPage != null)
                 {
                     if (keyValue.Value.ClientPage.PageID.Equals(pageCode))
                     {
-                        List.Remove(keyValue.Key);
                         var floatingUI = keyValue.Value;
-                        // Close raises FormClosed, whose handler removes the same key again.
-                        // Dictionary.Remove then just returns false, so this is harmless.
+                        // Close raises FormClosed, whose handler removes the key. Dictionary.Remove
+                        // below then just returns false; a window that stays open stays registered.
                         floatingUI.Close();
+                        if (floatingUI.IsDisposed)
+                            List.Remove(keyValue.Key);
                         return;
                     }
                 }
@@ -263,9 +264,13 @@ namespace Melralia.Browser.Floating
                     floatingUI.Close();
                 }
             }
-            // Clear also drops entries the loop skipped, such as windows whose ClientPage is null
-            // and which were therefore not closed.
-            List.Clear();
+            // Also drops entries the loop skipped, such as windows whose ClientPage is null
+            // and which were therefore not closed. Windows that stayed open stay registered.
+            foreach (KeyValuePair<string, FloatingUIForm> keyValue in new List<KeyValuePair<string, FloatingUIForm>>(List))
+            {
+                if (keyValue.Value.ClientPage == null || keyValue.Value.IsDisposed)
+                    List.Remove(keyValue.Key);
+            }
         }
         #endregion
     }
