@@ -152,8 +152,10 @@ namespace Melralia.Browser.Floating
 			if ( node == null || node.MenuType == MenuTypes.PROCESS ) 
 				return;
 
-			Browser.UserControls.MenuInformation f = new Browser.UserControls.MenuInformation();			
-			f.ShowDialog();
+			using (Browser.UserControls.MenuInformation f = new Browser.UserControls.MenuInformation())
+			{
+				f.ShowDialog();
+			}
 		}
 
 		private void OnRestoreButton_Click(object sender, EventArgs e)
