@@ -223,6 +223,7 @@ namespace Melralia.Browser.Forms {
             if (this._rdoWS.Checked) {
                 this.cboDB.Visible = false;
                 this.txtDBIp.Visible = this._txtPort.Visible = false;
+                this._txtOracleTNS.Visible = false;
                 this.chkPageDown.Visible = false;
                 this._lblPwd.Visible = false;
                 this._txtPwd.Visible = false;
