@@ -96,8 +96,8 @@ namespace Melralia.Browser.Forms
 
 				if(!dtUser.Columns.Contains("USER_GUBUN"))
 					Global.MainFrame.ShowMessage("USER_GUBUN 컬럼이 존재하지 않습니다.");
-
-				dtUser.Columns["USER_GUBUN"].DefaultValue	= "0";
+				else
+					dtUser.Columns["USER_GUBUN"].DefaultValue	= "0";
 
 				this._flex.Binding	= dtUser;
 
