@@ -89,7 +89,7 @@ namespace Melralia.Browser.Forms
 
                 foreach (FontFamily systemFont in FontFamily.Families)
                 {
-                    if (fontItem.Name.Equals(systemFont.Name))
+                    if (fontItem.Name.Equals(systemFont.Name) && !this.listFont.Items.Contains(systemFont.Name))
                         this.listFont.Items.Add(systemFont.Name);
                 }
             }
@@ -134,7 +134,10 @@ namespace Melralia.Browser.Forms
                     return;
 
                 txtFontName.Text = listFont.SelectedItem.ToString();
+                Font oldFont = txtView.Font;
                 txtView.Font = this.SetFont(listFont.SelectedItem.ToString());
+                if (!object.ReferenceEquals(oldFont, grpView.Font))
+                    oldFont.Dispose();
             }
             catch (Exception err)
             {
