@@ -66,6 +66,7 @@ namespace Melralia.Browser.Forms
 		private static DDObject sDDData;
 		private static MessageObject sMessageData;
 		private bool _specialUser = false;
+		private Bitmap mThemeImage;
 
 		#region 프로세스 권한을 위한 변수
 		private System.Data.DataTable _processMainList;
@@ -607,7 +608,7 @@ namespace Melralia.Browser.Forms
 					int recentCount = LoginSecurityInfo.RecentFailCount;
 					if (checkInt <= recentCount)
 					{
-						strReturn = Melralia.Browser.Resources.StringResource.GetString(string.Format("암호입력 제한 횟수 {0}회를 초과했습니다.\n서버 관리자에게 문의 후 비밀번호를 변경해주세요.", (int)LoginSecurityInfo.LimiteSecurityInput));
+						strReturn = string.Format(Melralia.Browser.Resources.StringResource.GetString("암호입력 제한 횟수 {0}회를 초과했습니다.\n서버 관리자에게 문의 후 비밀번호를 변경해주세요."), (int)LoginSecurityInfo.LimiteSecurityInput);
 						this.lblLoginMessage.Text = strReturn;
 						return;
 					}
@@ -1064,8 +1065,13 @@ namespace Melralia.Browser.Forms
 
 				if (fi.Exists)
 				{
-					Bitmap bmp = new Bitmap(fi.FullName);
+					Bitmap bmp;
+					using (Bitmap src = new Bitmap(fi.FullName))
+						bmp = new Bitmap(src);
 					this.BackgroundImage = bmp;
+					if (mThemeImage != null)
+						mThemeImage.Dispose();
+					mThemeImage = bmp;
 				}
 			}
 			else
@@ -1073,8 +1079,13 @@ namespace Melralia.Browser.Forms
 				string path = Path.Combine(Application.StartupPath, "User\\Images\\main.png");
 				if (File.Exists(path))
 				{
-					Bitmap bmp = new Bitmap(path);
+					Bitmap bmp;
+					using (Bitmap src = new Bitmap(path))
+						bmp = new Bitmap(src);
 					this.BackgroundImage = bmp;
+					if (mThemeImage != null)
+						mThemeImage.Dispose();
+					mThemeImage = bmp;
 				}
 				else
 				{
@@ -1341,7 +1352,7 @@ namespace Melralia.Browser.Forms
 				{
 					string strIP = ClientRepository.IFRSWSAddress;
 
-					string pattern = @"[01]?\d\d?|2[0-4]\d|25[0-5]\.[01]?\d\d?|2[0-4]\d|25[0-5]\.[01]?\d\d?|2[0-4]\d|25[0-5]\.[01]?\d\d?|2[0-4]\d|25[0-5]";
+					string pattern = @"\b(?:(?:25[0-5]|2[0-4]\d|[01]?\d\d?)\.){3}(?:25[0-5]|2[0-4]\d|[01]?\d\d?)\b";
 					if (Regex.IsMatch(strIP, pattern))
 					{
 						this.InitConnectionProxy();
