@@ -172,6 +172,11 @@ namespace Melralia.Browser.Forms.MainBase
             {
                 components.Dispose();
             }
+            if (disposing && _BiImage != null)
+            {
+                _BiImage.Dispose();
+                _BiImage = null;
+            }
             base.Dispose(disposing);
         }
 
@@ -251,6 +256,7 @@ namespace Melralia.Browser.Forms.MainBase
         {  
             DrawCaption(e);
             DrawBorder(e);
+            base.OnPaint(e);
         }
 
         /// <summary>
@@ -267,6 +273,7 @@ namespace Melralia.Browser.Forms.MainBase
             System.Drawing.Drawing2D.LinearGradientBrush gradationBrush = new System.Drawing.Drawing2D.LinearGradientBrush(RectTopLeftPoint, RectBottomLeftPoint, RectTopLeftColor, RectBottomLeftColor);
             
             e.Graphics.FillRectangle(gradationBrush, _RectCaption);
+            gradationBrush.Dispose();
             e.Graphics.DrawImage(Melralia.BravoVex.Erpu.Resource.MainResource.HEAD_BG_LEFT, _RectBGLeft);
             e.Graphics.DrawImage(Melralia.BravoVex.Erpu.Resource.MainResource.HEAD_BG_LEFT_PATTERN, _RectBGLeftPattern);
             e.Graphics.DrawImage(Melralia.BravoVex.Erpu.Resource.MainResource.HEAD_BG_CENTER, _RectBGCenter);
@@ -456,6 +463,7 @@ namespace Melralia.Browser.Forms.MainBase
                 //크기조절 핸들러 닫기
                 ResizingHandler.Close();
             }
+            base.OnMouseUp(e);
         }
 
         /// <summary>
@@ -466,6 +474,7 @@ namespace Melralia.Browser.Forms.MainBase
         {
             this.Cursor = Cursors.Default;
             ResizingHandler.Close();
+            base.OnMouseLeave(e);
         }
 
         /// <summary>
@@ -532,12 +541,12 @@ namespace Melralia.Browser.Forms.MainBase
                 switch (e.SizeType)
                 {
                     case LayoutChangingType.Top:
-                        newTop += e.Y;
                         newHeight = (newHeight - e.Y) < 300 ? 300 : newHeight - e.Y;
+                        newTop += Height - newHeight;
                         break;
                     case LayoutChangingType.Left:
-                        newLeft += e.X;
                         newWidth = (newWidth - e.X) < 300 ? 300 : newWidth - e.X;
+                        newLeft += Width - newWidth;
                         break;
                     case LayoutChangingType.Right:
                         newWidth = (newWidth + e.X) < 300 ? 300 : newWidth + e.X;
@@ -612,7 +621,7 @@ namespace Melralia.Browser.Forms.MainBase
                 switch (item.Index)
                 {
                     case 0 :
-                        this.WindowState = _WindowState;
+                        this.WindowState = base.WindowState == FormWindowState.Minimized ? _WindowState : FormWindowState.Normal;
                         break;
                     case 1 :
                         this.WindowState = FormWindowState.Minimized;
@@ -699,6 +708,11 @@ namespace Melralia.Browser.Forms.MainBase
 
                         break;
                     case FormWindowState.Minimized:
+                        if (_WindowState == FormWindowState.Normal && base.WindowState != FormWindowState.Minimized)
+                        {
+                            _PrevLocation = this.Location;
+                            _PrevSize = this.Size;
+                        }
                         base.WindowState = value;
                         break;
                     case FormWindowState.Normal:
