@@ -36,9 +36,12 @@ namespace Melralia.Browser.Forms.MainBase
                 _ResizingForm.Size = new System.Drawing.Size(r.Width, r.Height);
 
                 Bitmap bmp = new Bitmap(r.Width, r.Height);
-                Graphics g = Graphics.FromImage(bmp);
-                g.CopyFromScreen(new Point(0, 0), new Point(0, 0), new Size(r.Width, r.Height));
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.CopyFromScreen(new Point(0, 0), new Point(0, 0), new Size(r.Width, r.Height));
+                }
                 _ResizingForm.BackgroundImage = bmp;
+                _ResizingForm.BoundItem = bound;
             }
             else
             {
@@ -51,7 +54,10 @@ namespace Melralia.Browser.Forms.MainBase
             if (_ResizingForm != null)
             {
                 _ResizingForm.Visible = false;
+                Image bg = _ResizingForm.BackgroundImage;
                 _ResizingForm.Dispose();
+                if (bg != null)
+                    bg.Dispose();
                 _ResizingForm = null;
             }
         }
