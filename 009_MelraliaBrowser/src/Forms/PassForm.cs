@@ -427,7 +427,7 @@ namespace Melralia.Browser.Forms
                 }
                 catch (System.Exception ex)
                 {
-                    MsgHandler.ShowMessage(StringResource.GetString("비밀번호 변경에 실패 했습니다.\r\n" + ex.ToString()), this.Font);
+                    MsgHandler.ShowMessage(StringResource.GetString("비밀번호 변경에 실패 했습니다.") + "\r\n" + ex.Message, this.Font);
                     return;
                 }
             }
@@ -542,6 +542,9 @@ namespace Melralia.Browser.Forms
                         case "3":
                             MsgHandler.ShowMessage("이전 비밀 번호가 일치하지 않습니다.(Does not match the old password.) ", this.Font);
                             break;
+                        default:
+                            MsgHandler.ShowMessage(StringResource.GetString("비밀번호 변경에 실패 했습니다."), this.Font);
+                            break;
                     }
                 }
                 else
@@ -569,7 +572,8 @@ namespace Melralia.Browser.Forms
             int height = clientSize.Height - 48;
             Rectangle bdRect = new Rectangle(x, y, width, height);
 
-            gp.FillRectangle(new SolidBrush(c), bdRect.Left + 2, bdRect.Top + 2, bdRect.Width - 4, bdRect.Height - 4);
+            using (SolidBrush br = new SolidBrush(c))
+                gp.FillRectangle(br, bdRect.Left + 2, bdRect.Top + 2, bdRect.Width - 4, bdRect.Height - 4);
 
             // 라운드 라인 그리기
             Pen dp = new Pen(b);
@@ -577,34 +581,36 @@ namespace Melralia.Browser.Forms
 
             GraphicsPath gpt = this.CreateGraphicsPath(bdRect, 3);
             gp.DrawPath(dp, gpt);
+            gpt.Dispose();
 
 
             // 라인 그리기 1
-            dp = new Pen(Color.FromArgb(110, b));
+            dp.Color = Color.FromArgb(110, b);
             gp.DrawLine(dp, new Point(bdRect.Left + 1, bdRect.Top + 1), new Point(bdRect.Right - 2, bdRect.Top + 1));
-            dp = new Pen(Color.FromArgb(60, b));
+            dp.Color = Color.FromArgb(60, b);
             gp.DrawLine(dp, new Point(bdRect.Left + 1, bdRect.Top + 2), new Point(bdRect.Right - 1, bdRect.Top + 2));
-            dp = new Pen(Color.FromArgb(30, b));
+            dp.Color = Color.FromArgb(30, b);
             gp.DrawLine(dp, new Point(bdRect.Left + 1, bdRect.Top + 3), new Point(bdRect.Right - 1, bdRect.Top + 3));
-            dp = new Pen(Color.FromArgb(50, b));
+            dp.Color = Color.FromArgb(50, b);
             gp.DrawLine(dp, new Point(bdRect.Left + 1, bdRect.Bottom - 1), new Point(bdRect.Right - 1, bdRect.Bottom - 1));
-            dp = new Pen(Color.FromArgb(60, b));
+            dp.Color = Color.FromArgb(60, b);
             gp.DrawLine(dp, new Point(bdRect.Left + 1, bdRect.Bottom + 1), new Point(bdRect.Right - 1, bdRect.Bottom + 1));
-            dp = new Pen(Color.FromArgb(30, b));
+            dp.Color = Color.FromArgb(30, b);
             gp.DrawLine(dp, new Point(bdRect.Left + 2, bdRect.Bottom + 2), new Point(bdRect.Right - 2, bdRect.Bottom + 2));
-            dp = new Pen(Color.FromArgb(50, b));
+            dp.Color = Color.FromArgb(50, b);
             gp.DrawLine(dp, new Point(bdRect.Left - 1, bdRect.Top + 2), new Point(bdRect.Left - 1, bdRect.Bottom - 2));
-            dp = new Pen(Color.FromArgb(70, b));
+            dp.Color = Color.FromArgb(70, b);
             gp.DrawLine(dp, new Point(bdRect.Left + 1, bdRect.Top + 2), new Point(bdRect.Left + 1, bdRect.Bottom - 2));
-            dp = new Pen(Color.FromArgb(40, b));
+            dp.Color = Color.FromArgb(40, b);
             gp.DrawLine(dp, new Point(bdRect.Left + 2, bdRect.Top + 2), new Point(bdRect.Left + 2, bdRect.Bottom - 2));
-            dp = new Pen(Color.FromArgb(50, b));
+            dp.Color = Color.FromArgb(50, b);
             gp.DrawLine(dp, new Point(bdRect.Right + 1, bdRect.Top + 2), new Point(bdRect.Right + 1, bdRect.Bottom - 2));
-            dp = new Pen(Color.FromArgb(70, b));
+            dp.Color = Color.FromArgb(70, b);
             gp.DrawLine(dp, new Point(bdRect.Right - 1, bdRect.Top + 2), new Point(bdRect.Right - 1, bdRect.Bottom - 2));
 
-            dp = new Pen(b);
+            dp.Color = b;
             gp.DrawLine(dp, new Point(bdRect.Left + 10, bdRect.Top + 30), new Point(bdRect.Right - 10, bdRect.Top + 30));
+            dp.Dispose();
         }
 
         private GraphicsPath CreateGraphicsPath(Rectangle rect, int roundDepth)
@@ -697,11 +703,12 @@ namespace Melralia.Browser.Forms
                 request.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5)";
                 request.AllowWriteStreamBuffering = true;
 
-                HttpWebResponse hwr = (HttpWebResponse)request.GetResponse();
-                Stream stream = hwr.GetResponseStream();
-                StreamReader reader = new StreamReader(stream, Encoding.Default);
-
-                this._result = reader.ReadToEnd();
+                using (HttpWebResponse hwr = (HttpWebResponse)request.GetResponse())
+                using (Stream stream = hwr.GetResponseStream())
+                using (StreamReader reader = new StreamReader(stream, Encoding.Default))
+                {
+                    this._result = reader.ReadToEnd();
+                }
             }
             catch (Exception ex)
             {
