@@ -824,6 +824,7 @@ namespace Melralia.Browser.Helpers
 									{
 										MsgHandler.ShowCommon(StringResource.GetString("SSO 로그인에 실패하여 프로그램을 종료합니다.\n담당자에게 문의하시기 바랍니다."));
 										Application.Exit();
+										return false;
 									}
 
 									outMessage = string.Empty;
@@ -996,7 +997,7 @@ namespace Melralia.Browser.Helpers
 			GrantChecker.ReSet(this._MainForm);
 
 			// 특별한 페이지(Home 화면인 경우, 시작화면으로 지정)
-			bool isSpecial = bool.Parse(AppBasicInfo.SpecialPage.ToLower() == "true" ? "true" : "false");
+			bool isSpecial = !string.IsNullOrEmpty(AppBasicInfo.SpecialPage) && AppBasicInfo.SpecialPage.ToLower() != "false";
 
 			if (!string.IsNullOrEmpty(AppBasicInfo.SpecialPage) && isSpecial)
 			{
@@ -1011,13 +1012,16 @@ namespace Melralia.Browser.Helpers
 			// 보안시스템과 연동
 			// 레지스트리 저장 - 실행폴더, 최근접속시간
 			string regpath = string.Format("{0}\\{1}", "Software\\MELRALIA SELNEZA\\ERP-U", WServer.Key);
-			Registry.CurrentUser.CreateSubKey(regpath).SetValue("ExecuteDir", U.Folders.AppFolder);
-			Registry.CurrentUser.CreateSubKey(regpath).SetValue("BusinessHostServer", WServer.BusinessURL);
-			Registry.CurrentUser.CreateSubKey(regpath).SetValue("AssemblyHostServer", WServer.AssemblyURL);
-			Registry.CurrentUser.CreateSubKey(regpath).SetValue("ServerKey", WServer.Key);
-			Registry.CurrentUser.CreateSubKey(regpath).SetValue("Execute", Path.Combine(U.Folders.AppFolder, "NeoWeb.exe"));
-			Registry.CurrentUser.CreateSubKey(regpath).SetValue("LastAccess",
-				string.Format("{0} {1}", DateTime.Now.ToLongDateString(), DateTime.Now.ToLongTimeString()));
+			using (RegistryKey regKey = Registry.CurrentUser.CreateSubKey(regpath))
+			{
+				regKey.SetValue("ExecuteDir", U.Folders.AppFolder);
+				regKey.SetValue("BusinessHostServer", WServer.BusinessURL);
+				regKey.SetValue("AssemblyHostServer", WServer.AssemblyURL);
+				regKey.SetValue("ServerKey", WServer.Key);
+				regKey.SetValue("Execute", Path.Combine(U.Folders.AppFolder, "NeoWeb.exe"));
+				regKey.SetValue("LastAccess",
+					string.Format("{0} {1}", DateTime.Now.ToLongDateString(), DateTime.Now.ToLongTimeString()));
+			}
 
 			this._noticeTime = DateTime.Now;
 
@@ -1326,7 +1330,7 @@ namespace Melralia.Browser.Helpers
 			if (Global.C3Info["C3ROLE"] == "SYSTEM")
 			{
 				max = "?CORP_CODE=SYSADMIN&ROLE_CODE=SYSADMIN" +
-						" &SES_EMP_NO=SYSADMIN" +
+						"&SES_EMP_NO=SYSADMIN" +
 						"&DEPT_CODE=SYSADMIN" +
 						"&FYQ_DATE=SYSADMIN";
 				url = WServer.C3URL + "/Main/NeoE.aspx" + max;
@@ -1337,7 +1341,7 @@ namespace Melralia.Browser.Helpers
 				string fydate = Global.C3Info["FYQ_DATE"];
 				string prole = Global.C3Info["C3ROLE"];
 				string department = Global.C3Info["DEPTCODE"];
-				max = "?CORP_CODE=" + corp + "&ROLE_CODE=" + prole + " &SES_EMP_NO=" + empno + "&DEPT_CODE=" + department + "&FYQ_DATE=" + fydate;
+				max = "?CORP_CODE=" + corp + "&ROLE_CODE=" + prole + "&SES_EMP_NO=" + empno + "&DEPT_CODE=" + department + "&FYQ_DATE=" + fydate;
 				url = WServer.C3URL + "/Main/NeoE.aspx" + max;
 			}
 
@@ -1383,6 +1387,7 @@ namespace Melralia.Browser.Helpers
 			{
 				// 바이오스 웹서버로 페이지 호출시 접속 계정 세팅	
 				url = url.Replace("ID=@", "ID=" + AppBasicInfo.UserID);
+				newTap.URL = url;
 				Trace.WriteLine("웹페이지 호출 => " + url);
 			}
 
@@ -1407,6 +1412,10 @@ namespace Melralia.Browser.Helpers
 		/// <param name="pageID">화면ID</param>
 		private void OpenC3Menu(string url, string title, string pageID)
 		{
+			// 바이오스 웹서버로 페이지 호출시 접속 계정 세팅 (기등록 된 탭에도 적용)
+			if (url.IndexOf("?") > -1)
+				url = url.Replace("ID=@", "ID=" + AppBasicInfo.UserID);
+
 			// 기등록 된 c3 탭 처리
 			for (int i = 0; i < this._UMain.TabControl.TabCount; i++)
 			{
@@ -1449,6 +1458,7 @@ namespace Melralia.Browser.Helpers
 			{
 				// 바이오스 웹서버로 페이지 호출시 접속 계정 세팅	
 				url = url.Replace("ID=@", "ID=" + AppBasicInfo.UserID);
+				newTap.URL = url;
 				Trace.WriteLine("웹페이지 호출 => " + url);
 			}
 
