@@ -63,6 +63,8 @@ namespace Melralia.Browser.Helpers
 				if (pages.Length > 1)
 				{
 					Match m = Regex.Match(pages[1], "\\[COM:(?<COMPANY>.*?)ID:(?<ID>.*?)\\]", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+					// 사용자 태그([COM:..ID:..])는 파라미터가 아니다. 나머지(예: 그룹키)만 파라미터로 쓴다.
+					string paramText = m.Success ? pages[1].Remove(m.Index, m.Length) : pages[1];
 
 					if (m.Success)
 					{
@@ -103,14 +105,18 @@ namespace Melralia.Browser.Helpers
 							}
 						}
 					}
-					else if (pages[1].IndexOf(',') == -1)
+					else if (paramText.Length == 0)
+					{
+						_sso_parameters = null;
+					}
+					else if (paramText.IndexOf(',') == -1)
 					{
 						_sso_parameters = new string[1];
-						_sso_parameters[0] = pages[1];
+						_sso_parameters[0] = paramText;
 					}
 					else
 					{
-						string[] parammeter = pages[1].Split(',');
+						string[] parammeter = paramText.Split(',');
 						_sso_parameters = new string[parammeter.Length];
 						for (int i = 0; i < parammeter.Length; i++)
 						{
