@@ -111,7 +111,7 @@ namespace Melralia.Browser.Interop
 
             // When this condition holds, Y becomes the vertically centred value and is written
             // back. For example, working height 1040 and height 768 give (1040 - 768) / 2 = 136.
-            if (workingArea.Height < Y + workingArea.Height || Y < 0)
+            if (workingArea.Height < Y + height || Y < 0)
             {
                 int y = (workingArea.Height - height) / 2;
                 Common.Repository.ClientRepository.Y = y;
