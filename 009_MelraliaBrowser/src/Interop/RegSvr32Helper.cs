@@ -165,12 +165,13 @@ namespace Melralia.Browser.Interop
         {
             if (onlyOne)
             {
+                bool allOk = true;
                 foreach (string each in files)
                 {
-                    RegisterNonVista(each);
+                    if (!RegisterNonVista(each)) allOk = false;
                     System.Threading.Thread.Sleep(10);
                 }
-                return true;
+                return allOk;
             }
 
             string depeFile = "";
@@ -199,7 +200,11 @@ namespace Melralia.Browser.Interop
             catch (Exception)
             {
                 this.onlyOne = true;
-                RegisterNonVista(files);
+                return RegisterNonVista(files);
+            }
+            finally
+            {
+                p.Dispose();
             }
 
             return true;
@@ -246,12 +251,13 @@ namespace Melralia.Browser.Interop
         {
             if (onlyOne)
             {
+                bool allOk = true;
                 foreach (string each in files)
                 {
-                    RegisterNonVistaUI(each);
+                    if (!RegisterNonVistaUI(each)) allOk = false;
                     System.Threading.Thread.Sleep(10);
                 }
-                return true;
+                return allOk;
             }
 
             string depeFile = "";
@@ -272,6 +278,7 @@ namespace Melralia.Browser.Interop
             pinfo.CreateNoWindow = isCreateNoWindow;
             p.StartInfo = pinfo;
 
+            bool result = true;
             try
             {
                 p.Start();
@@ -295,16 +302,21 @@ namespace Melralia.Browser.Interop
                         Debug.Write(string.Format("The assembly ({0}) was loaded, but the call to DllRegisterServer failed.", depeFile));
                         break;
                 }
+                result = p.ExitCode == 0;
 
                 Application.DoEvents();
             }
             catch (Exception)
             {
                 this.onlyOne = true;
-                RegisterNonVistaUI(files);
+                result = RegisterNonVistaUI(files);
+            }
+            finally
+            {
+                p.Dispose();
             }
 
-            return true;
+            return result;
         }
 
         private bool RegisterNonVistaUI(string fullPathFile)
