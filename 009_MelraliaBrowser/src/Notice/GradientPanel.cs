@@ -45,6 +45,7 @@ namespace Melralia.Browser.Notice
 		protected override void OnResize(EventArgs eventargs)
 		{
 			// the brush depends on the client size
+			if( _gradientBrush != null ) _gradientBrush.Dispose();
 			_gradientBrush = null;
 			// The cache is cleared before the base call, so the repaint that ResizeRedraw triggers
 			// builds a brush for the new size.
@@ -55,6 +56,7 @@ namespace Melralia.Browser.Notice
 		{
 			// update gradient painting...
 			this.Invalidate();
+			base.OnScroll(se);
 		}
 
 		// 색 정보
@@ -67,6 +69,7 @@ namespace Melralia.Browser.Notice
 			set
 			{
 				_colorA = value;
+				if( _gradientBrush != null ) _gradientBrush.Dispose();
 				// reset the brush, else it takes a while to force an update
 				_gradientBrush = null;
 				this.Invalidate();
@@ -81,6 +84,7 @@ namespace Melralia.Browser.Notice
 			set
 			{
 				_colorB = value;
+				if( _gradientBrush != null ) _gradientBrush.Dispose();
 				// reset the brush, else it takes a while to force an update
 				_gradientBrush = null;
 				this.Invalidate();
@@ -98,6 +102,7 @@ namespace Melralia.Browser.Notice
 			set
 			{
 				_gradientStyle = value;
+				if( _gradientBrush != null ) _gradientBrush.Dispose();
 				// reset the brush, else it takes a while to force an update
 				_gradientBrush = null;
 				this.Invalidate();
