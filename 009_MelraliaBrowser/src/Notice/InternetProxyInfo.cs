@@ -35,10 +35,16 @@ namespace Melralia.Browser.Notice
 			// Converting structure to IntPtr 
 			Marshal.StructureToPtr(struct_IPI, intptrStruct, true);
 
-			bool iReturn = InternetSetOption(IntPtr.Zero, 43, intUserName, Marshal.SizeOf(intUserName));
-			iReturn = InternetSetOption(IntPtr.Zero, 44, intPassword, Marshal.SizeOf(intPassword));
+			bool iReturn = InternetSetOption(IntPtr.Zero, 43, intUserName, System.Text.Encoding.Default.GetByteCount(id) + 1);
+			iReturn = InternetSetOption(IntPtr.Zero, 44, intPassword, System.Text.Encoding.Default.GetByteCount(password) + 1);
 
 			bool bReturn = InternetSetOption(IntPtr.Zero, 38, intptrStruct, Marshal.SizeOf(struct_IPI));
+
+			Marshal.FreeCoTaskMem(intptrStruct);
+			Marshal.FreeHGlobal(struct_IPI.proxy);
+			Marshal.FreeHGlobal(struct_IPI.proxyBypass);
+			Marshal.FreeHGlobal(intUserName);
+			Marshal.FreeHGlobal(intPassword);
 		}
 
 		public static void CreateProxy(string ip, string port, string id, string password)
