@@ -55,7 +55,15 @@ namespace Melralia.Browser.Notice
         /// </summary>
         private static DataTable ReadNoticeTable(string data)
         {
-            byte[] bytes = Convert.FromBase64String(data);
+            byte[] bytes;
+            try
+            {
+                bytes = Convert.FromBase64String(data);
+            }
+            catch (FormatException)
+            {
+                return null;
+            }
             if (!GZipHelper.IsGzipFile(bytes)) return null;
 
             byte[] decompressed = GZipHelper.GetDecompressGzipBytes(bytes);
