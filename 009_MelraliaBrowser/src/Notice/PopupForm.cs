@@ -33,7 +33,7 @@ namespace Melralia.Browser.Notice
             }
             if (this.chk확인.Checked)
             {
-                File.Create(filePath);
+                File.Create(filePath).Dispose();
             }
             base.Close();
         }
