@@ -23,8 +23,10 @@ namespace Melralia.Browser.Notice
 			{
                 string adr = "http://203.0.113.10/ERP-U/shared/WebNotice/notice.html";
 
-                PopupForm frmPopup = new PopupForm(adr);
-                frmPopup.ShowDialog();
+                using (PopupForm frmPopup = new PopupForm(adr))
+                {
+                    frmPopup.ShowDialog();
+                }
 			}
 		}
 	}
