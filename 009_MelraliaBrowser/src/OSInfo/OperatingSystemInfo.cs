@@ -33,13 +33,13 @@ namespace Melralia.Browser.OSInfo
 
             #region 시스템정보획득
             osInfo[0] = GetManagementObject("WIN32_NETWORKADAPTERCONFIGURATION", "MACAddress");
-            osInfo[1] = System.Environment.UserDomainName;
+            osInfo[1] = System.Environment.MachineName;
             OperatingSystem os = System.Environment.OSVersion;
             osInfo[2] = os.VersionString.Trim();
-            osInfo[3] = GetManagementObject("WIN32_PROCESSOR", "NAME").Trim();
+            osInfo[3] = (GetManagementObject("WIN32_PROCESSOR", "NAME") ?? String.Empty).Trim();
             tphysicalMemory = Convert.ToDecimal(GetManagementObject("WIN32_COMPUTERSYSTEM", "TOTALPHYSICALMEMORY"));
             osInfo[4] = String.Format("{0} GB", Math.Round((tphysicalMemory / 1024 / 1024 / 1024), 2));
-            osInfo[5] = GetManagementObject("WIN32_VIDEOCONTROLLER", "NAME").Trim();
+            osInfo[5] = (GetManagementObject("WIN32_VIDEOCONTROLLER", "NAME") ?? String.Empty).Trim();
             osInfo[6] = Screen.AllScreens.Length.ToString();
             foreach (Screen scr in Screen.AllScreens)
                 osInfo[7] = String.Format("{0} x {1}", scr.Bounds.Width, scr.Bounds.Height);
@@ -64,15 +64,17 @@ namespace Melralia.Browser.OSInfo
                 return null;
 
             ObjectQuery query_transfer = new ObjectQuery(string.Format("SELECT * FROM {0}", query));
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher(query_transfer);
-
-            foreach (ManagementObject mo in searcher.Get())
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(query_transfer))
+            using (ManagementObjectCollection results = searcher.Get())
             {
-                object value = mo[propertyName];
-                if (value != null)
+                foreach (ManagementObject mo in results)
                 {
-                    mo.Dispose();
-                    return value.ToString();
+                    object value = mo[propertyName];
+                    if (value != null)
+                    {
+                        mo.Dispose();
+                        return value.ToString();
+                    }
                 }
             }
 
