@@ -98,7 +98,7 @@ namespace Melralia.Browser
                             IntPtr handle = prsRunning.MainWindowHandle;
                             
                             NativeAPI.SetForegroundWindow(handle);
-                            SecondReAction(args, handle);
+                            SecondReAction(argParams, handle);
                             Application.DoEvents();
                         }
                         else Run(argParams);
@@ -283,7 +283,7 @@ namespace Melralia.Browser
                             mainParameter = new MainParameter(args[0], "", args[1], "", args[2], args[4], true);
                     }
                     else if (args[5].ToUpper() == "PS") // PS: 파라메터 스타트
-                        mainParameter = new MainParameter(args[0], args[1], args[2], args[3], args[4], args[6], true);
+                        mainParameter = new MainParameter(args[0], args[1], args[2], args[3], args[4], args.Length > 6 ? args[6] : null, true);
 
                     break;
 
@@ -315,8 +315,7 @@ namespace Melralia.Browser
                 NativeMethods.COPYDATASTRUCT cds;
                 cds = new NativeMethods.COPYDATASTRUCT();
                 cds.dwData = ((uint)0);
-                cds.cbData = (System.Text.Encoding.UTF32.GetByteCount(argSaveInfo) + 1);
-                cds.lpData = Marshal.AllocHGlobal(cds.cbData);
+                cds.cbData = (System.Text.Encoding.Default.GetByteCount(argSaveInfo) + 1);
                 cds.lpData = Marshal.StringToHGlobalAnsi(argSaveInfo);
                 IntPtr ptrCopyDataStruct = Marshal.AllocHGlobal(Marshal.SizeOf(cds));
                 Marshal.StructureToPtr(cds, ptrCopyDataStruct, false);
@@ -366,7 +365,8 @@ namespace Melralia.Browser
                 else if (args[5].ToUpper() == "PS")
                 {
                     loArgString = args[4];
-                    loArgString += "~!" + args[6]; // 그룹키
+                    if (args.Length > 6)
+                        loArgString += "~!" + args[6]; // 그룹키
                 }
             }
 
