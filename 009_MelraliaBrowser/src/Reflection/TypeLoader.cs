@@ -419,7 +419,7 @@ namespace Melralia.Browser.Reflection
 
 		private static string GetServerInterfacePath(string asmName)
 		{
-			return string.Format("{0}/interfaces/I{1}", WServer.AssemblyURL, asmName);
+			return string.Format("{0}/interfaces/I{1}.dll", WServer.AssemblyURL, asmName);
 		}
 
 		private static string GetLocalInterfacePath(string asmName)
@@ -496,7 +496,10 @@ namespace Melralia.Browser.Reflection
                     Application.DoEvents();
                 }
                 else
+                {
                     Global.MainFrame.ShowMessage(string.Format("{0} 파일이 브라우저 폴더에 있어야 합니다.", asmName));
+                    asm = Assembly.Load(asmName);
+                }
 
             }
             catch
