@@ -52,12 +52,14 @@ namespace Melralia.Browser
 
         public static object GetRootValue(string key)
         {
-            return Registry.CurrentUser.CreateSubKey(Register.Registry_Root).GetValue(key);
+            using (RegistryKey rootKey = Registry.CurrentUser.CreateSubKey(Register.Registry_Root))
+                return rootKey.GetValue(key);
         }
 
         public static void SetRootValue(string key, string values)
         {
-            Registry.CurrentUser.CreateSubKey(Register.Registry_Root).SetValue(key, values);
+            using (RegistryKey rootKey = Registry.CurrentUser.CreateSubKey(Register.Registry_Root))
+                rootKey.SetValue(key, values);
         }
  
     }
