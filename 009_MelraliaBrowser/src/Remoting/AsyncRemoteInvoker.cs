@@ -14,6 +14,8 @@ namespace Melralia.Browser.Remoting
 	/// </summary>
 	internal class AsyncRemoteInvoker
 	{
+		private static readonly object registerLock = new object();
+
 		public AsyncRemoteInvoker()	{}
 
 		/// <summary>
@@ -58,6 +60,7 @@ namespace Melralia.Browser.Remoting
 
 			if (remoteType != null) 
 			{
+				lock (registerLock)
 				if(RemotingConfiguration.IsWellKnownClientType(remoteType) == null)
 				{
 					RemotingConfiguration.RegisterWellKnownClientType(
