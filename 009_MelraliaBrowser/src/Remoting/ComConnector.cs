@@ -18,7 +18,7 @@ namespace Melralia.Browser.Remoting
 			{
 				for (int i = 0; i < args.Length; i++)
 				{
-					Trace.WriteLine("\t args[" + i.ToString() + "] = " + args[i].ToString());
+					Trace.WriteLine("\t args[" + i.ToString() + "] = " + args[i]);
 				}
 			}
 
@@ -31,7 +31,7 @@ namespace Melralia.Browser.Remoting
 			{
 				for (int i = 0; i < args.Length; i++)
 				{
-					Trace.WriteLine("\t args[" + i.ToString() + "] = " + args[i].ToString());
+					Trace.WriteLine("\t args[" + i.ToString() + "] = " + args[i]);
 				}
 			}
 
