@@ -18,6 +18,7 @@ namespace Melralia.Browser.Remoting
 
 		public void InvokeRemoteMethod(IAsyncResult ar)
 		{
+			bool invoked = false;
 			try
 			{
 				AsyncRemoteInvokeDelegate remoteDeleate = (AsyncRemoteInvokeDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;				
@@ -25,15 +26,18 @@ namespace Melralia.Browser.Remoting
 
 				if (Global.MainFrame.IsExistPage(Global.MainFrame.CurrentPageID, false))
 				{
+					invoked = true;
 					OnInvoker(null, new InvokeEventArgs(rmeoteResult, true));
 				}
 			}
 			catch (coDbException fex)
 			{
+				if (invoked) return;
 				OnInvoker(fex, new InvokeEventArgs(null, false));							
 			}
 			catch (Exception ex)
 			{
+				if (invoked) return;
 				coDbException dbException = new coDbException(ex.Message, ex.InnerException);
 				dbException.HelpLink = ex.HelpLink;
 
