@@ -125,8 +125,8 @@ namespace Melralia.Browser.Remoting {
                 System.Diagnostics.Debug.WriteLine("methodName : \t" + methodName);
             }
 
-            int args_length = args.Length;
-            if (args_length == 1)
+            int args_length = args == null ? 0 : args.Length;
+            if (args_length == 1 && args[0] != null)
             {
                 Type type = args[0].GetType();
                 object argObj = args[0];
@@ -297,7 +297,7 @@ namespace Melralia.Browser.Remoting {
             args_val += "\nhostUrl : " + hostUrl + "\nassemblyFile : " + assemblyFile + "\nclassType : " + classType + "\n";
             args_val += "\nobjectUri : " + objectUri + "\nmethodName : " + methodName;
 
-            for (int i = 0; i < args.Length; i++) {
+            for (int i = 0; args != null && i < args.Length; i++) {
                 if (args[i] is SpInfo) {
                     args_val += "\nArgs Type is Melralia.Common.Util.SpInfo => i is " + i.ToString();
                     SpInfo info = (SpInfo)args[i];
