@@ -91,6 +91,7 @@ namespace Melralia.Browser.Remoting
 									}
 									else
 									{
+										v = null;
 										if(dt.Columns[sp.SpParamsInsert[j]] != null)
 											v = dt.Rows[i][sp.SpParamsInsert[j]];
 										else
@@ -135,6 +136,7 @@ namespace Melralia.Browser.Remoting
 									}
 									else
 									{
+										v = null;
 										if(dt.Columns[sp.SpParamsUpdate[j]] != null)
 											v = dt.Rows[i][sp.SpParamsUpdate[j]];
 										else
@@ -196,6 +198,7 @@ namespace Melralia.Browser.Remoting
 									}
 									else
 									{
+										v = null;
 										if(dtDel.Columns[sp.SpParamsDelete[j]] != null)
 											v = dtDel.Rows[i][sp.SpParamsDelete[j]];
 										else
