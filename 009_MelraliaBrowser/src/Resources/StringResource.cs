@@ -69,6 +69,7 @@ namespace Melralia.Browser.Resources
             dic["그룹 ID 입력 오류"] = "Group ID Input Error";
             dic["소속된 그룹이 없습니다"] = "It does not belong to any group.";
             dic["입력하신 사용자 ID가 없습니다"] = "The user ID that you have entered does not exist.";
+            dic["입력하신 사용자 ID가 없습니다."] = "The user ID that you have entered does not exist.";
             dic["예기치 못한 시스템 에러입니다"] = "An unexpected system error occurred.";
             dic["서버 키 입력 오류"] = "Server Key Input Error";
             dic["서버 키를 입력하세요"] = "Please enter the server key.";
@@ -94,6 +95,7 @@ namespace Melralia.Browser.Resources
             dic["도움창 환경 설정을 업데이트 중입니다."] = "Updating the help window configuration settings.";
             dic["서버로 부터 도움창 환경 정보를 가져오지 못하였습니다."] = "Failed to retrieve the information on help window environment.";
             dic["SSO 로그인에 실패하여 프로그램을 종료합니다. 담당자에게 문의하시기 바랍니다."] = "Closing the program due to SSO log-in failure. Please contact the administrator.";
+            dic["SSO 로그인에 실패하여 프로그램을 종료합니다.\n담당자에게 문의하시기 바랍니다."] = "Closing the program due to SSO log-in failure.\nPlease contact the administrator.";
             dic["로그인 정보를 바르게 입력하세요."] = "Please enter the log-in information correctly.";
             dic["접근 권한이 없습니다."] = "You do not have the access rights.";
             dic["새로운 페이지를 열기 위해서는 이전 페이지의 작업이 완료되어야 합니다."] = "To open a new page, the task in the previous page must be completed.";
@@ -119,6 +121,7 @@ namespace Melralia.Browser.Resources
             dic["성공적으로 전송하였습니다."] = "Sent Successfully.";
             dic["전송에 실패하였습니다."] = "Failed to send.";
             dic["공지사항 서버에 연결 할 수 없습니다. 담당자에 문의 하십시오."] = "Cannot connect to the announcements server. Please contact the manger.";
+            dic["공지사항 서버에 연결할 수 없습니다. 담당자에게 문의 하십시오."] = "Cannot connect to the announcements server. Please contact the manger.";
             dic["작업 중입니다. 잠시만 기다리세요."] = "Processing. Please wait for a moment.";
             dic["페이지를 호출하는 중입니다. 잠시만 기다리세요."] = "Calling the page. Please wait for a moment.";
             dic["도움창을 호출하는 중입니다. 잠시만 기다려세요."] = "Calling the help window. Please wait for a moment.";
@@ -144,6 +147,7 @@ namespace Melralia.Browser.Resources
             dic["레지스트리 등록 중 오류발생\n"] = "An error occurred while registering registry\n";
             dic["실패 - 지정된 모듈을 찾을 수 없습니다."] = "Failed - Cannot find the selected module.";
             dic["파일이 존재하지 않습니다. - 담당자에게 문의해주세요."] = "File does not exist. - Please contact the administrator.";
+            dic["파일이 존재하지 않습니다. - 담당자에게 문의해 주세요."] = "File does not exist. - Please contact the administrator.";
             dic["보안정책으로 인하여 현재 화면을 실행할 수 없습니다."] = "Due to the security policy, current screen cannot be executed.";
             dic["보안정책 오류"] = "Security Policy Error";
             dic["보안정책을 확인하시기 바랍니다."] = "Please check the security policy.";
@@ -153,6 +157,7 @@ namespace Melralia.Browser.Resources
             dic["암호가 변경되었습니다."] = "Password changed.";
             dic["암호 유효기간이 만료되었습니다. 암호를 변경하시기 바랍니다."] = "The term of validity of the password has expired. Please change the password.";
             dic["비밀번호는 대문자, 소문자 숫자, 특수문자의 혼합으로 이루어져야 합니다."] = "The password should be a combination of upper case and lower case letters, numbers and special characters.";
+            dic["비밀번호는 대문자, 소문자, 숫자, 특수문자의 혼합으로 이루어져야 합니다."] = "The password should be a combination of upper case and lower case letters, numbers and special characters.";
             dic["이전 암호"] = "Original Password";
             dic["새 암호"] = "New Password";
             dic["암호 확인"] = "Confirm Password";
@@ -353,6 +358,7 @@ namespace Melralia.Browser.Resources
             dic["그룹 ID 입력 오류"] = "集团ID录入错误";
             dic["소속된 그룹이 없습니다"] = "没有所属的群";
             dic["입력하신 사용자 ID가 없습니다."] = "没有录入的用户ID";
+            dic["입력하신 사용자 ID가 없습니다"] = "没有录入的用户ID";
             dic["예기치 못한 시스템 에러입니다"] = "不可遇见的系统错误";
             dic["서버 키 입력 오류"] = "服务器键盘锁录入错误";
             dic["서버 키를 입력하세요"] = "请录入服务器键盘锁";
@@ -378,6 +384,7 @@ namespace Melralia.Browser.Resources
             dic["도움창 환경 설정을 업데이트 중입니다."] = "正在升级编号检索环境设置。";
             dic["서버로 부터 도움창 환경 정보를 가져오지 못하였습니다."] = "没有从服务器获取编号检索环境设置";
             dic["SSO 로그인에 실패하여 프로그램을 종료합니다.\n담당자에게 문의하시기 바랍니다."] = "SSO登陆失败，将退出程序。\n请咨询负责人。";
+            dic["SSO 로그인에 실패하여 프로그램을 종료합니다. 담당자에게 문의하시기 바랍니다."] = "SSO登陆失败，将退出程序。\n请咨询负责人。";
             dic["로그인 정보를 바르게 입력하세요."] = "请正确录入登陆信息。";
             dic["접근 권한이 없습니다."] = "没有连接权限。";
             dic["새로운 페이지를 열기 위해서는 이전 페이지의 작업이 완료되어야 합니다."] = "打开新页面，需要结束以前页面的作业。";
@@ -428,6 +435,8 @@ namespace Melralia.Browser.Resources
             dic["레지스트리 등록 중 오류발생\n"] = "注册表登记中发生错误\n";
             dic["실패 - 지정된 모듈을 찾을 수 없습니다."] = "失败 - 无法找到指定的模块。";
             dic["파일이 존제하지 않습니다. - 담당자에게 문의해주세요."] = "没有文件。 - 请咨询负责人。";
+            dic["파일이 존재하지 않습니다. - 담당자에게 문의해주세요."] = "没有文件。 - 请咨询负责人。";
+            dic["파일이 존재하지 않습니다. - 담당자에게 문의해 주세요."] = "没有文件。 - 请咨询负责人。";
             dic["보안정책으로 인하여 현재 화면을 실행할 수 없습니다."] = "因为安全政策无法运行当前界面。";
             dic["보안정책 오류"] = "安全政策错误";
             dic["보안정책을 확인하시기 바랍니다."] = "请确认安全政策。";
@@ -437,6 +446,7 @@ namespace Melralia.Browser.Resources
             dic["암호가 변경되었습니다."] = "密码修改结束。";
             dic["암호 유효기간이 만료되었습니다. 암호를 변경하시기 바랍니다."] = "密码有效期已过，请修改密码。";
             dic["비밀번호는 대문자, 소문자, 숫자, 특수문자의 혼합으로 이루어져야 합니다."] = "密码要大小写字母、数字、特殊字符混合。";
+            dic["비밀번호는 대문자, 소문자 숫자, 특수문자의 혼합으로 이루어져야 합니다."] = "密码要大小写字母、数字、特殊字符混合。";
             dic["이전 암호"] = "旧密码";
             dic["새 암호"] = "新密码";
             dic["암호 확인"] = "确认密码";
