@@ -5,6 +5,7 @@ using System.IO;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 using ResFinder = Melralia.BravoVex.Erpu.Resource.MainResource;
@@ -374,7 +375,7 @@ namespace Melralia.Browser.ScreenPrint
 			_PrintDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(OnPrintDocument_BeginPrint);
 
 			_PrintDialog = new PrintDialog();
-			_PrintDialog.Document = _PrintViewControl.Document;
+			_PrintDialog.Document = _PrintDocument;
 			_PrintDialog.AllowSomePages = true;
 			_PrintDialog.AllowPrintToFile = false;
 
@@ -459,10 +460,11 @@ namespace Melralia.Browser.ScreenPrint
 			string printedDateTime = DateTime.Now.ToString();
 
 			SizeF size = e.Graphics.MeasureString(item.Title, font);
-			e.Graphics.DrawString(item.Title, font, new SolidBrush(Color.Black), drawRect.Left + 10, drawRect.Top + 5);
-			e.Graphics.DrawString(printedDateTime, font, new SolidBrush(Color.Black), drawRect.Left + 10, drawRect.Bottom - 15);
+			e.Graphics.DrawString(item.Title, font, Brushes.Black, drawRect.Left + 10, drawRect.Top + 5);
+			e.Graphics.DrawString(printedDateTime, font, Brushes.Black, drawRect.Left + 10, drawRect.Bottom - 15);
 			e.Graphics.DrawImage(item.Image, assumedItemRect);
-            e.Graphics.DrawRectangle(new Pen(Color.Black), drawRect);
+            e.Graphics.DrawRectangle(Pens.Black, drawRect);
+			font.Dispose();
             
             // 디자인 레이아웃을 그린다.
 			_DesignLayout.CurrentPageNo = _CurrentPageIndex + 1;
@@ -498,7 +500,8 @@ namespace Melralia.Browser.ScreenPrint
 				this._PrintIndexFromPage = _PrintDialog.PrinterSettings.FromPage - 1;
 				this._PrintIndexToPage = _PrintDialog.PrinterSettings.ToPage - 1;
 				
-				_PrintViewControl.Document.PrinterSettings = _PrintDialog.PrinterSettings;
+				if (_PrintViewControl.Document.PrinterSettings != _PrintDialog.PrinterSettings)
+					_PrintViewControl.Document.PrinterSettings = _PrintDialog.PrinterSettings;
 				// Mono 의 미리보기는 문서에 미리보기 출력기를 남겨 두므로 프린터로 보내는 출력기로 바꾼다.
 				_PrintViewControl.Document.PrintController = new StandardPrintController();
 				_PrintViewControl.Document.Print();
@@ -508,7 +511,10 @@ namespace Melralia.Browser.ScreenPrint
 		private void _ToolViewRateSmaller_Click(object sender, EventArgs e)
 		{
 			string rateStr = this._ToolViewRateCombo.Text;
-			double rate = double.Parse(rateStr) / (double)100;
+			double rate;
+			if (!double.TryParse(rateStr, out rate))
+				return;
+			rate = rate / (double)100;
 			rate = rate - 0.1;
 
 			if (rate <= 0)
@@ -522,7 +528,10 @@ namespace Melralia.Browser.ScreenPrint
 		private void _ToolViewRateBigger_Click(object sender, EventArgs e)
 		{
 			string rateStr = this._ToolViewRateCombo.Text;
-			double rate = double.Parse(rateStr) / (double)100;
+			double rate;
+			if (!double.TryParse(rateStr, out rate))
+				return;
+			rate = rate / (double)100;
 			rate = rate + 0.1;
 
 			if (rate <= 0)
@@ -682,7 +691,8 @@ namespace Melralia.Browser.ScreenPrint
                 {
                     image = (Image)item.Image.Clone();
                     fileFullPath = String.Format(@"{0}\{1}.jpg", rootPath, item.Title);
-                    image.Save(fileFullPath);
+                    image.Save(fileFullPath, ImageFormat.Jpeg);
+                    image.Dispose();
                     message.AttachmentFiles.Add(fileFullPath);
                 }
 
@@ -716,7 +726,8 @@ namespace Melralia.Browser.ScreenPrint
                 {
                     image = (Image)item.Image.Clone();
                     fileFullPath = String.Format(@"{0}\{1}.jpg", rootPath, item.Title);
-                    image.Save(fileFullPath);
+                    image.Save(fileFullPath, ImageFormat.Jpeg);
+                    image.Dispose();
                     sendBox.SetImage(fileFullPath);
                 }
 
@@ -747,11 +758,18 @@ namespace Melralia.Browser.ScreenPrint
                 if (fileSaveResult == DialogResult.OK)
                 {
                     string fileFullPath = fileDialog.FileName;
+                    ImageFormat format = fileDialog.FilterIndex == 2 ? ImageFormat.Gif : ImageFormat.Jpeg;
+                    int pageNo = 0;
                     Image image;
                     foreach (PrintedPageItem item in _PrintedItemCollection)
                     {
+                        pageNo++;
+                        string pagePath = fileFullPath;
+                        if (_PrintedItemCollection.Count > 1)
+                            pagePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(fileFullPath), System.IO.Path.GetFileNameWithoutExtension(fileFullPath) + "_" + pageNo + System.IO.Path.GetExtension(fileFullPath));
                         image = (Image)item.Image.Clone();
-                        image.Save(fileFullPath);
+                        image.Save(pagePath, format);
+                        image.Dispose();
                     }
                 }
             }
