@@ -185,7 +185,7 @@ namespace Melralia.Browser.Updating
 					// 로컬에 파일이 존재
 					else
 					{
-						FileInfo fileInfo = new FileInfo(infoItem.Key);
+						FileInfo fileInfo = new FileInfo(string.Format("{0}{1}", _LocalExeDir, infoItem.Key));
 						string lwtime = this.GetDateString(fileInfo.LastWriteTime);
 
 						if (infoItem.Value.LastWriteTime != lwtime)
