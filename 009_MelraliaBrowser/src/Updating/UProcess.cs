@@ -228,7 +228,18 @@ namespace Melralia.Browser.Updating
 
 					// 파일명이 일치하는지 확인
 					
-					if(csFileName == p.MainModule.FileName)
+					string pFileName;
+					try
+					{
+						pFileName = p.MainModule.FileName;
+					}
+					catch(Exception ex)
+					{
+						Trace.WriteLine(ex.ToString());
+						continue;
+					}
+
+					if(csFileName == pFileName)
 					{
 						// 현재 프로세스와 일치하는지 확인
 						if(ps.Id != p.Id)
@@ -315,7 +326,8 @@ namespace Melralia.Browser.Updating
 		public static void StartUserUpdateProcess()
 		{
 			string fileName = Path.Combine(U.Folders.AppFolder, "ERPU.UserDown.exe");
-			StartProcess2(fileName, U.Folders.AppFolder);
+			string folder = U.Folders.AppFolder;
+			StartProcess2(fileName, "\"" + folder + (folder.EndsWith("\\") ? "\\" : "") + "\"");
 		}
 
 		#endregion Methods 
