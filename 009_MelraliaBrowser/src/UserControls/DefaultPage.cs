@@ -75,12 +75,16 @@ namespace Melralia.Browser.UserControls
 
 		protected override void Dispose( bool disposing )
 		{
-			if( disposing && components != null )
+			if( disposing )
 			{
 				// 타이머 정지
-				_timer.Stop();
+				if( _timer != null )
+				{
+					_timer.Stop();
+					_timer.Dispose();
+				}
 
-				components.Dispose();
+				if( components != null ) components.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -200,6 +204,7 @@ namespace Melralia.Browser.UserControls
 			// 
 			this.picBanner.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.picBanner.Image = (global::Melralia.BravoVex.Erpu.Resource.MultiLangResource.HOME_BANNER_TAX);
+			this.picBanner.Tag = "http://www.taxservice.example/";
 			this.picBanner.Location = new System.Drawing.Point(535, 473);
 			this.picBanner.Name = "picBanner";
 			this.picBanner.Size = new System.Drawing.Size(225, 54);
@@ -294,6 +299,7 @@ namespace Melralia.Browser.UserControls
 			// 타이머 생성
 			_timer = new System.Timers.Timer();
 			_timer.Interval = 3000;
+			_timer.SynchronizingObject = this;
 
 			InitializeEvent();
 			InitImages();
@@ -426,7 +432,10 @@ namespace Melralia.Browser.UserControls
 				// BRNo 그림
 				using (Brush brush = new SolidBrush(MultiLangResource.HomeBRNForeColor))
 				{
-					e.Graphics.DrawString(brn, new Font(this.Font.FontFamily, 9, FontStyle.Bold), brush, _pointBRN);
+					using (Font font = new Font(this.Font.FontFamily, 9, FontStyle.Bold))
+					{
+						e.Graphics.DrawString(brn, font, brush, _pointBRN);
+					}
 				}
 			}
 
@@ -556,8 +565,10 @@ namespace Melralia.Browser.UserControls
 		{
 			try
 			{
-				TermViewForm f = new TermViewForm();
-				f.ShowDialog();
+				using (TermViewForm f = new TermViewForm())
+				{
+					f.ShowDialog();
+				}
 			}
 			catch (Exception ex)
 			{
