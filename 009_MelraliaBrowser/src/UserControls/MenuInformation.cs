@@ -173,7 +173,7 @@ namespace Melralia.Browser.UserControls
 			try
 			{
 				myPoint = new Point(ClientRectangle.X + _infoIcon.Width + 37, ((int)_infoIcon.Height - (int)e.Graphics.MeasureString( "메뉴 정보", Font).Height) / 2 + _rectTitleIcon.Top);
-				e.Graphics.DrawString("메뉴 정보", new Font(this.Font.FontFamily, 11, FontStyle.Bold), brush, myPoint);
+				using (Font titleFont = new Font(this.Font.FontFamily, 11, FontStyle.Bold)) e.Graphics.DrawString("메뉴 정보", titleFont, brush, myPoint);
 			}
 			finally
 			{
@@ -323,7 +323,7 @@ namespace Melralia.Browser.UserControls
 			Rectangle rect = new Rectangle(x, y, width, height);
 			
 			// Paint Control Border
-			gp.FillRectangle(new SolidBrush(backColor), rect.Left + 2, rect.Top + 2, rect.Width - 4, rect.Height - 4);
+			using (SolidBrush backBrush = new SolidBrush(backColor)) gp.FillRectangle(backBrush, rect.Left + 2, rect.Top + 2, rect.Width - 4, rect.Height - 4);
 			
 			//Over Top
 			// Rounded Drawing
@@ -331,35 +331,37 @@ namespace Melralia.Browser.UserControls
 			borderPen.Width = 1.0F;
 			GraphicsPath myPath = CreateGraphicsPath(rect, 3);
 			gp.DrawPath(borderPen, myPath);
+			myPath.Dispose();
 			
-			borderPen = new Pen(Color.FromArgb(110, borderColor));
+			borderPen.Color = Color.FromArgb(110, borderColor);
 			gp.DrawLine(borderPen, new Point(rect.Left + 1, rect.Top + 1), new Point(rect.Right - 2, rect.Top + 1) );
-			borderPen = new Pen(Color.FromArgb(60, borderColor));
+			borderPen.Color = Color.FromArgb(60, borderColor);
 			gp.DrawLine(borderPen, new Point(rect.Left + 1, rect.Top + 2), new Point(rect.Right - 1, rect.Top + 2) );
-			borderPen = new Pen(Color.FromArgb(30, borderColor));
+			borderPen.Color = Color.FromArgb(30, borderColor);
 			gp.DrawLine(borderPen, new Point(rect.Left + 1, rect.Top + 3), new Point(rect.Right - 1, rect.Top + 3) );
 			//Over Line
-			borderPen = new Pen(Color.FromArgb(50, borderColor));
+			borderPen.Color = Color.FromArgb(50, borderColor);
 			gp.DrawLine(borderPen, new Point(rect.Left + 1, rect.Bottom - 1), new Point(rect.Right - 1, rect.Bottom - 1));
-			borderPen = new Pen(Color.FromArgb(60, borderColor));
+			borderPen.Color = Color.FromArgb(60, borderColor);
 			gp.DrawLine(borderPen, new Point(rect.Left + 1, rect.Bottom + 1), new Point(rect.Right - 1, rect.Bottom + 1));
-			borderPen = new Pen(Color.FromArgb(30, borderColor));
+			borderPen.Color = Color.FromArgb(30, borderColor);
 			gp.DrawLine(borderPen, new Point(rect.Left + 2, rect.Bottom + 2), new Point(rect.Right - 2, rect.Bottom + 2));
 			//Left Right Line
-			borderPen = new Pen(Color.FromArgb(50, borderColor));
+			borderPen.Color = Color.FromArgb(50, borderColor);
 			gp.DrawLine(borderPen, new Point(rect.Left - 1, rect.Top + 2), new Point(rect.Left - 1, rect.Bottom - 2));
-			borderPen = new Pen(Color.FromArgb(70, borderColor));
+			borderPen.Color = Color.FromArgb(70, borderColor);
 			gp.DrawLine(borderPen, new Point(rect.Left + 1, rect.Top + 2), new Point(rect.Left + 1, rect.Bottom - 2));
-			borderPen = new Pen(Color.FromArgb(40, borderColor));
+			borderPen.Color = Color.FromArgb(40, borderColor);
 			gp.DrawLine(borderPen, new Point(rect.Left + 2, rect.Top + 2), new Point(rect.Left + 2, rect.Bottom - 2));
-			borderPen = new Pen(Color.FromArgb(50, borderColor));
+			borderPen.Color = Color.FromArgb(50, borderColor);
 			gp.DrawLine(borderPen, new Point(rect.Right + 1, rect.Top + 2), new Point(rect.Right + 1, rect.Bottom - 2));			
-			borderPen = new Pen(Color.FromArgb(70, borderColor));
+			borderPen.Color = Color.FromArgb(70, borderColor);
 			gp.DrawLine(borderPen, new Point(rect.Right - 1, rect.Top + 2), new Point(rect.Right - 1, rect.Bottom - 2));
 
 			//메뉴 이름이 표시되어있는 부분의 언더라인
-			borderPen = new Pen(borderColor);
+			borderPen.Color = borderColor;
 			gp.DrawLine(borderPen, new Point(rect.Left + 10, _rectTitleIcon.Bottom + 10), new Point(rect.Right - 10, _rectTitleIcon.Bottom + 10) );
+			borderPen.Dispose();
 		}
 
 		private GraphicsPath CreateGraphicsPath(Rectangle rect, int roundDepth)
