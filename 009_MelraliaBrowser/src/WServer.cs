@@ -64,7 +64,20 @@ namespace Melralia.Browser
 			}
 		}
 
-		private static string _commonKey = String.Empty;
+		private static string _commonKey = CommonKeyOf(key);
+
+		private static string CommonKeyOf(string k)
+		{
+			if (String.IsNullOrEmpty(k))
+				return String.Empty;
+
+			for (int i = k.Length - 1; i >= 1; i--)
+			{
+				if (!Char.IsNumber(k[i]))
+					return k.Substring(0, i + 1);
+			}
+			return k;
+		}
 		public static string KeyCommon
 		{
 			get { return _commonKey; }
