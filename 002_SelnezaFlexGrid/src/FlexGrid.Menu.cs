@@ -40,12 +40,12 @@ namespace Selneza.FlexGrid
             menu.CreateMenuItem("FILTER_CLEAR", "필터 해제", null, delegate { Run(ClearFilter); });
             menu.CreateMenuItem("HIDDEN", "컬럼 숨기기/보이기", null, delegate { Run(ShowHidden); });
             menu.CreateMenuItem("SORTLIST", "정렬 목록", null, delegate { Run(ShowSortList); });
-            menu.CreateMenuItem("SUBTOTAL", "정렬 및 소계", null, delegate { Run(delegate { new SubTotalAdmin(this).ShowDialog(this); }); });
+            menu.CreateMenuItem("SUBTOTAL", "정렬 및 소계", null, delegate { Run(delegate { using (SubTotalAdmin frm = new SubTotalAdmin(this)) frm.ShowDialog(this); }); });
             menu.CreateMenuSeperator(null);
             menu.CreateMenuItem("NOTE", "셀 메모", null, delegate { Run(ShowCellNote); });
             menu.CreateMenuItem("MEMO", "메모 이력", null, delegate { Run(delegate { ShowMemo(NoteEditMode.View); }); });
             menu.CreateMenuItem("MEMO_ADD", "메모 추가", null, delegate { Run(delegate { ShowMemo(NoteEditMode.Edit); }); });
-            menu.CreateMenuItem("MEMO_LIST", "메모 목록", null, delegate { Run(delegate { new ListMemo(this).ShowDialog(this); }); });
+            menu.CreateMenuItem("MEMO_LIST", "메모 목록", null, delegate { Run(delegate { using (ListMemo frm = new ListMemo(this)) frm.ShowDialog(this); }); });
             menu.CreateMenuItem("CHECKPEN", "체크펜", null, delegate { Run(delegate { _checkPenHandler.SetCheckPen(this, Row, Col); }); });
             menu.CreateMenuItem("USERINFO", "입력자 정보", null, delegate { Run(delegate { new UserInfoProcessHandler().ShowUserInfo(this); }); });
             menu.CreateMenuSeperator(null);
@@ -55,7 +55,7 @@ namespace Selneza.FlexGrid
             menu.CreateMenuItem(export, "TEXT", "텍스트", null, delegate { Run(delegate { DataControlProcess.ExportToText(this); }); });
             menu.CreateMenuItem(export, "USERDEFINE", "사용자 정의", null, delegate { Run(delegate { DataControlProcess.ShowUserDefineDlg(this); }); });
             if (UseXlFormPrint)
-                menu.CreateMenuItem(export, "XLFORM", "엑셀 서식출력", null, delegate { Run(delegate { new frmXLCaptionSelect(this).ShowDialog(this); }); });
+                menu.CreateMenuItem(export, "XLFORM", "엑셀 서식출력", null, delegate { Run(delegate { using (frmXLCaptionSelect frm = new frmXLCaptionSelect(this)) frm.ShowDialog(this); }); });
             menu.AddPopup(export);
             menu.CreateMenuItem("PRINT", "인쇄 미리보기", null, delegate { Run(delegate { FlexGridPrinter.DoPrint(this); }); });
             if (UseDebugView)
@@ -85,10 +85,12 @@ namespace Selneza.FlexGrid
 
         private void ShowHidden()
         {
-            frmHidden frm = new frmHidden(this);
-            if (frm.ShowDialog(this) != DialogResult.OK) return;
-            foreach (KeyValuePair<string, bool> col in frm.ColNames)
-                if (Cols[col.Key] != null) Cols[col.Key].Visible = col.Value;
+            using (frmHidden frm = new frmHidden(this))
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK) return;
+                foreach (KeyValuePair<string, bool> col in frm.ColNames)
+                    if (Cols[col.Key] != null) Cols[col.Key].Visible = col.Value;
+            }
         }
 
         /// <summary>
@@ -97,10 +99,12 @@ namespace Selneza.FlexGrid
         /// </summary>
         private void ShowSortList()
         {
-            frmSortList frm = new frmSortList(this, MouseCol);
-            if (frm.ShowDialog(this) != DialogResult.OK) return;
-            ListSortingColumn = frm.getSortingList;
-            SortListStyle = frm.sortStyle;
+            using (frmSortList frm = new frmSortList(this, MouseCol))
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK) return;
+                ListSortingColumn = frm.getSortingList;
+                SortListStyle = frm.sortStyle;
+            }
             if (_dv == null) return;
             List<string> sorts = new List<string>();
             int header = (SumPosition == SumPositionEnum.Top ? Rows.Fixed - 1 : Rows.Fixed) - 1;
