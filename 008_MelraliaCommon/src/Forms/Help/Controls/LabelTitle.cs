@@ -48,6 +48,8 @@ namespace Melralia.Common.Forms.Help.Controls
 		#region Layout
 		protected override void OnLayout(LayoutEventArgs e)
 		{
+			base.OnLayout(e);
+
 			int height	= this.Height;
 			int width	= this.Width;
 
