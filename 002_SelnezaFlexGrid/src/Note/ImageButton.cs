@@ -84,6 +84,7 @@ namespace Selneza.FlexGrid.Note
 		{
 			_IsMouseOver = false;
 			this.Invalidate();
+			base.OnMouseLeave(e);
 		}
 
 		protected override void OnClick(EventArgs e)
