@@ -68,6 +68,7 @@ namespace Melralia.Browser.Controls
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			this._isMoving = false;
+			base.OnMouseUp(e);
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)
