@@ -4358,8 +4358,8 @@ namespace Melralia.Browser.Forms
                         if (node == null || node.MenuType == MenuTypes.PROCESS)
                             return;
 
-                        Melralia.Browser.UserControls.MenuInformation menuinfoDialog = new Melralia.Browser.UserControls.MenuInformation();
-                        menuinfoDialog.ShowDialog();
+                        using (Melralia.Browser.UserControls.MenuInformation menuinfoDialog = new Melralia.Browser.UserControls.MenuInformation())
+                            menuinfoDialog.ShowDialog();
                         break;
 
                     case PageTypes.WebPage:
