@@ -140,6 +140,51 @@ namespace Melralia.Tests
         }
 
         [Fact]
+        public void Popup_SearchTextWithPercentOrBracket_IsMatchedAsPlainText()
+        {
+            HelpParam param = new HelpParam(HelpID.P_MA_DEPT_SUB, _frame);
+            int afterPercent = -1, afterBracket = -1;
+
+            RunWithPopup(() => HelpGenerator.ShowHelp(param), help =>
+            {
+                Selneza.FlexGridLight.FlexGrid grid = Find<Selneza.FlexGridLight.FlexGrid>(help);
+                TextBox search = Find<TextBox>(Find<Control>(help, "검색"));
+                // F5 fetches the whole list again, so the search text is applied as the client filter.
+                search.Text = "10%할인";
+                Press(search, Keys.F5);
+                afterPercent = grid.DataView.Count;
+                search.Text = "[";
+                Press(search, Keys.F5);
+                afterBracket = grid.DataView.Count;
+                Press(search, Keys.Escape);
+            });
+
+            // No department name holds these texts, and no error was shown.
+            Assert.Empty(_frame.Messages);
+            Assert.Equal(0, afterPercent);
+            Assert.Equal(0, afterBracket);
+        }
+
+        [Fact]
+        public void HousingPopup_Sub1WithoutMultiSelect_HidesTheTypeCodeAndShowsTheName()
+        {
+            // SUB1 is multi-select by default; a caller may turn that off, and the grid then has no S column.
+            HelpParam param = new HelpParam(HelpID.P_WH_S_HOUS_SUB1, _frame) { MultiHelp = false };
+            bool nameShown = false, codeShown = true;
+
+            RunWithPopup(() => HelpGenerator.ShowHelp(param), help =>
+            {
+                Selneza.FlexGridLight.FlexGrid grid = Find<Selneza.FlexGridLight.FlexGrid>(help);
+                nameShown = grid.Cols["HOUS_NM"].Visible;
+                codeShown = grid.Cols["CD_HM00001"].Visible;
+                Press(Find<TextBox>(Find<Control>(help, "검색")), Keys.Escape);
+            });
+
+            Assert.True(nameShown);
+            Assert.False(codeShown);
+        }
+
+        [Fact]
         public void GrantChecker_DeptGrant_AllowsTheOwnDeptOnly_FullGrantAllowsAll()
         {
             _frame.CurrentGrantMenu = "D";

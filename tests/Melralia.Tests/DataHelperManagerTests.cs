@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Reflection;
 using Melralia.BravoVex.Erpu.ConnectLib;
+using Melralia.BravoVex.Erpu.ConnectLib.WebService;
 using Melralia.Common.Util;
 using Xunit;
 
@@ -85,6 +87,29 @@ namespace Melralia.Tests
 			Assert.Contains("UP_NO_SUCH_PROC", ex.Message);
 			if (callType == "Remoting")
 				Assert.Equal(1305, Assert.IsType<coDbException>(ex).DbErrorNo);
+		}
+
+		[Fact]
+		public void WebServiceWithoutAType_IsRefusedWithAClearError()
+		{
+			// No EFIS plug-in beside the program leaves the web-service type null.
+			Exception ex = Record.Exception(() => Use("WebService", null));
+			Assert.Equal("WebServiceType is not valid!", ex.Message);
+		}
+
+		[Fact]
+		public void MultiTableResult_KeepsCdataContentAndAPlainCdataText()
+		{
+			// The web-service plug-in's converter for results with several tables (GetDataSet(SpInfoCollection)).
+			const string table = "<datatable><scheme><element name=\"A\" type=\"varchar\"/></scheme><data>" +
+				"<table><element name=\"A\" value=\"CDATA\"><![CDATA[x<y]]></element></table>" +
+				"<table><element name=\"A\" value=\"CDATA\"/></table></data></datatable>";
+			MethodInfo convert = typeof(WebServiceDataHelper).Assembly.GetType("Melralia.BravoVex.Erpu.ConnectLib.WebService.DataConvert", true)
+				.GetMethod("ConvertDataSet", BindingFlags.Public | BindingFlags.Static);
+			DataSet ds = (DataSet)convert.Invoke(null, new object[] { "<ResultDatas><ResultData><DataValue>" + table + table + "</DataValue></ResultData></ResultDatas>" });
+			Assert.Equal(2, ds.Tables.Count);
+			Assert.Equal("x<y", ds.Tables[1].Rows[0]["A"]);
+			Assert.Equal("CDATA", ds.Tables[1].Rows[1]["A"]);
 		}
 	}
 }

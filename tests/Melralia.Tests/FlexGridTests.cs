@@ -181,6 +181,23 @@ namespace Melralia.Tests
         }
 
         [Fact]
+        public void CheckVerify_KeysWhoseTextsRunTogetherAlike_AreNoDuplicates()
+        {
+            FlexGrid flex = Grid(Table());
+            flex.VerifyPrimaryKey = new[] { "CD", "NM" };
+            // ("A","BC") and ("AB","C") are different keys, though both read "ABC" when joined.
+            Row first = flex.Rows.Add();
+            first["CD"] = "A";
+            first["NM"] = "BC";
+            Row second = flex.Rows.Add();
+            second["CD"] = "AB";
+            second["NM"] = "C";
+            int row;
+            string[] cols;
+            Assert.Equal(1, flex.Check_Verify(out row, out cols));
+        }
+
+        [Fact]
         public void DataChecker_MaxLengthOnEditorAndDateFormat()
         {
             FlexGrid flex = Grid(Table());
@@ -208,6 +225,14 @@ namespace Melralia.Tests
         }
 
         [Fact]
+        public void DataChecker_DateWithALetterInIt_IsInvalid()
+        {
+            FlexGrid flex = Grid(Table());
+            // Eight characters after the separators go, but not all digits.
+            Assert.False(flex.DataChecker.CheckDateTime("DT", "2026/1a/31"));
+        }
+
+        [Fact]
         public void FilterDialog_FiltersBoundRowsAndFindMovesToHit()
         {
             FlexGrid flex = Grid(Table());
@@ -225,6 +250,21 @@ namespace Melralia.Tests
             Field<TextBox>(find, "_txtSearch").Text = "cherry";
             Call(find, "btnSearch_Click", null, EventArgs.Empty);
             Assert.Equal(3, flex.Row);
+            Assert.Equal(flex.Cols["NM"].Index, flex.Col);
+        }
+
+        [Fact]
+        public void FindDialog_OneColumn_FindsABracketAsPlainText()
+        {
+            DataTable dt = Table();
+            dt.Rows[1]["NM"] = "banana [B]";
+            dt.AcceptChanges();
+            FlexGrid flex = Grid(dt);
+            var find = Activator.CreateInstance(typeof(FlexGrid).Assembly.GetType("Selneza.FlexGrid.Forms.frmFind"), flex);
+            Field<ComboBox>(find, "cboColumn").SelectedValue = "NM";
+            Field<TextBox>(find, "_txtSearch").Text = "[";
+            Call(find, "btnSearch_Click", null, EventArgs.Empty);
+            Assert.Equal(2, flex.Row);
             Assert.Equal(flex.Cols["NM"].Index, flex.Col);
         }
 

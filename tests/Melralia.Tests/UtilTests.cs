@@ -22,6 +22,16 @@ namespace Melralia.Tests
             Assert.Equal(expected, TimeConvertor.GetDateTimeString(new DateTime(1988, 1, 2, 3, 4, 5), type));
         }
 
+        [Theory]
+        [InlineData(DateType.Millisecond)]
+        [InlineData(DateType.TimeStamp)]
+        public void TimeConvertor_OtherTypesGiveTheLongTimeString(DateType type)
+        {
+            // Types without their own branch fall back to the long time string, not "".
+            DateTime time = new DateTime(1988, 1, 2, 3, 4, 5);
+            Assert.Equal(time.ToLongTimeString(), TimeConvertor.GetDateTimeString(time, type));
+        }
+
         [Fact]
         public void ArrayListExt_InsertAndRemoveRangesPastTheEnd()
         {
@@ -84,6 +94,18 @@ namespace Melralia.Tests
             Assert.Equal(2, array.Length);
             Assert.False(array[1].Result);
             Assert.Null(array[1].DataValue);
+        }
+
+        [Fact]
+        public void SelnezaDataObject_NullOutParamSlotKeepsTheLaterSlotsInPlace()
+        {
+            // The slots are read back by position, so a null Select must not move Insert into its place.
+            ResultData result = new ResultData { Result = true, OutParamsSelect = null };
+            result.OutParamsInsert[0, 0] = "NO_1";
+            result.OutParamsInsert.ColumnsAdd("NO_DOCU");
+            ResultData back = (ResultData)new SelnezaDataObject(result).GetData();
+            Assert.Equal(0, back.OutParamsSelect.RowCount);
+            Assert.Equal("NO_1", back.OutParamsInsert[0, 0]);
         }
     }
 }
