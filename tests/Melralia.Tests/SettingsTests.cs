@@ -219,6 +219,40 @@ namespace Melralia.Tests
             }
         }
 
+        /// <summary>A main frame whose message dictionary holds none of the codes asked for.</summary>
+        private class NoMessagesFrame : TestMainFrame, IMainFrame
+        {
+            bool IMainFrame.Contains_MessageDictionaryItem(string name) { return false; }
+        }
+
+        /// <summary>
+        /// The error box as MainForm shows a page's error (IMainFrame.ShowErrorMessage with the page title and
+        /// a message code, through MsgHandler.ShowError): the page title is its caption and the code's message
+        /// (TestMainFrame gives the code itself) its text, although the exception's text is no dictionary key.
+        /// </summary>
+        [Fact]
+        public void ErrorBox_OfAPageError_ShowsThePagesMessageCode_UnderThePageTitle()
+        {
+            string caption = null, message = null;
+            using (NoMessagesFrame frame = new NoMessagesFrame())
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ErrorMsgBox");
+                    if (box == null) return;
+                    caption = box.Text;
+                    message = ((TextBox)Field(box, "txtMessage")).Text;
+                    box.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                MethodInfo show = NeoWeb.GetType("Melralia.Browser.MsgHandler").GetMethods(BindingFlags.Public | BindingFlags.Static).Single(m => m.Name == "ShowError" && m.GetParameters().Length == 7);
+                show.Invoke(null, new object[] { new Exception("disk full"), "Sample page", null, null, null, "MA_M000001", frame });
+            }
+            Assert.Equal("Sample page", caption);
+            Assert.Equal("MA_M000001", message);
+        }
+
         #region helpers
 
         /// <summary>

@@ -167,6 +167,28 @@ namespace Melralia.Tests
 			Call(T("Connect.BrowserDataHelper"), "DeleteMyMenuAll", "");
 		}
 
+		/// <summary>The favourites body lists the favourites folder's shortcuts, whatever the case of their extension.</summary>
+		[Fact]
+		public void Favorites_AShortcutNamedInUpperCase_IsListed()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "SideBarTests", "Favorites");
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, "Lower.url"), "[InternetShortcut]\r\nURL=http://127.0.0.1:9001/\r\n");
+			File.WriteAllText(Path.Combine(folder, "Upper.URL"), "[InternetShortcut]\r\nURL=http://127.0.0.1:9001/guide/index.html\r\n");
+			string before = Melralia.Common.Repository.ClientRepository.FavoritesFolder;
+			Melralia.Common.Repository.ClientRepository.FavoritesFolder = folder;
+			try
+			{
+				Call(SideBar, "SelectBody", Enum("Controls.BodyType", "Favorites"));
+				Assert.Equal(new[] { "Lower", "Upper" }, Tree(Get(Body, "SideItemFavor")).Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+			}
+			finally
+			{
+				Melralia.Common.Repository.ClientRepository.FavoritesFolder = before;
+				Directory.Delete(folder, true);
+			}
+		}
+
 		[Fact]
 		public void RecentMenu_HoldsTheLastPagesOpened_MostRecentFirst_EachOnce()
 		{
@@ -363,6 +385,20 @@ namespace Melralia.Tests
 				}
 				finally { business.SetValue(null, shipped); }
 			}
+		}
+
+		/// <summary>
+		/// The login's basic information (AppBasicInfo.ReSetBasicInfo, run again on every login) holds ADMIN's one
+		/// project grant of the seed once, however often the user logs in.
+		/// </summary>
+		[Fact]
+		public void BasicInfo_LoggingInAgain_KeepsOneProjectGrant()
+		{
+			DataSet login = (DataSet)Call(T("Connect.BrowserDataHelper"), "Login", "1000", "ADMIN", "ADMIN", "LOCAL");
+			Call(T("AppBasicInfo"), "ReSetBasicInfo", login);
+			Call(T("AppBasicInfo"), "ReSetBasicInfo", login);
+			Assert.Equal("'PJ2026001'", Get(T("AppBasicInfo"), "AuthPJT"));
+			Assert.Equal("PJ2026001|", Get(T("AppBasicInfo"), "AuthPJTInCode"));
 		}
 
 		/// <summary>

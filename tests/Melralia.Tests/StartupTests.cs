@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
+using Melralia.BravoVex.Erpu.ConnectLib;
 using Xunit;
 
 namespace Melralia.Tests
@@ -44,6 +46,42 @@ namespace Melralia.Tests
                 finally
                 {
                     if (!program.HasExited) program.Kill();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The login's cache step (LoginForm asks DataGenerator for the control, dictionary, message and help
+        /// data, against the business-server stand-in): when the cache folder cannot be written (here one that
+        /// does not exist), the data fetched from the server is still handed to the login, which goes on.
+        /// </summary>
+        [Fact]
+        public void LoginData_WhenTheCacheCannotBeWritten_IsStillHandedToTheLogin()
+        {
+            Assembly neoWeb = Assembly.Load("NeoWeb");
+            FieldInfo cache = neoWeb.GetType("Melralia.Browser.U+Folders", true).GetField("CacheFolder", BindingFlags.NonPublic | BindingFlags.Static);
+            object shipped = cache.GetValue(null);
+            using (TestMainFrame frame = new TestMainFrame())
+            {
+                DataHelperManager.Initialize(new DataHelperContext
+                {
+                    DatabaseCallType = "Remoting",
+                    StartupPath = AppDomain.CurrentDomain.BaseDirectory,
+                    Dictionary = { { "BusinessServer", "tcp://127.0.0.1:9000" } }
+                }, frame);
+                try
+                {
+                    cache.SetValue(null, Path.Combine(Path.GetTempPath(), "StartupTests.NoSuchFolder", "users") + Path.DirectorySeparatorChar);
+                    object generator = Activator.CreateInstance(neoWeb.GetType("Melralia.Browser.DataGenerator", true));
+                    Func<string, object[], object> get = (name, args) => generator.GetType().GetMethod(name).Invoke(generator, args);
+                    Assert.NotNull(get("GetMaControl", new object[] { "1000", "1" }));
+                    Assert.NotNull(get("GetDiction", new object[] { "1" }));
+                    Assert.NotNull(get("GetMessage", new object[] { "1" }));
+                    Assert.NotNull(get("GetHelpInfo", new object[] { "1" }));
+                }
+                finally
+                {
+                    cache.SetValue(null, shipped);
                 }
             }
         }
