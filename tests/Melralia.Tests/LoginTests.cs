@@ -10,7 +10,7 @@ using Xunit;
 namespace Melralia.Tests
 {
     /// <summary>
-    /// Issue 7: the login, the main window's menu tree and the logout, through NeoWeb.exe itself
+    /// The login, the main window's menu tree and the logout, through NeoWeb.exe itself
     /// (mono NeoWeb.exe beside its shipped settings, against the business-server stand-in), on an X
     /// display of its own: xdotool types and clicks, xwininfo reads the windows back (Mono names each X
     /// window after its control's text; a tree node's tool tip names the node under the mouse), and
@@ -133,7 +133,7 @@ namespace Melralia.Tests
         }
 
         /// <summary>
-        /// Issue 16: closing the main window (the header's close button) asks "프로그램을 종료하시겠습니까?"; No keeps
+        /// Closing the main window (the header's close button) asks "프로그램을 종료하시겠습니까?"; No keeps
         /// the program, one Yes ends it, with its logout row in the login log.
         /// </summary>
         [Fact]

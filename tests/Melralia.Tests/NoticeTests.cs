@@ -15,7 +15,7 @@ using Xunit;
 namespace Melralia.Tests
 {
     /// <summary>
-    /// Issue 12: notices, the update check, the web-service call type and the inactivity monitor.
+    /// Notices, the update check, the web-service call type and the inactivity monitor.
     /// The program jobs run NeoWeb.exe out of process (a copy of the program folder, its settings
     /// pointed at the business-server stand-in on 127.0.0.1) on a display of their own, and read its
     /// windows back with xwininfo; xdotool types the password and clicks.

@@ -219,7 +219,7 @@ namespace Melralia.Tests
         }
 
         /// <summary>
-        /// Issue 15: 메모 추가 on a cell of the page's grid, the page saved and searched again: the memo
+        /// 메모 추가 on a cell of the page's grid, the page saved and searched again: the memo
         /// is in the DB under the row's memo key, in the cell's 메모 이력 and in the 메모 목록.
         /// </summary>
         [Fact]

@@ -11,7 +11,7 @@ using Xunit;
 namespace Melralia.Tests
 {
 	/// <summary>
-	/// The server-side rules the program's jobs of issues 7-12 rest on, through DataHelperManager
+	/// The server-side rules the program's jobs rest on, through DataHelperManager
 	/// (remoting plug-in) and the HTTP notice service, against the business-server stand-in and its
 	/// seed database (stubs/BusinessServer/start.sh must be running).
 	/// </summary>

@@ -14,7 +14,7 @@ using Xunit;
 namespace Melralia.Tests
 {
 	/// <summary>
-	/// The side bar and header jobs of NeoWeb (issue 10) in process, against the business-server stand-in and
+	/// The side bar and header jobs of NeoWeb in process, against the business-server stand-in and
 	/// its seed: the main window as Program.Run makes it (new MainForm), ADMIN's login data read through
 	/// BrowserDataHelper as the login form reads it, and the side bar built as BrowserManager.AfterLogin
 	/// builds it (CreateAndOpenSideBar, SelectBody with the user menu). The page-open handler is a recorder
@@ -288,7 +288,7 @@ namespace Melralia.Tests
 		}
 
 		/// <summary>
-		/// Issue 15: the sample page's save asks the main window's VerifyGrid first; a new row without
+		/// The sample page's save asks the main window's VerifyGrid first; a new row without
 		/// an item code is refused with WK1_004 naming the column, its cell is selected, nothing is written.
 		/// </summary>
 		[Fact]
@@ -338,7 +338,7 @@ namespace Melralia.Tests
 		}
 	
 		/// <summary>
-		/// Issue 16: the login's connection control as LoginForm.CheckUserControl applies it (after
+		/// The login's connection control as LoginForm.CheckUserControl applies it (after
 		/// LoginSecurityInfo.SetSecurityEnv) to USER04 of the seed (from 127.0.0.1, Monday to Friday
 		/// 08:00-20:00): let in inside its hours with the minutes left counted (BrowserManager.StartTimer
 		/// warns under 5, MainForm's timer ends the session at 0), refused with the code's messages at 20:00,

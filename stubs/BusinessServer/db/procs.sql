@@ -579,7 +579,7 @@ CREATE PROCEDURE UP_HR_HELP_UST_SELECT(IN P61_CODE1 VARCHAR(100))
   SELECT CD_WCODE AS CODE, NM_WCODE AS NAME FROM HR_WCODE
    WHERE CD_WCODE LIKE CONCAT(IFNULL(P61_CODE1, ''), '%') ORDER BY CD_WCODE //
 
--- ---------------------------------------------------------------- licence agent sessions (issue 7)
+-- ---------------------------------------------------------------- licence agent sessions
 -- a session lapses three timer intervals (minutes) after its last renewal
 CREATE PROCEDURE UP_MA_SESSION_EXPIRED_DELETE(IN P_LANG VARCHAR(10))
   DELETE FROM SSESMGM_H WHERE EXP_DT < NOW() //
@@ -660,7 +660,7 @@ CREATE PROCEDURE UP_BROWSER_CONTENTSMENU_SELECT(IN P_CD_COMPANY VARCHAR(7), IN P
   IN P_ID_USER VARCHAR(20))
   CALL UP_BROWSER_PROCESSMENU_SELECT(P_CD_COMPANY, P_CD_GROUP, P_ID_USER) //
 
--- ---------------------------------------------------------------- document numbers (issue 8)
+-- ---------------------------------------------------------------- document numbers
 -- numbers for a list of months ('yyyyMM|yyyyMM|'), with one module/class or a list of them (same
 -- length): one row each, in order, as CP_GETNO gives them
 CREATE PROCEDURE CP_GETNO_LIST(IN P_CD_COMPANY VARCHAR(7), IN P_MODULES TEXT, IN P_CLASSES TEXT, IN P_YMS TEXT)
@@ -713,7 +713,7 @@ CREATE PROCEDURE UP_CZ_SAMPLE_UPDATE(IN P_CD_COMPANY VARCHAR(7), IN P_CD_ITEM VA
 CREATE PROCEDURE UP_CZ_SAMPLE_DELETE(IN P_CD_COMPANY VARCHAR(7), IN P_CD_ITEM VARCHAR(20))
   DELETE FROM CZ_SAMPLE WHERE CD_COMPANY = P_CD_COMPANY AND CD_ITEM = P_CD_ITEM //
 
--- ---------------------------------------------------------------- side bar (issue 10)
+-- ---------------------------------------------------------------- side bar
 -- my menu, in the columns of UP_BROWSER_USERMENU_SELECT (C id, N name, P parent, T type, F file,
 -- M module, O order); a page that is not in the menu tree is refused
 CREATE PROCEDURE SP_MA_MYMENU_SELECT(IN P_CD_COMPANY VARCHAR(7), IN P_CD_GROUP VARCHAR(20), IN P_ID_USER VARCHAR(20))
@@ -748,7 +748,7 @@ CREATE PROCEDURE UP_NEOC3_MENU_SELECT(IN P_CORP_CODE VARCHAR(20), IN P_FYQ_DATE 
   SELECT MENU_CODE, MENU_NM, PRT_MENU_CODE, MENU_DPTH, MENU_DSP_LOC_CODE, URL1, ACS_RGT_GRP
     FROM NEOC3_MENU WHERE ROLE_CODE = P_ROLE_CODE ORDER BY MENU_CODE //
 
--- ---------------------------------------------------------------- password (issue 11)
+-- ---------------------------------------------------------------- password
 CREATE PROCEDURE UP_BROWSER_CRYPTO_SELECT(IN P_CD_COMPANY VARCHAR(7), IN P_ID_USER VARCHAR(20))
   SELECT YN_CRYPTO FROM MA_USER WHERE CD_COMPANY = P_CD_COMPANY AND ID_USER = P_ID_USER //
 
@@ -793,7 +793,7 @@ CREATE PROCEDURE UP_CM_BROWSER_USER_UPDATE(IN P_CD_COMPANY VARCHAR(7), IN P_CD_G
 CREATE PROCEDURE UP_CM_BROWSER_USER_DELETE(IN P_CD_COMPANY VARCHAR(7), IN P_ID_USER VARCHAR(20))
   DELETE FROM CM_BROWSER_USER WHERE CD_COMPANY = P_CD_COMPANY AND ID_USER = P_ID_USER //
 
--- ---------------------------------------------------------------- notices (issue 12, over HTTP)
+-- ---------------------------------------------------------------- notices (over HTTP)
 -- the notices in force for a server key (and those for every key), newest first; with no key
 -- (the notice page as the notice dialog asks it) all the notices in force
 CREATE PROCEDURE UP_NOTICE_SELECT(IN P_SERVER_KEY VARCHAR(20))
@@ -813,7 +813,7 @@ CREATE PROCEDURE UP_NOTICE_POPUP_SELECT()
 
 DELIMITER ;
 
--- ---------------------------------------------------------------- login security (issue 7)
+-- ---------------------------------------------------------------- login security
 DELIMITER //
 
 -- the company's login security with the user's wrong-password count and password date; no row: off.
@@ -840,7 +840,7 @@ CREATE TRIGGER TR_MA_USER_PASS_WORD BEFORE UPDATE ON MA_USER FOR EACH ROW
 
 DELIMITER ;
 
--- ---------------------------------------------------------------- user access control (issue 16)
+-- ---------------------------------------------------------------- user access control
 DELIMITER //
 
 -- a user's access control (ConnectionControlInfo), three tables: the user's row (none: the user is
@@ -858,7 +858,7 @@ BEGIN
    WHERE CD_COMPANY = P_CD_COMPANY AND ID_USER = P_ID_USER ORDER BY NO_DAY;
 END //
 
--- ---------------------------------------------------------------- history memos (issue 15)
+-- ---------------------------------------------------------------- history memos
 -- 002's Note/HistoryMemo (BizProcessMemo): the memos of a category, in the columns of the grid's NoteDT
 DELIMITER //
 

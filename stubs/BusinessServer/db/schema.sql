@@ -105,7 +105,7 @@ CREATE TABLE MA_LOGIN_SCH (NO_SEQ INT AUTO_INCREMENT PRIMARY KEY, CD_COMPANY VAR
 CREATE TABLE SDBCFG (PRD_CD VARCHAR(20), MOD_CNT VARCHAR(100), MOD_CNT_ENC VARCHAR(200),
   MOD_DT VARCHAR(100), DUMMY1 VARCHAR(100));
 
--- ---------------------------------------------------------------- login and licence agent (issue 7)
+-- ---------------------------------------------------------------- login and licence agent
 -- licence agent sessions, one a company and user (EMP_CD = user ID): STE_CD 1 connected, 0 released;
 -- MODULE_CD the licensed modules the session holds (comma list); EXP_DT when it lapses unless renewed
 CREATE TABLE SSESMGM_H (CO_CD VARCHAR(7), EMP_CD VARCHAR(20), SES_KY VARCHAR(50) NOT NULL,
@@ -125,12 +125,12 @@ CREATE TABLE PRO_MENU_H (CD_COMPANY VARCHAR(7), CD_PROCESS VARCHAR(20), NM_PROCE
 CREATE TABLE PRO_MENU_D (CD_COMPANY VARCHAR(7), CD_PROCESS VARCHAR(20), NO_STEP INT,
   ID_MENU VARCHAR(50), PRIMARY KEY (CD_COMPANY, CD_PROCESS, NO_STEP));
 
--- ---------------------------------------------------------------- sample page P_CZ_SAMPLE (issue 8)
+-- ---------------------------------------------------------------- sample page P_CZ_SAMPLE
 CREATE TABLE CZ_SAMPLE (CD_COMPANY VARCHAR(7), CD_ITEM VARCHAR(20), NM_ITEM VARCHAR(100),
   QT DECIMAL(17,4) DEFAULT 0, DC_RMK VARCHAR(200), ID_INSERT VARCHAR(20), DTS_INSERT VARCHAR(14),
   ID_UPDATE VARCHAR(20), DTS_UPDATE VARCHAR(14), CHECK_PEN VARCHAR(20), MEMO_CD VARCHAR(20), PRIMARY KEY (CD_COMPANY, CD_ITEM));
 
--- ---------------------------------------------------------------- code help masters (issue 9)
+-- ---------------------------------------------------------------- code help masters
 CREATE TABLE MA_PITEM (CD_COMPANY VARCHAR(7), CD_PLANT VARCHAR(7), CD_ITEM VARCHAR(20),
   NM_ITEM VARCHAR(100), EN_ITEM VARCHAR(100), STND_ITEM VARCHAR(100), STND_DETAIL_ITEM VARCHAR(100),
   UNIT_IM VARCHAR(3), CLS_ITEM VARCHAR(3), TP_PROC VARCHAR(3), PRIMARY KEY (CD_COMPANY, CD_PLANT, CD_ITEM));
@@ -151,7 +151,7 @@ CREATE TABLE PR_WCOP (CD_COMPANY VARCHAR(7), CD_PLANT VARCHAR(7), CD_WCOP VARCHA
 CREATE TABLE PR_TPWO (CD_COMPANY VARCHAR(7), TP_WO VARCHAR(4), NM_TP_WO VARCHAR(100),
   PRIMARY KEY (CD_COMPANY, TP_WO));
 
--- ---------------------------------------------------------------- side bar (issue 10)
+-- ---------------------------------------------------------------- side bar
 CREATE TABLE MA_MYMENU (CD_COMPANY VARCHAR(7), CD_GROUP VARCHAR(20), ID_USER VARCHAR(20),
   ID_MENU VARCHAR(50), DTS_INSERT DATETIME, PRIMARY KEY (CD_COMPANY, CD_GROUP, ID_USER, ID_MENU));
 -- business-guide buttons: OP_EXECUTE 001 open LINK_URL, 002 find menu ID_MENU, 003 run library LINK_URL
@@ -168,7 +168,7 @@ CREATE TABLE NEOC3_MENU (ROLE_CODE VARCHAR(20), MENU_CODE VARCHAR(20), MENU_NM V
   PRT_MENU_CODE VARCHAR(20), MENU_DPTH VARCHAR(2), MENU_DSP_LOC_CODE VARCHAR(10), URL1 VARCHAR(200),
   ACS_RGT_GRP VARCHAR(20), PRIMARY KEY (ROLE_CODE, MENU_CODE));
 
--- ---------------------------------------------------------------- notices (issue 12)
+-- ---------------------------------------------------------------- notices
 -- SERVER_KEY '' is for every server key; DT_END the last day shown; YN_POPUP: the web-notice popup
 CREATE TABLE MA_NOTICE (SEQ INT AUTO_INCREMENT PRIMARY KEY, SERVER_KEY VARCHAR(20) DEFAULT '',
   TITLE VARCHAR(200), CONTENTS TEXT, DTS_NOTICE DATETIME, DT_END CHAR(8), YN_POPUP CHAR(1) DEFAULT 'N',
@@ -187,7 +187,7 @@ CREATE TABLE MA_LOGIN_SECURITY (CD_COMPANY VARCHAR(7) PRIMARY KEY, YN_SECURITY C
 -- clears the one and sets the other: trigger TR_MA_USER_PASS_WORD in procs.sql)
 ALTER TABLE MA_USER ADD COLUMN CNT_FAIL INT DEFAULT 0, ADD COLUMN DTS_PWD DATETIME DEFAULT CURRENT_TIMESTAMP;
 
--- ---------------------------------------------------------------- user access control (issue 16)
+-- ---------------------------------------------------------------- user access control
 -- users under access control (ConnectionControlInfo); with the company's YN_USERCONTROL on, a user
 -- without a row may not log in. YN_REGISTER 'N': the user may not log in; DTS_TEMP when the user was
 -- given a temporary password (refused until the password is set again, DTS_PWD later);
@@ -202,7 +202,7 @@ CREATE TABLE IF NOT EXISTS MA_USER_CONTROL_IP (CD_COMPANY VARCHAR(7), ID_USER VA
 -- from TM_FROM until TM_TO (24:00:00 the midnight at its end); a day without a row: not at all
 CREATE TABLE IF NOT EXISTS MA_USER_CONTROL_TIME (CD_COMPANY VARCHAR(7), ID_USER VARCHAR(20), NO_DAY INT,
   TM_FROM TIME, TM_TO TIME, PRIMARY KEY (CD_COMPANY, ID_USER, NO_DAY));
--- ---------------------------------------------------------------- history memos of grid cells (issue 15)
+-- ---------------------------------------------------------------- history memos of grid cells
 -- the memos 1..n (MEMO_SEQ) of a memo key (kept in the page row's MEMO_CD) in a grid's category (CategoryID);
 -- MEMO_TYPE '1' a text memo; MEMO_FILENAME/MEMO_FILE an attached file
 CREATE TABLE IF NOT EXISTS MA_SMEMO (CATEGORY VARCHAR(20), CO_CD VARCHAR(7), MEMO_KEY VARCHAR(20), MEMO_SEQ INT,

@@ -77,7 +77,7 @@ INSERT INTO MA_CACHE_STAMP VALUES ('ME', '20261201000000'), ('CON', '20261201000
 INSERT INTO MA_EXC VALUES ('1000', 'PROJECT_HELP', 'N');
 INSERT INTO MA_ENVD VALUES ('1000', 'TP_HELP', '0');
 
--- ---------------------------------------------------------------- issue 7-12
+-- ---------------------------------------------------------------- sample data of the pages, code helps, side bar and notices
 INSERT INTO PRO_MENU_H VALUES ('1000', 'PR01', '샘플 업무 흐름', 1);
 INSERT INTO PRO_MENU_D VALUES ('1000', 'PR01', 1, 'P_MA_DEPT'), ('1000', 'PR01', 2, 'P_CZ_SAMPLE');
 INSERT INTO CM_BROWSER_USER VALUES ('1000', 'USER', 'USER01', 'user01', '0', '테스트 사용자');
@@ -126,7 +126,7 @@ INSERT INTO MA_USER (CD_COMPANY, ID_USER, NM_USER, PASS_WORD, CD_GROUP, NO_EMP, 
   VALUES ('1000', 'USER02', '사용자2', 'user02', 'USER', 'E0002', 'P100', 0, '2020-01-01 00:00:00'),
          ('1000', 'USER03', '사용자3', 'user03', 'USER', 'E0002', 'P100', 5, NOW());
 
--- side bar (issue 10): a NEOC3 menu may be opened by the roles named in ACS_RGT_GRP (the client looks
+-- side bar: a NEOC3 menu may be opened by the roles named in ACS_RGT_GRP (the client looks
 -- for the chosen role there); business-guide buttons that open a web page and a plug-in (stubs/WorkHelpSample)
 UPDATE NEOC3_MENU SET ACS_RGT_GRP = 'R_ACCT' WHERE ROLE_CODE = 'R_ACCT';
 INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, LINK_URL, NO_SORT) VALUES
@@ -134,25 +134,25 @@ INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPL
 INSERT INTO MA_BUSINESSGUIDE (CD_COMPANY, ID_ITEM, NM_ITEM, IMAGE_TYPE, OP_DISPLAY, OP_EXECUTE, LINK_URL, NO_SORT) VALUES
   ('1000', 'BG04', '업무 도우미', 'NONE', '001', '003', 'WorkHelpSample.dll', 4);
 
--- issue 12: USER01 sees the notices after login and has the screen lock on (the main window locks
+-- USER01 sees the notices after login and has the screen lock on (the main window locks
 -- after 60 seconds without input; the user's password unlocks it); ADMIN's logins show no notice
 UPDATE MA_USER SET YN_SCREENLOCK = 'Y', LOCKTIMEOUT = 60 WHERE CD_COMPANY = '1000' AND ID_USER = 'USER01';
 UPDATE MA_USER SET YN_NTC = 'N' WHERE CD_COMPANY = '1000' AND ID_USER = 'ADMIN';
 
--- issue 8: the messages the sample page's toolbar handlers show (by code)
+-- The messages the sample page's toolbar handlers show (by code)
 INSERT INTO MA_MESSAGE VALUES ('KO', 'IK1_002', '저장되었습니다.'), ('KO', 'IK1_005', '조회된 내역이 없습니다.'),
   ('KO', 'IK1_013', '인쇄할 목록이 없습니다.'), ('KO', 'QY2_001', '저장하시겠습니까?'),
   ('ENG', 'IK1_002', 'Saved.'), ('ENG', 'IK1_005', 'Nothing was found.'),
   ('ENG', 'IK1_013', 'Nothing to print.'), ('ENG', 'QY2_001', 'Save the changes?');
 
--- issue 17: USER05 / user05 of the group VIEW, whose grant on the sample page (the group's, as the
+-- USER05 / user05 of the group VIEW, whose grant on the sample page (the group's, as the
 -- user has none of its own) lets it search, add and print but not save or delete; no notices after login
 INSERT IGNORE INTO MA_GROUP VALUES ('1000', 'VIEW', '조회사용자');
 INSERT IGNORE INTO MA_USER (CD_COMPANY, ID_USER, NM_USER, PASS_WORD, CD_GROUP, NO_EMP, CD_PLANT, YN_NTC)
   VALUES ('1000', 'USER05', '사용자5', 'user05', 'VIEW', 'E0002', 'P100', 'N');
 INSERT IGNORE INTO MA_MENU_GRANT VALUES ('1000', 'VIEW', '', 'P_CZ_SAMPLE', 'YYNNY');
 
--- issue 16: USER04 (password user04) is under access control (its own row; the company's YN_USERCONTROL
+-- USER04 (password user04) is under access control (its own row; the company's YN_USERCONTROL
 -- stays off, so the other users are not): from 127.0.0.1 only, Monday to Friday from 08:00 until 20:00,
 -- when its session ends
 INSERT IGNORE INTO MA_USER (CD_COMPANY, ID_USER, NM_USER, PASS_WORD, CD_GROUP, NO_EMP, CD_PLANT, YN_NTC)
@@ -164,7 +164,7 @@ INSERT IGNORE INTO MA_USER_CONTROL_TIME (CD_COMPANY, ID_USER, NO_DAY, TM_FROM, T
   ('1000', 'USER04', 1, '08:00:00', '20:00:00'), ('1000', 'USER04', 2, '08:00:00', '20:00:00'),
   ('1000', 'USER04', 3, '08:00:00', '20:00:00'), ('1000', 'USER04', 4, '08:00:00', '20:00:00'),
   ('1000', 'USER04', 5, '08:00:00', '20:00:00');
--- issue 15: the messages of MainForm.VerifyGrid (@: the column's caption) that the sample page's save shows
+-- The messages of MainForm.VerifyGrid (@: the column's caption) that the sample page's save shows
 INSERT IGNORE INTO MA_MESSAGE VALUES ('KO', 'WK1_004', '@ 은(는) 필수 입력 항목입니다.'), ('KO', 'WK1_001', '@ 이(가) 중복되었습니다.'),
   ('ENG', 'WK1_004', '@ is required.'), ('ENG', 'WK1_001', '@ is entered more than once.');
 UPDATE MA_CACHE_STAMP SET DTS_UPDATE = '20261218000000' WHERE TP_CACHE = 'MS' AND DTS_UPDATE < '20261218000000';
