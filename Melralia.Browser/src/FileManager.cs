@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using Melralia.IO;
 
 namespace Melralia.Browser
 {
@@ -89,6 +90,7 @@ namespace Melralia.Browser
         {
             FileStream fileStream = null;
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new AllowedTypesBinder(typeof(FileManager).Assembly);
 
             try
             {

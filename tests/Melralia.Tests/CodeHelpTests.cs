@@ -139,6 +139,25 @@ namespace Melralia.Tests
             Assert.Equal(1, shown);
         }
 
+        /// <summary>
+        /// A popup's saved size (UserConfig/Help/Form beside the program) that holds another type is not read
+        /// back: the type is never made and the popup opens as usual.
+        /// </summary>
+        [Fact]
+        public void Popup_SavedSizeHoldingAnotherType_IsNotMade()
+        {
+            string folder = Path.Combine(Application.StartupPath, "UserConfig", "Help", "Form", "MA");
+            Directory.CreateDirectory(folder);
+            using (FileStream file = File.Create(Path.Combine(folder, "P_MA_DEPT_SUB.dzv")))
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(file, new System.Collections.Hashtable { { "P_MA_DEPT_SUB", new Planted() } });
+            Planted.Made = false;
+
+            HelpReturn ret = RunWithPopup(() => HelpGenerator.ShowHelp(new HelpParam(HelpID.P_MA_DEPT_SUB, _frame)), help => Press(Find<TextBox>(Find<Control>(help, "검색")), Keys.Escape));
+
+            Assert.Equal(DialogResult.Cancel, ret.DialogResult);
+            Assert.False(Planted.Made);
+        }
+
         [Fact]
         public void Popup_SearchTextWithPercentOrBracket_IsMatchedAsPlainText()
         {

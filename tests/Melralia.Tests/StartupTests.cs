@@ -87,6 +87,45 @@ namespace Melralia.Tests
         }
 
         /// <summary>
+        /// A cache file that holds a type other than the program's own data (here one that records being made)
+        /// is not read back: the type is never made and the data comes from the server again.
+        /// </summary>
+        [Fact]
+        public void LoginData_ACacheFileHoldingAnotherType_IsNotMadeButFetchedAgain()
+        {
+            Assembly neoWeb = Assembly.Load("NeoWeb");
+            FieldInfo cache = neoWeb.GetType("Melralia.Browser.U+Folders", true).GetField("CacheFolder", BindingFlags.NonPublic | BindingFlags.Static);
+            object shipped = cache.GetValue(null);
+            string folder = Path.Combine(Path.GetTempPath(), "StartupTests.Planted") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            using (TestMainFrame frame = new TestMainFrame())
+            {
+                DataHelperManager.Initialize(new DataHelperContext
+                {
+                    DatabaseCallType = "Remoting",
+                    StartupPath = AppDomain.CurrentDomain.BaseDirectory,
+                    Dictionary = { { "BusinessServer", "tcp://127.0.0.1:9000" } }
+                }, frame);
+                try
+                {
+                    cache.SetValue(null, folder);
+                    neoWeb.GetType("Melralia.Browser.FileManager", true).GetMethod("Write", new[] { typeof(object), typeof(string) })
+                        .Invoke(null, new object[] { new System.Collections.Hashtable { { "LASTTIME", "1" }, { "USERDATA", new Planted() } }, folder + "Format_1000.dzv" });
+                    Planted.Made = false;
+                    object generator = Activator.CreateInstance(neoWeb.GetType("Melralia.Browser.DataGenerator", true));
+                    object format = generator.GetType().GetMethod("GetMaControl").Invoke(generator, new object[] { "1000", "1" });
+                    Assert.False(Planted.Made);
+                    Assert.Equal("FormatObject", format.GetType().Name);
+                }
+                finally
+                {
+                    cache.SetValue(null, shipped);
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        /// <summary>
         /// The names of a top-level window's children when, in order, three of them are the expected
         /// company, group and user; otherwise null.
         /// </summary>
@@ -105,5 +144,15 @@ namespace Melralia.Tests
                     return names.ToArray();
             return null;
         }
+    }
+
+    /// <summary>A type that no cache file of the program holds; it records being made.</summary>
+    [Serializable]
+    internal class Planted : System.Runtime.Serialization.ISerializable
+    {
+        public static bool Made;
+        public Planted() { }
+        protected Planted(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) { Made = true; }
+        public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) { }
     }
 }

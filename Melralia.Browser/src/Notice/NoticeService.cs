@@ -179,7 +179,8 @@ namespace Melralia.Browser.Notice
                 while (type.IsArray)
                     type = type.GetElementType();
 
-                if (type.Assembly == typeof(DataSet).Assembly)
+                // Xml 형식의 DataSet만 받는다. Binary 형식은 SerializationFormat을 함께 쓴다.
+                if (type == typeof(DataSet))
                     return true;
 
                 return type.IsPrimitive

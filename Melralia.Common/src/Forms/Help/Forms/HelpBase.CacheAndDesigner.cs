@@ -10,6 +10,7 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
 using Selneza.FlexGridLight;
 
+using Melralia.IO;
 using Melralia.Windows.Forms;
 using Melralia.Windows.Forms.Printing;
 using Melralia.Common.BpControls;
@@ -123,6 +124,7 @@ namespace Melralia.Common.Forms.Help.Forms
                 using (FileStream fsRead = new FileStream(filePath, FileMode.Open))
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new AllowedTypesBinder(typeof(CacheUnit).Assembly);
                     Dictionary<string, CacheUnitList<CacheUnit>> dicHelpGrid = bf.Deserialize(fsRead)
                                                                             as Dictionary<string, CacheUnitList<CacheUnit>>;
                     if (!dicHelpGrid.ContainsKey(grid.Name)) return;
@@ -177,6 +179,7 @@ namespace Melralia.Common.Forms.Help.Forms
                 using (FileStream fsRead = new FileStream(filePath, FileMode.Open))
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new AllowedTypesBinder(typeof(HelpCacheUnit).Assembly);
                     Dictionary<string, HelpCacheUnit> dicSizeCache = bf.Deserialize(fsRead)
                                                                    as Dictionary<string, HelpCacheUnit>;
                     if (!dicSizeCache.ContainsKey(this._HelpParam.HelpID.ToString())) return;

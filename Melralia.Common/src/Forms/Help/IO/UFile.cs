@@ -1,5 +1,6 @@
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using Melralia.IO;
 
 namespace Melralia.Common.Forms.Help.IO
 {
@@ -15,7 +16,7 @@ namespace Melralia.Common.Forms.Help.IO
 		{
 			using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
 			{
-				return new BinaryFormatter().Deserialize(stream);
+				return new BinaryFormatter { Binder = new AllowedTypesBinder() }.Deserialize(stream);
 			}
 		}
 	}
