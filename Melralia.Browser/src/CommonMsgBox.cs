@@ -260,7 +260,7 @@ WHERE ID_USER = '" + Global.MainFrame.LoginInfo.UserID.Replace("'", "''") + "'";
 
                 if (Global.MainFrame.ServerKey == "RENVENOR")
                 {
-                    System.Net.NetworkCredential nc = new System.Net.NetworkCredential("PROXY_USER", "PROXY_PASSWORD");
+                    System.Net.NetworkCredential nc = new System.Net.NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["ProxyUser"], System.Configuration.ConfigurationManager.AppSettings["ProxyPassword"]);
 
                     System.Net.WebProxy webProxy = new System.Net.WebProxy("203.0.113.20", 8088);
                     webProxy.Credentials = nc;

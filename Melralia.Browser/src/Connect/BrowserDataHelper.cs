@@ -95,9 +95,9 @@ namespace Melralia.Browser.Connect
             if (WServer.KeyCommon.Equals("DEM") && (!string.IsNullOrEmpty(chgOutYn) && chgOutYn.Replace("'", "") == "1"))
             {
                 NeoWeb.com.zenvevel.exbe01.Service exbe01Service = new NeoWeb.com.zenvevel.exbe01.Service();
-                exbe01Service.Url = "http://mailservice.example/UCWebService/Service.asmx";
+                exbe01Service.Url = "https://mailservice.example/UCWebService/Service.asmx";
                 CredentialCache cache = new CredentialCache();
-                cache.Add(new Uri(exbe01Service.Url), "Basic", new NetworkCredential("UCAdm", "YOUR_PASSWORD_HERE"));
+                cache.Add(new Uri(exbe01Service.Url), "Basic", new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["MailServiceUser"], System.Configuration.ConfigurationManager.AppSettings["MailServicePassword"]));
                 exbe01Service.Credentials = cache;
                 // The service receives newPass as typed, not the value sent to
                 // UP_BROWSER_CHP_USER.

@@ -167,7 +167,7 @@ namespace Melralia.Browser.Notice
             base.OnShown(e);
 
             if (Global.MainFrame.ServerKey == "RENVENOR")
-                InternetProxyInfo.CreateProxy("203.0.113.10", "8088", "PROXY_USER", "PROXY_PASSWORD");
+                InternetProxyInfo.CreateProxy("203.0.113.10", "8088", System.Configuration.ConfigurationManager.AppSettings["ProxyUser"], System.Configuration.ConfigurationManager.AppSettings["ProxyPassword"]);
 
             _webBrowser.Url = new Uri(_url);
         }

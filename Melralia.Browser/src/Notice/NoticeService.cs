@@ -143,7 +143,7 @@ namespace Melralia.Browser.Notice
 
             if (WServer.KeyCommon == "RENVENOR")
             {
-                NetworkCredential credential = new NetworkCredential("PROXY_USER", "PROXY_PASSWORD");
+                NetworkCredential credential = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["ProxyUser"], System.Configuration.ConfigurationManager.AppSettings["ProxyPassword"]);
                 WebProxy proxy = new WebProxy("203.0.113.10", 8088);
                 proxy.Credentials = credential;
                 _client.Proxy = proxy;
