@@ -253,6 +253,44 @@ namespace Melralia.Tests
             Assert.Equal("MA_M000001", message);
         }
 
+        /// <summary>
+        /// The EKP password change (server key SVC2) sends the employee code and the new password as the body
+        /// of a POST, not in the address, which proxies and server logs keep.
+        /// </summary>
+        [Fact]
+        public void PassForm_EkpChange_SendsThePasswordInTheBody_NotInTheAddress()
+        {
+            System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            System.Net.HttpListener listener = new System.Net.HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            string method = null, address = null, body = null;
+            System.Threading.Tasks.Task serve = System.Threading.Tasks.Task.Run(() =>
+            {
+                System.Net.HttpListenerContext context = listener.GetContext();
+                method = context.Request.HttpMethod;
+                address = context.Request.RawUrl;
+                using (StreamReader reader = new StreamReader(context.Request.InputStream)) body = reader.ReadToEnd();
+                context.Response.Close(new byte[] { (byte)'1' }, false);
+            });
+            try
+            {
+                using (Form pass = (Form)Activator.CreateInstance(NeoWeb.GetType("Melralia.Browser.Forms.PassForm"), "1000", "USER", "USER01"))
+                    Invoke(pass, "DoTransaction", "http://127.0.0.1:" + port + "/LoginPasswd.jsp?EMPCODE=USER01&PASSWD=new%21pw");
+                Assert.True(serve.Wait(10000));
+                Assert.Equal("POST", method);
+                Assert.Equal("/LoginPasswd.jsp", address);
+                Assert.Equal("EMPCODE=USER01&PASSWD=new%21pw", body);
+            }
+            finally
+            {
+                listener.Close();
+            }
+        }
+
         #region helpers
 
         /// <summary>

@@ -417,7 +417,7 @@ namespace Melralia.Browser.Forms
 
                 // ekp 패스워드 변경
                 string userEmpCode = Melralia.Common.Forms.Global.MainFrame.LoginInfo.UserID;
-                string strUrl = string.Format("http://ekp.example/aintop/OrgSync/LoginPasswd.jsp?EMPCODE={0}&PASSWD={1}", Uri.EscapeDataString(userEmpCode ?? string.Empty), Uri.EscapeDataString(newPassword));
+                string strUrl = string.Format("https://ekp.example/aintop/OrgSync/LoginPasswd.jsp?EMPCODE={0}&PASSWD={1}", Uri.EscapeDataString(userEmpCode ?? string.Empty), Uri.EscapeDataString(newPassword));
 
                 try
                 {
@@ -430,6 +430,9 @@ namespace Melralia.Browser.Forms
                     MsgHandler.ShowMessage(StringResource.GetString("비밀번호 변경에 실패 했습니다.") + "\r\n" + ex.Message, this.Font);
                     return;
                 }
+
+                MsgHandler.ShowMessage("암호가 변경되었습니다.(Password has been changed.)", this.Font);
+                this.Close();
             }
             // erpu 패스워드 변경
             else
@@ -696,12 +699,19 @@ namespace Melralia.Browser.Forms
         {
             try
             {
-                HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(this._serveraddress);
+                // 비밀번호가 주소에 남지 않도록 쿼리 문자열은 본문으로 보낸다.
+                string[] address = this._serveraddress.Split(new char[] { '?' }, 2);
+                HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(address[0]);
                 request.KeepAlive = false;
-                request.Method = "GET";
+                request.Method = "POST";
                 request.ContentType = "application/x-www-form-urlencoded";
                 request.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5)";
                 request.AllowWriteStreamBuffering = true;
+
+                byte[] body = Encoding.ASCII.GetBytes(address.Length > 1 ? address[1] : string.Empty);
+                request.ContentLength = body.Length;
+                using (Stream requestStream = request.GetRequestStream())
+                    requestStream.Write(body, 0, body.Length);
 
                 using (HttpWebResponse hwr = (HttpWebResponse)request.GetResponse())
                 using (Stream stream = hwr.GetResponseStream())
