@@ -402,6 +402,34 @@ namespace Melralia.Tests
 		}
 
 		/// <summary>
+		/// A page that fails to open (here the sample page, called by another page with an argument that none of its
+		/// constructors takes) shows its error and is not left pending with no tab, so it can be opened again.
+		/// </summary>
+		[Fact]
+		public void PageOpen_ThatFails_ShowsTheError_AndLeavesThePageFreeToOpenAgain()
+		{
+			FieldInfo appFolder = T("U+Folders").GetField("AppFolder", BindingFlags.NonPublic | BindingFlags.Static);
+			if (!((string)appFolder.GetValue(null)).StartsWith(Path.GetTempPath()))
+				appFolder.SetValue(null, Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "PageCodeHelpTests." + System.Diagnostics.Process.GetCurrentProcess().Id)).FullName + "/");
+			bool shown = false;
+			Timer ok = new Timer { Interval = 100 };
+			ok.Tick += delegate
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+				if (box == null) return;
+				ok.Stop();
+				shown = true;
+				box.Close();
+			};
+			ok.Start();
+			bool opened = (bool)Call(_main, "LoadPageFrom", "P_CZ_SAMPLE", "샘플 화면", null, new object[] { "no such argument" });
+			ok.Stop();
+			Assert.False(opened);
+			Assert.True(shown);
+			Assert.DoesNotContain("P_CZ_SAMPLE", (List<string>)Get(_main, "_list"));
+		}
+
+		/// <summary>
 		/// F12 opens the test-menu dialog; a folder added there (its context menu) with the sample page dropped
 		/// into it is saved on OK and shows in the menu tree, where the page is a test-menu node that opens.
 		/// </summary>

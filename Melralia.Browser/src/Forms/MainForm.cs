@@ -1049,8 +1049,6 @@ namespace Melralia.Browser.Forms
                     else
                         t = TypeLoader.GetType(dllName, testMenu);
 
-                    isAdded = true;
-
                     if (t != null)
                     {
                         UserControl client = null;
@@ -1139,6 +1137,7 @@ namespace Melralia.Browser.Forms
                             LoadPage(client, pageID, pageName, oldPageID, false);
                         else
                             LoadPage(client, pageID, pageName, oldPageID, isCalledByUI);
+                        isAdded = true;
 
                         MsgEnd(Melralia.Common.Forms.MsgActionType.MsgPageCall);
                     }
@@ -1534,7 +1533,6 @@ namespace Melralia.Browser.Forms
                 BrowserManager.CurrentPageName = pageName;
 
                 Type t = TypeLoader.GetType(dllName);
-                isAdded = true;
 
                 if (t != null)
                 {
@@ -1566,6 +1564,7 @@ namespace Melralia.Browser.Forms
                     }
 
                     LoadPage(client, pageID, pageName, oldPageID, true);
+                    isAdded = true;
                     MsgEnd(Melralia.Common.Forms.MsgActionType.MsgPageCall);
                 }
             }
