@@ -135,6 +135,31 @@ namespace Melralia.Tests
 			finally { popup.Close(); }
 		}
 
+		/// <summary>The search list draws an item made without a menu path (MenuSearchItem's two-argument form) with no error box.</summary>
+		[Fact]
+		public void MenuSearch_AnItemWithoutAMenuPath_IsDrawnWithoutAnErrorBox()
+		{
+			ListBox list = (ListBox)Activator.CreateInstance(T("Controls.Head.ListBoxMenuSearch"), true);
+			list.Items.Add(Activator.CreateInstance(T("Controls.Head.MenuSearchItem"), "P_MA_DEPT", "부서등록"));
+			list.GetType().GetProperty("SearchText").SetValue(list, "부서");
+			bool shown = false;
+			Timer ok = new Timer { Interval = 100 };
+			ok.Tick += delegate
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+				if (box == null) return;
+				ok.Stop();
+				shown = true;
+				box.Close();
+			};
+			ok.Start();
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(300, 20))
+			using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+				Call(list, "OnDrawItem", new DrawItemEventArgs(graphics, list.Font, new System.Drawing.Rectangle(0, 0, 300, 20), 0, DrawItemState.None));
+			ok.Stop();
+			Assert.False(shown);
+		}
+
 		[Fact]
 		public void MyMenu_APageAdded_IsThereAfterLoggingInAgain_AndGoneOnceRemoved()
 		{

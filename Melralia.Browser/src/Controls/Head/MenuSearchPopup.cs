@@ -44,7 +44,7 @@ namespace Melralia.Browser.Controls.Head
                     float startPos = 3;
 
                     // History
-                    for (int i = 0; i < item.History.Length; i++)
+                    for (int i = 0; item.History != null && i < item.History.Length; i++)
                     {
                         if (i == 0)
                         {
