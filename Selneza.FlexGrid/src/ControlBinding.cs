@@ -339,6 +339,13 @@ namespace Selneza.FlexGrid
                         case "DatePicker":
                             ((DatePicker)de.Value).Text = row[((Control)de.Value).Tag.ToString()].ToString();
                             break;
+                        case "DateTimePickerExt":
+                            // Text 는 (Mono 에서) 컨트롤의 표시 형식만 받으므로 Value 로 넣는다. 빈 값은 초기화와 같이 한다.
+                            if (row[((Control)de.Value).Tag.ToString()].ToString() == "")
+                                ((DateTimePickerExt)de.Value).Text = "";
+                            else
+                                ((DateTimePickerExt)de.Value).Value = Convert.ToDateTime(row[((Control)de.Value).Tag.ToString()]);
+                            break;
                         case "CurrencyTextBox":
                             ((CurrencyTextBox)de.Value).DecimalValue = FlexGrid.CDecimal(row[((Control)de.Value).Tag.ToString()]);
                             break;
@@ -436,6 +443,9 @@ namespace Selneza.FlexGrid
                             break;
                         case "DatePicker":
                             ((DatePicker)de.Value).Text = "";
+                            break;
+                        case "DateTimePickerExt":
+                            ((DateTimePickerExt)de.Value).Text = "";
                             break;
                     }
                 }
@@ -600,6 +610,10 @@ namespace Selneza.FlexGrid
                 case "DatePicker":
                     if (this._flex[this._flex.Row, tag].ToString() != ((DatePicker)sender).Text.Trim())
                         this._flex[this._flex.Row, tag] = ((DatePicker)sender).Text.Trim();
+                    break;
+                case "DateTimePickerExt":
+                    if (this._flex[this._flex.Row, tag].ToString() != ((DateTimePickerExt)sender).Value.ToString())
+                        this._flex[this._flex.Row, tag] = ((DateTimePickerExt)sender).Value;
                     break;
                 case "DropDownComboBox":
                     if (((DropDownComboBox)sender).SelectedValue != null)
@@ -833,6 +847,11 @@ namespace Selneza.FlexGrid
                     this._flex[this._flex.Row, tag] = ((DatePicker)sender).Text.Trim();
                     if (((DatePicker)sender).Text.Trim() == "")
                         baseNull = true;
+                    break;
+                case "DateTimePickerExt":
+                    if (this._flex[this._flex.Row, tag].ToString() == ((DateTimePickerExt)sender).Value.ToString())
+                        break;
+                    this._flex[this._flex.Row, tag] = ((DateTimePickerExt)sender).Value;
                     break;
                 case "DropDownComboBox":
 

@@ -348,5 +348,33 @@ namespace Melralia.Tests
             flex.Row = 1;
             Assert.Equal("apple", name.Text);
         }
+
+        [Fact]
+        public void ControlBinding_ShowsADateTimePickerExtAndWritesItBack()
+        {
+            var dt = new DataTable("T");
+            dt.Columns.Add("DT", typeof(DateTime));
+            dt.Rows.Add(new DateTime(2026, 12, 1));
+            dt.Rows.Add(new DateTime(2026, 12, 2));
+            dt.AcceptChanges();
+            var flex = new FlexGrid();
+            flex.BeginSetting(1, 1, true);
+            flex.SetCol("DT", "일자", 80, true, typeof(DateTime));
+            flex.EndSetting(GridStyleEnum.Green, AllowSortingEnum.SingleColumn, SumPositionEnum.None);
+            flex.Binding = dt;
+            var panel = new PanelExt();
+            var date = new DateTimePickerExt { Name = "dtpDate", Tag = "DT" };
+            panel.Controls.Add(date);
+            new ControlBinding(flex, panel, null);
+
+            flex.Row = 2;
+            Assert.Equal(new DateTime(2026, 12, 2), date.Value);
+
+            // Mono's DateTimePicker raises no TextChanged for a new Value; leaving the box writes it back.
+            date.Value = new DateTime(2026, 12, 24);
+            Call(date, "OnValidated", EventArgs.Empty);
+            Assert.Equal(new DateTime(2026, 12, 24), flex[2, "DT"]);
+            Assert.True(flex.IsModifiedRow(2));
+        }
     }
 }
