@@ -217,6 +217,15 @@ namespace Melralia.Tests
             Assert.Equal(DialogResult.OK, SearchDept("D200").DialogResult);
         }
 
+        [Fact]
+        public void LabelRadioButton_ResolutionCategory_StartsOnTheFirstChoice()
+        {
+            Type type = typeof(HelpGenerator).Assembly.GetType("Melralia.Common.Forms.Help.Controls.LabelRadioButton", true);
+            object radio = Activator.CreateInstance(type, true);
+            type.GetProperty("Gubun").SetValue(radio, "결의구분");
+            Assert.Equal("1", type.GetProperty("CodeValue").GetValue(radio));
+        }
+
         private HelpReturn SearchDept(string code)
         {
             HelpParam param = new HelpParam(HelpID.P_MA_DEPT_SUB, _frame);

@@ -257,7 +257,7 @@ namespace Melralia.Common.Forms.Help.Controls
                 case "결의구분":
                     radioButton1.Text = Global.MainFrame.DD("결의구분");
                     radioButton2.Text = Global.MainFrame.DD("전체");
-                    CodeValue = val;
+                    CodeValue = "1";
                     break;
                 case "연결계정":                    
                     radioButton1.Text = Global.MainFrame.DD("연결계정");
