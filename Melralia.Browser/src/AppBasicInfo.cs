@@ -452,11 +452,11 @@ namespace Melralia.Browser
         }
 
         public static int AuthBizareaArrLength { get { return AuthBizareaArr.GetLength(0); } }
-        public static int EmployeeArrLength { get { return EmployeeArr.GetLength(0); } }
-        public static int BizareaArrLength { get { return BizareaArr.GetLength(0); } }
-        public static int DeptArrLength { get { return DeptArr.GetLength(0); } }
+        public static int EmployeeArrLength { get { return EmployeeArr == null ? 0 : EmployeeArr.GetLength(0); } }
+        public static int BizareaArrLength { get { return BizareaArr == null ? 0 : BizareaArr.GetLength(0); } }
+        public static int DeptArrLength { get { return DeptArr == null ? 0 : DeptArr.GetLength(0); } }
         public static int AuthDeptArrLength { get { return AuthDeptArr.GetLength(0); } }
-        public static int AuthPJTArrLength { get { return AuthPJTArr.GetLength(0); } }
+        public static int AuthPJTArrLength { get { return AuthPJTArr == null ? 0 : AuthPJTArr.GetLength(0); } }
 
 
         private static bool _UseScreenLock;

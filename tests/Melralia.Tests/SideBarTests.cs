@@ -426,6 +426,49 @@ namespace Melralia.Tests
 			Assert.Equal("PJ2026001|", Get(T("AppBasicInfo"), "AuthPJTInCode"));
 		}
 
+		/// <summary>A user without project grants has no project array, and its length is 0.</summary>
+		[Fact]
+		public void BasicInfo_WithoutProjectGrants_HasNoProjects()
+		{
+			DataSet login = (DataSet)Call(T("Connect.BrowserDataHelper"), "Login", "1000", "ADMIN", "ADMIN", "LOCAL");
+			DataSet noProjects = login.Copy();
+			noProjects.Tables[5].Rows.Clear();
+			try
+			{
+				Call(T("AppBasicInfo"), "ReSetBasicInfo", noProjects);
+				Assert.Equal(0, Get(T("AppBasicInfo"), "AuthPJTArrLength"));
+			}
+			finally
+			{
+				Call(T("AppBasicInfo"), "ReSetBasicInfo", login);
+			}
+		}
+
+		/// <summary>A menu node serialized and read back keeps its level, redirect, PRID and new-window flag.</summary>
+		[Fact]
+		public void MenuNode_SerializedAndReadBack_KeepsItsLevelAndParent()
+		{
+			object node = Activator.CreateInstance(T("Controls.UTreeNode"), "샘플", "P_CZ_SAMPLE", "");
+			Action<string, object> set = (name, value) => node.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).SetValue(node, value);
+			set("Level", "2");
+			set("MLocation", "010200000000");
+			set("PRID", "PR01");
+			set("YnRedirect", "Y");
+			set("OpenNewWindow", true);
+
+			var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+			var stream = new MemoryStream();
+			formatter.Serialize(stream, node);
+			stream.Position = 0;
+			object copy = formatter.Deserialize(stream);
+
+			Assert.Equal("2", Get(copy, "Level"));
+			Assert.Equal("010000000000", Get(copy, "ParentLocation"));
+			Assert.Equal("PR01", Get(copy, "PRID"));
+			Assert.Equal("Y", Get(copy, "YnRedirect"));
+			Assert.Equal(true, Get(copy, "OpenNewWindow"));
+		}
+
 		/// <summary>
 		/// A page that fails to open (here the sample page, called by another page with an argument that none of its
 		/// constructors takes) shows its error and is not left pending with no tab, so it can be opened again.

@@ -72,8 +72,11 @@ namespace Melralia.Browser.Controls
 			_Module        = info.GetString("Module");
 			_MLocation     = info.GetString("MLocation");
 			_fileName      = info.GetString("FileName");
+			_Level         = info.GetString("Level");
+			_YnRedirect    = info.GetString("YnRedirect");
+			_newWindow     = info.GetBoolean("NewWindow");
 
-			_prid          = string.Empty;
+			_prid          = info.GetString("PRID");
 			_testMenu      = false;
 		}
 
@@ -129,6 +132,10 @@ namespace Melralia.Browser.Controls
 			info.AddValue("GrantGroup", _GrantGroup);
 			info.AddValue("Module", _Module);
 			info.AddValue("MLocation", _MLocation);
+			info.AddValue("Level", _Level);
+			info.AddValue("YnRedirect", _YnRedirect);
+			info.AddValue("PRID", _prid);
+			info.AddValue("NewWindow", _newWindow);
 		}
 
 		#endregion
