@@ -49,7 +49,7 @@ namespace Melralia.IO
 				return type.Assembly == typeof(object).Assembly && type.Namespace == "System.Collections.Generic";
 			}
 
-			// DataTable의 Binary 형식은 열의 형식과 DBNull을 UnitySerializationHolder로 쓴다.
+			// a DataTable in Binary form writes its column types and DBNull through UnitySerializationHolder
 			return type.IsPrimitive
 				|| type.IsEnum
 				|| type == typeof(object)
